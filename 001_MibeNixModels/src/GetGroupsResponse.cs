@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using MibeNix.Interfaces;
+
+namespace MibeNix.Models
+{
+    /// <summary>
+    /// The reply is itself the list of groups, with the error flag and message added on.
+    /// </summary>
+    public class GetGroupsResponse : List<Group>, IResponse
+    {
+
+        public bool HasError
+        {
+            get;
+            set;
+        }
+
+        public string Message
+        {
+            get;
+            set;
+        }
+    }
+}

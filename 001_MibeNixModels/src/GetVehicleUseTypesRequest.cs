@@ -1,0 +1,16 @@
+using MibeNix.Interfaces;
+
+namespace MibeNix.Models
+{
+    public class GetVehicleUseTypesRequest : IRequestWithToken
+    {
+        /// <summary>
+        /// Only the authentication token is required.
+        /// </summary>
+        public bool IsValid()
+        {
+            return !string.IsNullOrEmpty(AuthenticationToken);
+        }
+        public string AuthenticationToken { get; set; }
+    }
+}

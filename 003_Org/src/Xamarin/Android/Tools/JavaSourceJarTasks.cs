@@ -1,0 +1,3 @@
+namespace Xamarin.Android.Tools
+{
+}
