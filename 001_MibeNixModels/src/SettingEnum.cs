@@ -3,7 +3,10 @@ namespace MibeNix.Models
     public enum PersonalDataEnum
     {
         Settings,
-        Verification
+        Verification,
+        Personal,
+        Notification,
+        Language
     }
 
     /// <summary>
@@ -18,6 +21,21 @@ namespace MibeNix.Models
         Lang,
         NotifSwitch,
         Themes,
-        Offerta
+        Offerta,
+        PIN,
+        Password,
+        Limits,
+        Notification,
+        Language,
+        TermsAndCondition,
+        Theme,
+        Logout,
+        SecuritySettings,
+        About,
+        ContactUs,
+        Instructions,
+        PersonalData,
+        ChangeLanguage,
+        StartingScreen
     }
 }

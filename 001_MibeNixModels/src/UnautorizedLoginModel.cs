@@ -25,10 +25,10 @@ namespace MibeNix.Models
         }
 
         /// <summary>
-        /// Hides the base IsValid rather than overriding it. A call through a UserLoginModel
-        /// reference skips the device checks.
+        /// Overrides the base IsValid, so a call through a UserLoginModel reference also checks
+        /// the device name and type.
         /// </summary>
-        public bool IsValid()
+        public override bool IsValid()
         {
             return base.IsValid() && !string.IsNullOrWhiteSpace(DeviceName) && !string.IsNullOrWhiteSpace(DeviceType);
         }

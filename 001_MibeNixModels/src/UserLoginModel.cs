@@ -32,7 +32,7 @@ namespace MibeNix.Models
             
         }
 
-        public bool IsValid()
+        public virtual bool IsValid()
         {
             // Whitespace-only values count as missing.
             return !(string.IsNullOrWhiteSpace(UserIdentifier) || string.IsNullOrWhiteSpace(PasswordHash) || string.IsNullOrWhiteSpace(DeviceId));

@@ -18,7 +18,7 @@ namespace MibeNix.Droid
 			}
 		}
 		
-		public class Font
+		public partial class Font
 		{
 			// aapt resource value: 0x7f040000
 			public const int ArialAMUBold = 2130968576;

@@ -54,7 +54,7 @@ namespace MibeNix.Droid
 			}
 		}
 		
-		public class Layout
+		public partial class Layout
 		{
 			
 			public const int abc_action_bar_title_item = 2131034112;
@@ -874,7 +874,7 @@ namespace MibeNix.Droid
 			}
 		}
 		
-		public class Mipmap
+		public partial class Mipmap
 		{
 			
 			public const int ic_launcher_APP = 2130903040;
@@ -889,7 +889,7 @@ namespace MibeNix.Droid
 			}
 		}
 		
-		public class Raw
+		public partial class Raw
 		{
 			
 			public const int BotRussian = 2131296256;

@@ -22,21 +22,26 @@ namespace MibeNix.Wrappers
         private const string ASID_HEADER = "ASID";
 
         /// <summary>
-        /// Base address for every endpoint. Each PrefixManager path is appended straight after the
-        /// trailing slash, so a prefix must not begin with a slash.
+        /// Base address for every endpoint: the setting MIBENIX_HOST when it is set (a trailing
+        /// slash is added if missing), else the address written here. Each PrefixManager path is
+        /// appended straight after the trailing slash, so a prefix must not begin with a slash.
         /// </summary>
         public string Host
         {
-            get { return "https://wallet.payments.example:2053/"; }
+            get
+            {
+                var host = Environment.GetEnvironmentVariable("MIBENIX_HOST");
+                return string.IsNullOrEmpty(host) ? "https://wallet.payments.example:2053/" : host.TrimEnd('/') + "/";
+            }
         }
 
         /// <summary>
-        /// Host header value. GetSetupedClient sets it explicitly, so it has to match the host part
-        /// of Host.
+        /// Host header value. GetSetupedClient sets it explicitly, so it is taken from the host part
+        /// of Host ("wallet.payments.example" when MIBENIX_HOST is not set).
         /// </summary>
         public string Server
         {
-            get { return "wallet.payments.example"; }
+            get { return new Uri(Host).Host; }
         }
 
         /// <summary>
@@ -3286,16 +3291,14 @@ namespace MibeNix.Wrappers
                     await
                     client.PostAsync(string.Format("{0}{1}", Host, PrefixManager.AccuraGetData), content);
 
-                // On failure the parsed body is discarded and only the exception message is
-                // returned.
+                // On failure the server's reason, with its quotes stripped, becomes the message.
                 resp = await result.Content.ReadAsStringAsync();
 
-                CheckVerificationDataResponse response = Newtonsoft.Json.JsonConvert.DeserializeObject<CheckVerificationDataResponse>(resp);
                 if (result.StatusCode != HttpStatusCode.OK)
                 {
-                    // String.Replace returns a new string, and this result is not used.
-                    resp.Replace("\"", "");
+                    throw new Exception(resp.Replace("\"", ""));
                 }
+                CheckVerificationDataResponse response = Newtonsoft.Json.JsonConvert.DeserializeObject<CheckVerificationDataResponse>(resp);
                 result.EnsureSuccessStatusCode();
                 return response;
             }

@@ -1,0 +1,9 @@
+namespace MibeNix.Models
+{
+    /// <summary>
+    /// Confirmation code check of the authorization wrapper.
+    /// </summary>
+    public class CheckConfirmationRequest
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MibeNix.Models
+{
+    /// <summary>
+    /// Display settings of a client, as GetClientExtensions reads them.
+    /// </summary>
+    public class ClientExtensions
+    {
+    }
+}

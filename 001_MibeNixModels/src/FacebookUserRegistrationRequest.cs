@@ -1,0 +1,9 @@
+namespace MibeNix.Models
+{
+    /// <summary>
+    /// Registration through a Facebook account.
+    /// </summary>
+    public class FacebookUserRegistrationRequest
+    {
+    }
+}
