@@ -9,7 +9,7 @@ namespace Com.Sun.Jna {
 	/// implementations for managed callers.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/sun/jna/FromNativeConverter", "", "Com.Sun.Jna.IFromNativeConverterInvoker")]
-	public interface IFromNativeConverter {
+	public interface IFromNativeConverter : global::Android.Runtime.IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.sun.jna']/interface[@name='FromNativeConverter']/method[@name='fromNative' and count(parameter)=2 and parameter[1][@type='java.lang.Object'] and parameter[2][@type='com.sun.jna.FromNativeContext']]"
 		[Register ("fromNative", "(Ljava/lang/Object;Lcom/sun/jna/FromNativeContext;)Ljava/lang/Object;", "GetFromNative_Ljava_lang_Object_Lcom_sun_jna_FromNativeContext_Handler:Com.Sun.Jna.IFromNativeConverterInvoker, DralaFen")]

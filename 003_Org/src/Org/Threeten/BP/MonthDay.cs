@@ -15,7 +15,7 @@ namespace Org.Threeten.BP
     /// instances of the existing Java class.
     /// </summary>
     [Register("org/threeten/bp/MonthDay", DoNotGenerateAcw = true)]
-    public sealed class MonthDay : DefaultInterfaceTemporalAccessor, ISerializable, Java.Lang.IComparable, ITemporalAccessor, ITemporalAdjuster
+    public sealed unsafe class MonthDay : DefaultInterfaceTemporalAccessor, ISerializable, Java.Lang.IComparable, ITemporalAccessor, ITemporalAdjuster
     {
         /// <summary>
         /// Members are looked up by "name.signature" keys. Each key must match the Java method's

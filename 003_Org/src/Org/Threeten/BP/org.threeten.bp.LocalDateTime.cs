@@ -6,7 +6,7 @@ namespace Org.Threeten.BP
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.threeten.bp']/class[@name='LocalDateTime']"
 	[global::Android.Runtime.Register ("org/threeten/bp/LocalDateTime", DoNotGenerateAcw=true)]
-	public sealed class LocalDateTime : global::Org.Threeten.BP.Chrono.ChronoLocalDateTime, global::Java.IO.ISerializable, global::Org.Threeten.BP.Temporal.ITemporal, global::Org.Threeten.BP.Temporal.ITemporalAccessor, global::Org.Threeten.BP.Temporal.ITemporalAdjuster {
+	public sealed unsafe class LocalDateTime : global::Org.Threeten.BP.Chrono.ChronoLocalDateTime, global::Java.IO.ISerializable, global::Org.Threeten.BP.Temporal.ITemporal, global::Org.Threeten.BP.Temporal.ITemporalAccessor, global::Org.Threeten.BP.Temporal.ITemporalAdjuster {
 		/// <summary>
 		/// All method and field lookups in this type go through this single peer table, created
 		/// once when the type is initialized. The class name here must match the Register name on

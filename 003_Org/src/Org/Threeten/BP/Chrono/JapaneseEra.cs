@@ -14,7 +14,7 @@ namespace Org.Threeten.BP.Chrono {
 		public static  Org.Threeten.BP.Chrono.JapaneseEra Heisei {
 			// Each read fetches the Java static field anew and wraps the returned local reference;
 			// Transfer hands that reference to the wrapper, so it is not deleted here.
-			get { return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (_members.StaticFields.GetObjectValue ("HEISEI.Lorg/threeten/bp/chrono/JapaneseEra;").Handle, global::Android.Runtime.JniHandleOwnership.Transfer); }
+			get { return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (_members.StaticFields.GetObjectValue ("HEISEI.Lorg/threeten/bp/chrono/JapaneseEra;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef); }
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='JapaneseEra']/field[@name='MEIJI']"
@@ -22,7 +22,7 @@ namespace Org.Threeten.BP.Chrono {
 		public static  Org.Threeten.BP.Chrono.JapaneseEra Meiji {
 			// The era is read from the Java class on every call rather than cached in a managed
 			// field, so repeated reads cost a JNI field lookup each time.
-			get { return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (_members.StaticFields.GetObjectValue ("MEIJI.Lorg/threeten/bp/chrono/JapaneseEra;").Handle, global::Android.Runtime.JniHandleOwnership.Transfer); }
+			get { return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (_members.StaticFields.GetObjectValue ("MEIJI.Lorg/threeten/bp/chrono/JapaneseEra;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef); }
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='JapaneseEra']/field[@name='SHOWA']"
@@ -30,7 +30,7 @@ namespace Org.Threeten.BP.Chrono {
 		public static  Org.Threeten.BP.Chrono.JapaneseEra Showa {
 			// Wrappers for the same Java object may be reused by the peer lookup, so compare eras
 			// by value or equality rather than assuming a fresh instance.
-			get { return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (_members.StaticFields.GetObjectValue ("SHOWA.Lorg/threeten/bp/chrono/JapaneseEra;").Handle, global::Android.Runtime.JniHandleOwnership.Transfer); }
+			get { return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (_members.StaticFields.GetObjectValue ("SHOWA.Lorg/threeten/bp/chrono/JapaneseEra;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef); }
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='JapaneseEra']/field[@name='TAISHO']"
@@ -38,7 +38,7 @@ namespace Org.Threeten.BP.Chrono {
 		public static  Org.Threeten.BP.Chrono.JapaneseEra Taisho {
 			// The field descriptor after the dot must match the Java type exactly, or the field
 			// lookup fails at run time.
-			get { return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (_members.StaticFields.GetObjectValue ("TAISHO.Lorg/threeten/bp/chrono/JapaneseEra;").Handle, global::Android.Runtime.JniHandleOwnership.Transfer); }
+			get { return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (_members.StaticFields.GetObjectValue ("TAISHO.Lorg/threeten/bp/chrono/JapaneseEra;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef); }
 		}
 
 		/// <summary>
@@ -101,7 +101,7 @@ namespace Org.Threeten.BP.Chrono {
 			// Any Java exception, such as one for an out-of-range era number, surfaces here as a
 			// managed exception.
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-			return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (__rm.Handle, JniHandleOwnership.Transfer);
+			return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='JapaneseEra']/method[@name='registerEra' and count(parameter)=2 and parameter[1][@type='org.threeten.bp.LocalDate'] and parameter[2][@type='java.lang.String']]"
@@ -119,7 +119,7 @@ namespace Org.Threeten.BP.Chrono {
 				__args [0] = new JniArgumentValue ((since == null) ? IntPtr.Zero : ((global::Java.Lang.Object) since).Handle);
 				__args [1] = new JniArgumentValue (native_name);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (__rm.Handle, JniHandleOwnership.Transfer);
+				return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Deleting the local reference keeps repeated calls from filling the JNI local
 				// reference table.
@@ -139,7 +139,7 @@ namespace Org.Threeten.BP.Chrono {
 				var __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_japaneseEra);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (__rm.Handle, JniHandleOwnership.Transfer);
+				return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_japaneseEra);
 			}
@@ -154,7 +154,7 @@ namespace Org.Threeten.BP.Chrono {
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
 				// Copies the Java array into a new managed array of wrappers; later changes to one
 				// array do not affect the other.
-				return (Org.Threeten.BP.Chrono.JapaneseEra[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.Transfer, typeof (Org.Threeten.BP.Chrono.JapaneseEra));
+				return (Org.Threeten.BP.Chrono.JapaneseEra[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (Org.Threeten.BP.Chrono.JapaneseEra));
 		}
 
 		/// <summary>

@@ -15,14 +15,14 @@ namespace Org.Threeten.BP.Chrono {
 		public static  global::Org.Threeten.BP.Chrono.MinguoEra BeforeRoc {
 			// A Java enum constant: each read looks up the static field and wraps the returned
 			// reference, taking ownership of it.
-			get { return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.MinguoEra> (_members.StaticFields.GetObjectValue ("BEFORE_ROC.Lorg/threeten/bp/chrono/MinguoEra;").Handle, global::Android.Runtime.JniHandleOwnership.Transfer); }
+			get { return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.MinguoEra> (_members.StaticFields.GetObjectValue ("BEFORE_ROC.Lorg/threeten/bp/chrono/MinguoEra;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef); }
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='MinguoEra']/field[@name='ROC']"
 		[Register ("ROC")]
 		public static  global::Org.Threeten.BP.Chrono.MinguoEra Roc {
 			// Compare with Equals or by Value; wrapper identity is not guaranteed across reads.
-			get { return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.MinguoEra> (_members.StaticFields.GetObjectValue ("ROC.Lorg/threeten/bp/chrono/MinguoEra;").Handle, global::Android.Runtime.JniHandleOwnership.Transfer); }
+			get { return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.MinguoEra> (_members.StaticFields.GetObjectValue ("ROC.Lorg/threeten/bp/chrono/MinguoEra;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef); }
 		}
 
 		/// <summary>
@@ -69,7 +69,7 @@ namespace Org.Threeten.BP.Chrono {
 			// Called as an abstract or interface method, so dispatch goes to the Java object's own
 			// implementation.
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
-			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Temporal.ITemporal> (__rm.Handle, JniHandleOwnership.Transfer);
+			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Temporal.ITemporal> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='MinguoEra']/method[@name='get' and count(parameter)=1 and parameter[1][@type='org.threeten.bp.temporal.TemporalField']]"
@@ -108,7 +108,7 @@ namespace Org.Threeten.BP.Chrono {
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 			// GetString copies the Java string into a managed one and releases the returned
 			// reference because of Transfer.
-			return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.Transfer);
+			return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='MinguoEra']/method[@name='getLong' and count(parameter)=1 and parameter[1][@type='org.threeten.bp.temporal.TemporalField']]"
@@ -144,7 +144,7 @@ namespace Org.Threeten.BP.Chrono {
 			// exception that surfaces here.
 			__args [0] = new JniArgumentValue (era);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.MinguoEra> (__rm.Handle, JniHandleOwnership.Transfer);
+			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.MinguoEra> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='MinguoEra']/method[@name='query' and count(parameter)=1 and parameter[1][@type='org.threeten.bp.temporal.TemporalQuery']]"
@@ -159,7 +159,7 @@ namespace Org.Threeten.BP.Chrono {
 			__args [0] = new JniArgumentValue ((query == null) ? IntPtr.Zero : ((global::Java.Lang.Object) query).Handle);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 			// A null Java result yields a null managed reference.
-			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, JniHandleOwnership.Transfer);
+			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='MinguoEra']/method[@name='range' and count(parameter)=1 and parameter[1][@type='org.threeten.bp.temporal.TemporalField']]"
@@ -172,7 +172,7 @@ namespace Org.Threeten.BP.Chrono {
 			// wrapper.
 			__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
-			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Temporal.ValueRange> (__rm.Handle, JniHandleOwnership.Transfer);
+			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Temporal.ValueRange> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='MinguoEra']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
@@ -187,7 +187,7 @@ namespace Org.Threeten.BP.Chrono {
 				var __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_name);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.MinguoEra> (__rm.Handle, JniHandleOwnership.Transfer);
+				return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.MinguoEra> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Frees the temporary Java string on both success and failure.
 				JNIEnv.DeleteLocalRef (native_name);
@@ -203,7 +203,7 @@ namespace Org.Threeten.BP.Chrono {
 				// array.
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
 				// Copies into a new managed array, so editing it leaves the Java enum untouched.
-				return (global::Org.Threeten.BP.Chrono.MinguoEra[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.Transfer, typeof (global::Org.Threeten.BP.Chrono.MinguoEra));
+				return (global::Org.Threeten.BP.Chrono.MinguoEra[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (global::Org.Threeten.BP.Chrono.MinguoEra));
 		}
 
 		/// <summary>

@@ -15,14 +15,14 @@ namespace Org.Threeten.BP.Chrono {
 		public static  global::Org.Threeten.BP.Chrono.ThaiBuddhistEra Be {
 			// Each read fetches this Java enum constant anew and takes ownership of the returned
 			// reference.
-			get { return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.ThaiBuddhistEra> (_members.StaticFields.GetObjectValue ("BE.Lorg/threeten/bp/chrono/ThaiBuddhistEra;").Handle, global::Android.Runtime.JniHandleOwnership.Transfer); }
+			get { return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.ThaiBuddhistEra> (_members.StaticFields.GetObjectValue ("BE.Lorg/threeten/bp/chrono/ThaiBuddhistEra;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef); }
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='ThaiBuddhistEra']/field[@name='BEFORE_BE']"
 		[Register ("BEFORE_BE")]
 		public static  global::Org.Threeten.BP.Chrono.ThaiBuddhistEra BeforeBe {
 			// Compare eras by value or Equals; each read may yield a different wrapper.
-			get { return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.ThaiBuddhistEra> (_members.StaticFields.GetObjectValue ("BEFORE_BE.Lorg/threeten/bp/chrono/ThaiBuddhistEra;").Handle, global::Android.Runtime.JniHandleOwnership.Transfer); }
+			get { return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.ThaiBuddhistEra> (_members.StaticFields.GetObjectValue ("BEFORE_BE.Lorg/threeten/bp/chrono/ThaiBuddhistEra;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef); }
 		}
 
 		/// <summary>
@@ -69,7 +69,7 @@ namespace Org.Threeten.BP.Chrono {
 			// Java returns an adjusted temporal; the argument itself is not changed by this
 			// wrapper.
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
-			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Temporal.ITemporal> (__rm.Handle, JniHandleOwnership.Transfer);
+			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Temporal.ITemporal> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='ThaiBuddhistEra']/method[@name='get' and count(parameter)=1 and parameter[1][@type='org.threeten.bp.temporal.TemporalField']]"
@@ -105,7 +105,7 @@ namespace Org.Threeten.BP.Chrono {
 			__args [1] = new JniArgumentValue ((locale == null) ? IntPtr.Zero : ((global::Java.Lang.Object) locale).Handle);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 			// Copies the Java string into a managed string and releases the Java reference.
-			return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.Transfer);
+			return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='ThaiBuddhistEra']/method[@name='getLong' and count(parameter)=1 and parameter[1][@type='org.threeten.bp.temporal.TemporalField']]"
@@ -140,7 +140,7 @@ namespace Org.Threeten.BP.Chrono {
 			// code.
 			__args [0] = new JniArgumentValue (thaiBuddhistEra);
 			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.ThaiBuddhistEra> (__rm.Handle, JniHandleOwnership.Transfer);
+			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.ThaiBuddhistEra> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='ThaiBuddhistEra']/method[@name='query' and count(parameter)=1 and parameter[1][@type='org.threeten.bp.temporal.TemporalQuery']]"
@@ -154,7 +154,7 @@ namespace Org.Threeten.BP.Chrono {
 			// to cast.
 			__args [0] = new JniArgumentValue ((query == null) ? IntPtr.Zero : ((global::Java.Lang.Object) query).Handle);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
-			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, JniHandleOwnership.Transfer);
+			return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='ThaiBuddhistEra']/method[@name='range' and count(parameter)=1 and parameter[1][@type='org.threeten.bp.temporal.TemporalField']]"
@@ -166,7 +166,7 @@ namespace Org.Threeten.BP.Chrono {
 			// Passes the field's handle; the returned range becomes owned by its wrapper.
 			__args [0] = new JniArgumentValue ((field == null) ? IntPtr.Zero : ((global::Java.Lang.Object) field).Handle);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
-			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Temporal.ValueRange> (__rm.Handle, JniHandleOwnership.Transfer);
+			return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Temporal.ValueRange> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.threeten.bp.chrono']/class[@name='ThaiBuddhistEra']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
@@ -181,7 +181,7 @@ namespace Org.Threeten.BP.Chrono {
 				var __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_name);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
-				return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.ThaiBuddhistEra> (__rm.Handle, JniHandleOwnership.Transfer);
+				return global::Java.Lang.Object.GetObject<global::Org.Threeten.BP.Chrono.ThaiBuddhistEra> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				// Deleted even on failure so local references do not pile up.
 				JNIEnv.DeleteLocalRef (native_name);
@@ -196,7 +196,7 @@ namespace Org.Threeten.BP.Chrono {
 				// No arguments; Java returns all constants in declaration order.
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
 				// Copies into a new managed array of wrappers.
-				return (global::Org.Threeten.BP.Chrono.ThaiBuddhistEra[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.Transfer, typeof (global::Org.Threeten.BP.Chrono.ThaiBuddhistEra));
+				return (global::Org.Threeten.BP.Chrono.ThaiBuddhistEra[]) JNIEnv.GetArray (__rm.Handle, JniHandleOwnership.TransferLocalRef, typeof (global::Org.Threeten.BP.Chrono.ThaiBuddhistEra));
 		}
 
 		/// <summary>

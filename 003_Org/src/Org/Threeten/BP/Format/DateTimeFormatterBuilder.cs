@@ -7,7 +7,7 @@ using Org.Threeten.BP.Temporal;
 
 namespace Org.Threeten.BP.Format {
 	[Register("org/threeten/bp/format/DateTimeFormatterBuilder", DoNotGenerateAcw = true)]
-	public sealed partial class DateTimeFormatterBuilder : Java.Lang.Object {
+	public sealed unsafe partial class DateTimeFormatterBuilder : Java.Lang.Object {
 		/// <summary>
 		/// A single peer-members table serves this Java class. Every constructor, method and field
 		/// lookup in this type resolves through it by JNI name and descriptor.

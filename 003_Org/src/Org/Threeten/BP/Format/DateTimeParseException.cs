@@ -196,7 +196,7 @@ namespace Org.Threeten.BP.Format
 				__args [1] = new JniArgumentValue (native_parsedData);
 				__args [2] = new JniArgumentValue (errorIndex);
 				// A null cause is passed to the constructor as Java null.
-				__args [3] = new JniArgumentValue (cause == null ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+				__args [3] = new JniArgumentValue (cause == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) cause).Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/CharSequence;ILjava/lang/Throwable;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Ljava/lang/CharSequence;ILjava/lang/Throwable;)V", this, __args);
@@ -220,7 +220,7 @@ namespace Org.Threeten.BP.Format
 				__args [0] = new JniArgumentValue (native_message);
 				__args [1] = new JniArgumentValue (native_parsedData);
 				__args [2] = new JniArgumentValue (errorIndex);
-				__args [3] = new JniArgumentValue (cause == null ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+				__args [3] = new JniArgumentValue (cause == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) cause).Handle);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/CharSequence;ILjava/lang/Throwable;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/String;Ljava/lang/CharSequence;ILjava/lang/Throwable;)V", this, __args);

@@ -4,7 +4,7 @@ using Java.Interop;
 
 namespace Org.Threeten.BP.Temporal {
   [global::Android.Runtime.Register ("org/threeten/bp/temporal/ChronoUnit", DoNotGenerateAcw=true)]
-  public sealed partial class ChronoUnit : global::Java.Lang.Enum, global::Org.Threeten.BP.Temporal.ITemporalUnit {
+  public sealed unsafe partial class ChronoUnit : global::Java.Lang.Enum, global::Org.Threeten.BP.Temporal.ITemporalUnit {
     /// <summary>
     /// This is the one shared JNI member cache for ChronoUnit. Every field and method lookup below
     /// goes through it, keyed by "name.signature" strings. Those strings must match the Java

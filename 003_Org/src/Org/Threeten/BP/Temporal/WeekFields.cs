@@ -12,7 +12,7 @@ namespace Org.Threeten.BP.Temporal
     /// Java instances and cannot be subclassed from Java.
     /// </summary>
     [Register("org/threeten/bp/temporal/WeekFields", DoNotGenerateAcw = true)]
-    public sealed class WeekFields : Java.Lang.Object, Java.IO.ISerializable
+    public sealed unsafe class WeekFields : Java.Lang.Object, Java.IO.ISerializable
     {
         /// <summary>
         /// Members are looked up by this exact JNI class name. Renaming the Java class without

@@ -69,7 +69,7 @@ public class ZoneRulesException : global::Org.Threeten.BP.DateTimeException {
 			var __args = stackalloc JniArgumentValue [2];
 			__args [0] = new JniArgumentValue (native_message);
 			// The cause's reference stays owned by its own wrapper and is not deleted here.
-			__args [1] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+			__args [1] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) cause).Handle);
 
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/Throwable;)V", GetType (), __args);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);

@@ -10,7 +10,7 @@ namespace Com.Neurotec.Face.Verification.Server.Rest {
 	/// </summary>
 	[global::Android.Runtime.Register ("com/neurotec/face/verification/server/rest/ApiCallback", "", "Com.Neurotec.Face.Verification.Server.Rest.IApiCallbackInvoker")]
 	[global::Java.Interop.JavaTypeParameters(new string [] {"T"})]
-	public interface IApiCallback {
+	public interface IApiCallback : global::Android.Runtime.IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.neurotec.face.verification.server.rest']/interface[@name='ApiCallback']/method[@name='onDownloadProgress' and count(parameter)=3 and parameter[1][@type='long'] and parameter[2][@type='long'] and parameter[3][@type='boolean']]"
 		[Register ("onDownloadProgress", "(JJZ)V", "GetOnDownloadProgress_JJZHandler:Com.Neurotec.Face.Verification.Server.Rest.IApiCallbackInvoker, DralaFen")]

@@ -167,7 +167,7 @@ namespace Com.Neurotec.Face.Verification.Server.Rest {
 			// is passed as Java null.
 			IntPtr native_p2 = JavaDictionary<string, global::System.Collections.Generic.IList<string>>.ToLocalJniHandle (p2);
 			JValue* __args = stackalloc JValue [3];
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 			__args [1] = new JValue (p1);
 			__args [2] = new JValue (native_p2);
 			JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onFailure_Lcom_neurotec_face_verification_server_rest_ApiException_ILjava_util_Map_, __args);
