@@ -3,12 +3,14 @@ using MibeNix.Interfaces;
 namespace MibeNix.Models
 {
     /// <summary>
-    /// Reply carrying only the shared error flag and message.
+    /// Reply carrying the shared error flag and message, and the id of the new client.
     /// </summary>
     public class FacebookUserRegistrationResponse : IResponse
     {
         public bool HasError { get; set; }
 
         public string Message { get; set; }
+
+        public string ClientId { get; set; }
     }
 }

@@ -130,5 +130,25 @@ namespace MibeNix.Utility
         public const string GetFavoriteGroupTransaction = "api/GetFavoriteGroupTransaction";
         public const string RefillCardForPay = "api/RefillCard_ForPay";
         public const string InsertLog = "api/InsertLog";
+
+        // The paths of AutorizationServiceWrapper: "api/" and the name of its method.
+        public const string GetAuthorizationTokenData = "api/GetAuthorizationTokenData";
+        public const string RegisterUser = "api/RegisterUser";
+        public const string CheckEmail = "api/CheckEmail";
+        public const string CheckComfirmationCode = "api/CheckComfirmationCode";
+        public const string ResendComfirmationCode = "api/ResendComfirmationCode";
+        public const string UnautorizedLogin = "api/UnautorizedLogin";
+        public const string FacebookLogin = "api/FacebookLogin";
+        public const string RegisterFacebookUser = "api/RegisterFacebookUser";
+        public const string GetFacebookUserByFbId = "api/GetFacebookUserByFbId";
+        public const string MapFacebookUser = "api/MapFacebookUser";
+        public const string GetMerchants = "api/GetMerchants";
+        public const string GetWhiteLabelProviders = "api/GetWhiteLabelProviders";
+        public const string GetBanks = "api/GetBanks";
+        public const string ForgetPassword = "api/ForgetPassword";
+        public const string ChangePassword = "api/ChangePassword";
+        public const string DeleteFacebookMapping = "api/DeleteFacebookMapping";
+        public const string OrderRegistration = "api/OrderRegistration";
+        public const string SetReferral = "api/SetReferral";
     }
 }
