@@ -18,10 +18,9 @@ using MibeNix.Droid.Utility.DBManager.ApplicationStates;
 using MibeNix.Droid.Utility.FileManager;
 using MibeNix.Droid.Utility.UtilityModels;
 using MibeNix.Enums;
-using MibeNix.Delegates;
+using MibeNix.Models;
 using MibeNix.Wrappers;
 using Refractored.Controls;
-using MibeNix.Droid.PushNotificationManager;
 using Android.Net.Http;
 using System.Net.Http;
 using Android.Support.V4.Content;
@@ -298,9 +297,9 @@ namespace MibeNix.Droid
                     } 
 
                     RunOnUiThread(() => {
-                        // Reports All, so this step alone can finish installation if nothing else
-                        // is chained.
-                        InstallationComplate.Invoke(true, ActionCodes.All);
+                        // Reports LoadGroups, so the handler goes on to LoadProviders (and from
+                        // there to LoadMerchants).
+                        InstallationComplate.Invoke(true, ActionCodes.LoadGroups);
                     });
                 });
             }

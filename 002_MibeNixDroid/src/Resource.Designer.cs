@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("MibeNix.Droid.Resource", IsApplication=true)]
 
 namespace MibeNix.Droid {
 public partial class Resource {

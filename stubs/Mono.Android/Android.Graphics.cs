@@ -1,4 +1,5 @@
-// Stand-in for Mono.Android/Java.Interop: the Android.Graphics types that binding code uses.
+// Stand-in for Mono.Android/Java.Interop: the Android.Graphics types that binding code and the app
+// use. There are no font files: a Typeface is a plain object, and making one reads nothing.
 using System;
 using Android.Runtime;
 
@@ -26,5 +27,26 @@ namespace Android.Graphics {
 			: base (javaReference, transfer)
 		{
 		}
+
+		Typeface ()
+		{
+		}
+
+		public static Typeface CreateFromAsset (Android.Content.Res.AssetManager mgr, string path) => new Typeface ();
+
+		// Stand-in only: what ResourcesCompat.GetFont gives.
+		internal static Typeface Create () => new Typeface ();
+	}
+
+	// An ARGB colour, as in Mono.Android.
+	public struct Color {
+		readonly int argb;
+
+		public Color (int argb)
+		{
+			this.argb = argb;
+		}
+
+		public static Color White => new Color (unchecked ((int) 0xFFFFFFFF));
 	}
 }

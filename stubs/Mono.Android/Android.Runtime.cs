@@ -40,6 +40,11 @@ namespace Android.Runtime {
 		public bool DoNotGenerateAcw { get; set; }
 	}
 
+	// Marks a parameter or return value whose int constants the binding turned into an enum.
+	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+	public sealed class GeneratedEnumAttribute : Attribute {
+	}
+
 	public interface IJavaObject : IDisposable, IJavaPeerable {
 		IntPtr Handle { get; }
 	}

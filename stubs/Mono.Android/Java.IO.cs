@@ -15,6 +15,14 @@ namespace Java.IO {
 		{
 		}
 
+		public File (string pathname)
+		{
+			Path = pathname;
+		}
+
+		public string Path { get; }
+		public string AbsolutePath => System.IO.Path.GetFullPath (Path);
+
 		public int CompareTo (Java.Lang.Object o) => default;
 	}
 }

@@ -141,6 +141,30 @@ namespace Java.Lang {
 		}
 	}
 
+	[Register ("java/lang/NullPointerException", DoNotGenerateAcw = true)]
+	public class NullPointerException : RuntimeException {
+		public NullPointerException (string message)
+			: base (message)
+		{
+		}
+	}
+
+	[Register ("java/lang/IllegalStateException", DoNotGenerateAcw = true)]
+	public class IllegalStateException : RuntimeException {
+		public IllegalStateException (string message)
+			: base (message)
+		{
+		}
+	}
+
+	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
+	public class IllegalArgumentException : RuntimeException {
+		public IllegalArgumentException (string message)
+			: base (message)
+		{
+		}
+	}
+
 	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
 	public abstract class Enum : Object, IComparable, Java.IO.ISerializable {
 		protected Enum (IntPtr javaReference, JniHandleOwnership transfer)

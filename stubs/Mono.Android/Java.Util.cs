@@ -26,6 +26,29 @@ namespace Java.Util {
 			: base (javaReference, transfer)
 		{
 		}
+
+		public Locale (string language)
+		{
+			Language = language ?? "";
+		}
+
+		public string Language { get; } = "";
+
+		public static Locale Default { get; set; } = new Locale ("en");
+
+		public static void SetDefault (Category category, Locale newLocale) => Default = newLocale;
+
+		public override string ToString () => Language;
+
+		[Register ("java/util/Locale$Category", DoNotGenerateAcw = true)]
+		public sealed class Category : Java.Lang.Enum {
+			Category ()
+				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+			}
+
+			public static Category Display { get; } = new Category ();
+		}
 	}
 
 	[Register ("java/util/TimeZone", DoNotGenerateAcw = true)]

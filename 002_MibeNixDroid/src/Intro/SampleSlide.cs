@@ -63,7 +63,8 @@ namespace MibeNix.Droid.Intro
         {
             try
             {
-                View view = inflater.Inflate(layoutResId, container, false);
+                View view = inflater.Inflate(Resource.Layout.intro_slide, container, false);
+                view.FindViewById<ImageView>(Resource.Id.backgPhoto).SetImageResource(layoutResId);
                 ApplyFonts(view);
                 return view;
             }

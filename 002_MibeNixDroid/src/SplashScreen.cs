@@ -1,0 +1,54 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using MibeNix.Droid.Utility;
+using MibeNix.Droid.Utility.DBManager;
+using MibeNix.Droid.Utility.DBManager.ApplicationStates;
+using MibeNix.Enums;
+
+namespace MibeNix.Droid
+{
+    /// <summary>
+    /// The launcher. Does the app's start-up work (AppData, the local database, whether the first
+    /// install finished, the last signed-in user) and hands over to InstallationActivity. A first
+    /// install loads every list and then shows the intro; a later start has no pending update.
+    /// NoHistory keeps it off the back stack.
+    /// </summary>
+    [Activity(MainLauncher = true, NoHistory = true, Theme = "@style/Theme.Splash")]
+    public class SplashScreen : Activity
+    {
+        /// <summary>
+        /// Whether InstallationActivity goes on to the intro (first install) rather than the
+        /// landing screen, when nobody with an activated PIN is signed in.
+        /// </summary>
+        public static bool ShowIntro;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            AppData.Init(ApplicationContext);
+
+            bool isNotInstalled;
+            using (DbManager dbManager = new DbManager(this, this))
+            {
+                isNotInstalled = dbManager.ReadAppState(ApplicationStatesEnum.DbState) != DbStateEnum.Installed;
+
+                // LastLogin holds the phone of the signed-in user; empty when nobody is.
+                string lastLogin = UserSettings.ReadClientData(UserSettingsMapping.LastLogin, this);
+                CurrentUser.User = string.IsNullOrEmpty(lastLogin) ? null : dbManager.GetUserSettingsByPhone(lastLogin);
+            }
+
+            ShowIntro = isNotInstalled;
+
+            // The update counts InstallationActivity reads: one pending update of each list on a
+            // first install, none afterwards.
+            int pending = isNotInstalled ? 1 : 0;
+            Intent intent = new Intent(this, typeof(InstallationActivity));
+            intent.PutExtra("IsNotInstalled", isNotInstalled);
+            intent.PutExtra(UpdateItemsEnum.Groups.ToString(), pending);
+            intent.PutExtra(UpdateItemsEnum.Providers.ToString(), pending);
+            intent.PutExtra(UpdateItemsEnum.Merchants.ToString(), pending);
+            StartActivity(intent);
+        }
+    }
+}

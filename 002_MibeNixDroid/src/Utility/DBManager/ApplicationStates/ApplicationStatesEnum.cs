@@ -1,0 +1,10 @@
+namespace MibeNix.Droid.Utility.DBManager.ApplicationStates
+{
+    /// <summary>
+    /// The states the app keeps in its database.
+    /// </summary>
+    public enum ApplicationStatesEnum
+    {
+        DbState
+    }
+}

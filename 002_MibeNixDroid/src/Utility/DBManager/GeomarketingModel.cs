@@ -1,0 +1,9 @@
+namespace MibeNix.Droid.Utility.DBManager
+{
+    /// <summary>
+    /// A place-based notification.
+    /// </summary>
+    public class GeomarketingModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MibeNix.Droid.Utility.DBManager
+{
+    /// <summary>
+    /// The filter of the history page.
+    /// </summary>
+    public class HistoryFilterModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MibeNix.Droid.Utility.DBManager
+{
+    /// <summary>
+    /// A notification kept on the device.
+    /// </summary>
+    public class NotificationDbModel
+    {
+    }
+}

@@ -1,0 +1,348 @@
+// Stand-in for the device that runs the app: its Android runtime at start and its user. The host
+// runs an Android app on the Mono.Android stand-in. It does what a device's Android runtime
+// does at start (resource ids, type registrations, the MainLauncher activity) and then runs the
+// commands of a user:
+//   screen             print the screen
+//   tap ID             click the visible view whose resource id name is ID
+//   type ID TEXT       set the text of that view (its text watchers hear it)
+//   back               the Back key
+//   dialog TEXT        click the button TEXT of the open dialog
+//   wait               run the UI thread until the app is idle
+// Every command answers with the screen: the activity, its fragments, each visible view (id name,
+// type, text), the open dialog, the toasts shown and any crash since the last print.
+//
+// Threading: the thread that calls Start and Run is the app's UI thread. Work queued for it
+// (Handler.Post, RunOnUiThread from another thread, await continuations, activity starts and
+// fragment transactions) runs when the host pumps the main looper: after each command, what is
+// due; on "wait", until the app is idle. Idle means, for a quiet period on end: nothing due in
+// the queue, no async void method of the UI thread still running, no delayed post due before the
+// time limit, no app code running on another thread (Task.Run work), and no HTTP request of the
+// app in flight. "wait" gives up after the time limit.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+
+namespace AndroidHost
+{
+    public sealed class Host : IDisposable
+    {
+        const int QuietMillis = 300;
+        const int WaitLimitMillis = 30000;
+
+        static bool runtimeStarted;
+
+        readonly string appAssembly;
+        readonly string dataDir;
+        readonly SyncContext uiContext = new SyncContext();
+        readonly AsyncLocal<Host> app;
+        int busyThreads;
+        int requestsInFlight;
+        readonly List<IDisposable> subscriptions = new List<IDisposable>();
+        Thread uiThread;
+
+        public Host(string dataDir, string appAssembly = "MibeNixDroid")
+        {
+            this.dataDir = dataDir;
+            this.appAssembly = appAssembly;
+            app = new AsyncLocal<Host>(OnAppContextChanged);
+        }
+
+        public ActivityThread Thread { get; private set; }
+
+        // The data folder: MIBENIX_DATA, else a folder under the temp folder.
+        public static string DefaultDataDir()
+        {
+            return Environment.GetEnvironmentVariable("MIBENIX_DATA") ?? Path.Combine(Path.GetTempPath(), "mibenix-data");
+        }
+
+        // Starts the app and returns the first screen (the launcher's, before "wait").
+        public string Start()
+        {
+            return OnUiThread(() =>
+            {
+                var assembly = Assembly.Load(appAssembly);
+                Directory.CreateDirectory(dataDir);
+                Thread = ActivityThread.Start(assembly, dataDir);
+                StartRuntime(assembly);
+                lock (subscriptions)
+                    subscriptions.Add(DiagnosticListener.AllListeners.Subscribe(new Observer<DiagnosticListener>(OnListener)));
+                app.Value = this;
+                var launcher = assembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+                if (launcher == null)
+                    throw new InvalidOperationException(appAssembly + " has no [Activity (MainLauncher = true)]");
+                Thread.StartActivity(new Intent(Thread.Application, launcher) { Action = Intent.ActionMain });
+                RunDue();
+                return null;
+            });
+        }
+
+        // What the Android runtime does once at start: the library resource ids take the app's
+        // values (Resource.UpdateIdValues), and each assembly on Mono.Android registers its types.
+        static void StartRuntime(Assembly assembly)
+        {
+            if (runtimeStarted)
+                return;
+            runtimeStarted = true;
+            Android.Runtime.ResourceIdManager.UpdateIdValues();
+            var seen = new HashSet<string>();
+            var pending = new Stack<Assembly>(new[] { assembly });
+            while (pending.Count > 0)
+            {
+                var a = pending.Pop();
+                if (!seen.Add(a.FullName))
+                    continue;
+                if (a.GetName().Name == "Mono.Android" || a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android"))
+                {
+                    Java.Interop.TypeManager.RegisterAssembly(a);
+                    foreach (var reference in a.GetReferencedAssemblies())
+                        pending.Push(Assembly.Load(reference));
+                }
+            }
+        }
+
+        public string Run(string command)
+        {
+            return OnUiThread(() =>
+            {
+                var parts = (command ?? "").Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+                string verb = parts.Length > 0 ? parts[0] : "";
+                string rest = parts.Length > 1 ? parts[1] : "";
+                string error = null;
+                switch (verb)
+                {
+                    case "":
+                    case "screen":
+                        break;
+                    case "tap":
+                        var tapped = FindView(rest);
+                        if (tapped == null)
+                            error = "no visible view " + rest;
+                        else
+                            tapped.PerformClick();
+                        break;
+                    case "type":
+                        var words = rest.Split(' ', 2);
+                        var field = FindView(words[0]) as TextView;
+                        if (field == null)
+                            error = "no visible text view " + words[0];
+                        else
+                            field.Text = words.Length > 1 ? words[1] : "";
+                        break;
+                    case "back":
+                        Thread.Back();
+                        break;
+                    case "dialog":
+                        var dialog = Thread.Dialogs.OfType<AlertDialog>().LastOrDefault();
+                        if (dialog == null || !dialog.Click(rest))
+                            error = "no dialog button " + rest;
+                        break;
+                    case "wait":
+                        if (!Wait())
+                            error = "still busy after " + WaitLimitMillis / 1000 + " s";
+                        break;
+                    default:
+                        error = "unknown command " + verb + " (screen, tap ID, type ID TEXT, back, dialog TEXT, wait)";
+                        break;
+                }
+                RunDue();
+                return error;
+            });
+        }
+
+        // Runs f on the calling thread as the UI thread, then prints the screen (after f's error,
+        // if any).
+        string OnUiThread(Func<string> f)
+        {
+            var previous = SynchronizationContext.Current;
+            uiThread = System.Threading.Thread.CurrentThread;
+            if (Looper.MainLooper != null)
+                Looper.SetMainThread(uiThread);
+            SynchronizationContext.SetSynchronizationContext(uiContext);
+            try
+            {
+                string error = f();
+                return (error == null ? "" : "error: " + error + "\n") + Screen();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+        void RunDue()
+        {
+            Looper.MainLooper.Queue.RunDue(e => Thread.Crashes.Add(e));
+        }
+
+        bool IsBusy(long deadline)
+        {
+            var queue = Looper.MainLooper.Queue;
+            long? next = queue.NextDue();
+            return (next != null && next <= deadline)
+                || queue.Outstanding > 0
+                || Volatile.Read(ref busyThreads) > 0
+                || Volatile.Read(ref requestsInFlight) > 0;
+        }
+
+        // Pumps until the app has been idle for the quiet period; false if the limit came first.
+        bool Wait()
+        {
+            long deadline = Environment.TickCount64 + WaitLimitMillis;
+            long quietSince = -1;
+            while (true)
+            {
+                RunDue();
+                long now = Environment.TickCount64;
+                if (IsBusy(deadline))
+                    quietSince = -1;
+                else if (quietSince < 0)
+                    quietSince = now;
+                else if (now - quietSince >= QuietMillis)
+                    return true;
+                if (now >= deadline)
+                    return false;
+                long? next = Looper.MainLooper.Queue.NextDue();
+                int sleep = next == null ? 20 : (int)Math.Clamp(next.Value - now, 0, 20);
+                Looper.MainLooper.Queue.Signal.WaitOne(sleep);
+            }
+        }
+
+        // The app's execution context reaches every thread that runs its work (Task.Run, thread
+        // pool continuations); each thread other than the UI thread counts while it runs it.
+        void OnAppContextChanged(AsyncLocalValueChangedArgs<Host> change)
+        {
+            if (!change.ThreadContextChanged || System.Threading.Thread.CurrentThread == uiThread)
+                return;
+            if (change.CurrentValue == this && change.PreviousValue != this)
+                Interlocked.Increment(ref busyThreads);
+            else if (change.PreviousValue == this && change.CurrentValue != this)
+            {
+                Interlocked.Decrement(ref busyThreads);
+                Looper.MainLooper?.Queue.Signal.Set();
+            }
+        }
+
+        // HttpClient's diagnostics: a request started in the app's execution context is in flight
+        // until its Stop event.
+        void OnListener(DiagnosticListener listener)
+        {
+            if (listener.Name != "HttpHandlerDiagnosticListener")
+                return;
+            var subscription = listener.Subscribe(new Observer<KeyValuePair<string, object>>(e =>
+            {
+                if (app.Value != this)
+                    return;
+                if (e.Key == "System.Net.Http.HttpRequestOut.Start")
+                    Interlocked.Increment(ref requestsInFlight);
+                else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")
+                {
+                    Interlocked.Decrement(ref requestsInFlight);
+                    Looper.MainLooper?.Queue.Signal.Set();
+                }
+            }), (name, a, b) => true);
+            lock (subscriptions)
+                subscriptions.Add(subscription);
+        }
+
+        View FindView(string idName)
+        {
+            var top = Thread.Top;
+            if (top == null)
+                return null;
+            return Visible(top.Window.DecorView).FirstOrDefault(v => v.Id != 0 && IdName(v.Id) == idName);
+        }
+
+        static IEnumerable<View> Visible(View view)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+                yield break;
+            yield return view;
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    foreach (var v in Visible(group.GetChildAt(i)))
+                        yield return v;
+        }
+
+        string IdName(int id)
+        {
+            try
+            {
+                return Thread.Resources.GetResourceEntryName(id);
+            }
+            catch (Android.Content.Res.Resources.NotFoundException)
+            {
+                return "0x" + id.ToString("x");
+            }
+        }
+
+        public string Screen()
+        {
+            var sb = new StringBuilder();
+            var top = Thread.Top;
+            sb.Append("activity: ").Append(top == null ? "(none)" : top.GetType().Name).Append('\n');
+            if (top is Android.Support.V4.App.FragmentActivity fa && fa.SupportFragmentManager.Fragments.Count > 0)
+                sb.Append("fragments: ").Append(string.Join(", ", fa.SupportFragmentManager.Fragments.Select(f => f.GetType().Name))).Append('\n');
+            if (top != null)
+            {
+                foreach (var view in Visible(top.Window.DecorView))
+                {
+                    if (view.Id == 0 && view is ViewGroup)
+                        continue;
+                    sb.Append("  ").Append(view.Id == 0 ? "-" : IdName(view.Id)).Append(' ').Append(view.GetType().Name);
+                    if (view is TextView text)
+                        sb.Append(" \"").Append(text.Text).Append('"');
+                    else if (view is ImageView image && image.ImageResource != 0)
+                        sb.Append(" @drawable/").Append(IdName(image.ImageResource));
+                    sb.Append('\n');
+                }
+            }
+            foreach (var dialog in Thread.Dialogs.OfType<AlertDialog>())
+            {
+                sb.Append("dialog:");
+                if (!string.IsNullOrEmpty(dialog.Title))
+                    sb.Append(' ').Append(dialog.Title).Append(" |");
+                sb.Append(" \"").Append(dialog.Message).Append('"');
+                foreach (var button in dialog.Buttons)
+                    sb.Append(" [").Append(button).Append(']');
+                sb.Append('\n');
+            }
+            foreach (var toast in Thread.Toasts)
+                sb.Append("toast: \"").Append(toast).Append("\"\n");
+            Thread.Toasts.Clear();
+            foreach (var crash in Thread.Crashes)
+                sb.Append("crash: ").Append(crash.GetType().FullName).Append(": ").Append(crash.Message).Append('\n');
+            Thread.Crashes.Clear();
+            return sb.ToString();
+        }
+
+        public void Dispose()
+        {
+            lock (subscriptions)
+                subscriptions.ForEach(s => s.Dispose());
+        }
+
+        sealed class Observer<T> : IObserver<T>
+        {
+            readonly Action<T> next;
+
+            public Observer(Action<T> next)
+            {
+                this.next = next;
+            }
+
+            public void OnNext(T value) => next(value);
+            public void OnError(Exception error) { }
+            public void OnCompleted() { }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the Android Support library (Xamarin.Android.Support.v4): the Android.Support.V4.Content
+// and Android.Support.V4.Content.Res types the app uses.
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+
+namespace Android.Support.V4.Content {
+
+	public static class ContextCompat {
+		// A permission is granted only once the user allowed it (ActivityCompat.RequestPermissions).
+		public static Permission CheckSelfPermission (Context context, string permission) => ActivityThread.Current.Granted.Contains (permission) ? Permission.Granted : Permission.Denied;
+
+		public static int GetColor (Context context, int id) => context.Resources.GetColor (id);
+	}
+}
+
+namespace Android.Support.V4.Content.Res {
+
+	public static class ResourcesCompat {
+		// No font file is read: the font resource must exist, and a plain Typeface stands for it.
+		public static Android.Graphics.Typeface GetFont (Context context, int id)
+		{
+			context.Resources.Table.Name (id, "font");
+			return Android.Graphics.Typeface.Create ();
+		}
+	}
+}

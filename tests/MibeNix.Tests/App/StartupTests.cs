@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using MibeNix.Droid;
+using MibeNix.Droid.Utility.DBManager;
+using MibeNix.Enums;
+using MibeNix.Models;
+using MibeNix.Wrappers;
+using SQLite;
+using Xunit;
+
+namespace MibeNix.Tests.App
+{
+    /// <summary>
+    /// The start, from the launcher through InstallationActivity, run in AndroidHost in-process
+    /// against the backend stand-in, each test with a fresh data folder.
+    /// </summary>
+    [Collection("Backend")]
+    public class StartupTests : IDisposable
+    {
+        private readonly string data = Path.Combine(Path.GetTempPath(), "mibenix-test-" + Guid.NewGuid().ToString("N"));
+
+        public StartupTests(BackendFixture fixture)
+        {
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(data))
+            {
+                Directory.Delete(data, true);
+            }
+        }
+
+        private static SQLiteConnection Database(string data)
+        {
+            return new SQLiteConnection(Path.Combine(data, "files", "MibeNix.db3"));
+        }
+
+        [Fact]
+        public async Task First_start_loads_the_lists_and_opens_the_intro()
+        {
+            using (var host = new AndroidHost.Host(data))
+            {
+                Assert.StartsWith("activity: InstallationActivity", host.Start());
+                var screen = host.Run("wait");
+                Assert.StartsWith("activity: DefaultIntro\nfragments: SampleSlide\n", screen);
+                Assert.Contains("backgPhoto ImageView @drawable/intro_first_screen", screen);
+                Assert.Contains("skip Button \"Skip\"", screen);
+            }
+
+            var aut = new AutorizationServiceWrapper();
+            var providers = await aut.GetWhiteLabelProviders(new GetWhiteLabelProvidersRequest { AcquisitionSource = 0 }, null);
+            var merchants = await aut.GetMerchants(null);
+            Assert.False(providers.HasError || merchants.HasError);
+            using (var db = Database(data))
+            {
+                Assert.Equal(providers.Select(p => p.ID + " " + p.GroupId + " " + p.Names[1]).OrderBy(x => x),
+                             db.Table<ProvidersDbModel>().ToList().Select(p => p.ProviderId + " " + p.GroupId + " " + p.ProviderName).OrderBy(x => x));
+                Assert.Equal(merchants.MerchantList.Select(m => m.ID + " " + m.Name).OrderBy(x => x),
+                             db.Table<MerchantDbModel>().ToList().Select(m => m.Id + " " + m.Name).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
+        public void A_later_start_skips_the_intro()
+        {
+            using (var host = new AndroidHost.Host(data))
+            {
+                host.Start();
+                Assert.StartsWith("activity: DefaultIntro", host.Run("wait"));
+            }
+            using (var host = new AndroidHost.Host(data))
+            {
+                host.Start();
+                Assert.StartsWith("activity: S_MainActivity\n", host.Run("wait"));
+                Assert.False(SplashScreen.ShowIntro);
+            }
+        }
+
+        [Fact]
+        public void A_required_update_keeps_the_installation_from_finishing()
+        {
+            using (var host = new AndroidHost.Host(data))
+            {
+                host.Start();
+                host.Run("wait");
+                var intent = new Intent(host.Thread.Application, typeof(InstallationActivity));
+                intent.PutExtra("IsNotInstalled", false);
+                intent.PutExtra(UpdateItemsEnum.Android.ToString(), 2);
+                host.Thread.StartActivity(intent);
+                var screen = host.Run("wait");
+                Assert.StartsWith("activity: InstallationActivity\n", screen);
+                Assert.Contains("dialog: Update | \"A new version of the app is available. Please update to continue.\" [Update]", screen);
+            }
+        }
+    }
+}
