@@ -5,14 +5,18 @@ using MibeNix.Droid.Utility;
 using MibeNix.Droid.Utility.DBManager;
 using MibeNix.Droid.Utility.DBManager.ApplicationStates;
 using MibeNix.Enums;
+using MibeNix.Models;
+using MibeNix.Wrappers;
+using System.Linq;
+using System.Threading.Tasks;
 
 namespace MibeNix.Droid
 {
     /// <summary>
     /// The launcher. Does the app's start-up work (AppData, the local database, whether the first
     /// install finished, the last signed-in user) and hands over to InstallationActivity. A first
-    /// install loads every list and then shows the intro; a later start has no pending update.
-    /// NoHistory keeps it off the back stack.
+    /// install downloads the payment groups, loads every other list and then shows the intro; a
+    /// later start has no pending update. NoHistory keeps it off the back stack.
     /// </summary>
     [Activity(MainLauncher = true, NoHistory = true, Theme = "@style/Theme.Splash")]
     public class SplashScreen : Activity
@@ -23,7 +27,7 @@ namespace MibeNix.Droid
         /// </summary>
         public static bool ShowIntro;
 
-        protected override void OnCreate(Bundle savedInstanceState)
+        protected override async void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             AppData.Init(ApplicationContext);
@@ -40,6 +44,11 @@ namespace MibeNix.Droid
 
             ShowIntro = isNotInstalled;
 
+            if (isNotInstalled)
+            {
+                await LoadGroups();
+            }
+
             // The update counts InstallationActivity reads: one pending update of each list on a
             // first install, none afterwards.
             int pending = isNotInstalled ? 1 : 0;
@@ -49,6 +58,33 @@ namespace MibeNix.Droid
             intent.PutExtra(UpdateItemsEnum.Providers.ToString(), pending);
             intent.PutExtra(UpdateItemsEnum.Merchants.ToString(), pending);
             StartActivity(intent);
+        }
+
+        /// <summary>
+        /// Stores the backend's payment groups. Descriptions are read by position, as providers'
+        /// names are: index 1 the default language, 0 Armenian, 2 Russian. A failed download keeps
+        /// the stored groups.
+        /// </summary>
+        private async Task LoadGroups()
+        {
+            var result = await new AutorizationServiceWrapper().GetGroups(new GetGroupsRequest());
+            if (result.HasError)
+            {
+                return;
+            }
+
+            using (DbManager dbManager = new DbManager(this, this))
+            {
+                dbManager.DeleteGroups();
+                dbManager.AddGroupList(result.Select(g => new GroupsDbModel
+                {
+                    GroupId = g.ID,
+                    IconLink = g.IconLink,
+                    Description = g.Descriptions[1],
+                    DescriptionHy = g.Descriptions[0],
+                    DescriptionRu = g.Descriptions[2]
+                }).ToList());
+            }
         }
     }
 }

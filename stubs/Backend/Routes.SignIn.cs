@@ -239,6 +239,13 @@ namespace MibeNix.Backend
                 return Ok(list);
             });
 
+            GetOpen(PrefixManager.GetGroups, q =>
+            {
+                var list = new GetGroupsResponse();
+                list.AddRange(s.Data.Groups.OrderBy(g => g.OrderID));
+                return Ok(list);
+            });
+
             GetOpen(PrefixManager.GetBanks, q => Ok(new GetBanksListResponse { Banks = s.Data.Banks }));
 
             // Facebook: the bearer is the Facebook access token; PostFacebook hands over its id.

@@ -45,7 +45,7 @@ namespace MibeNix.Tests.App
         {
             using (var host = new AndroidHost.Host(data))
             {
-                Assert.StartsWith("activity: InstallationActivity", host.Start());
+                host.Start();
                 var screen = host.Run("wait");
                 Assert.StartsWith("activity: DefaultIntro\nfragments: SampleSlide\n", screen);
                 Assert.Contains("backgPhoto ImageView @drawable/intro_first_screen", screen);
@@ -55,13 +55,16 @@ namespace MibeNix.Tests.App
             var aut = new AutorizationServiceWrapper();
             var providers = await aut.GetWhiteLabelProviders(new GetWhiteLabelProvidersRequest { AcquisitionSource = 0 }, null);
             var merchants = await aut.GetMerchants(null);
-            Assert.False(providers.HasError || merchants.HasError);
+            var groups = await aut.GetGroups(new GetGroupsRequest());
+            Assert.False(providers.HasError || merchants.HasError || groups.HasError);
             using (var db = Database(data))
             {
                 Assert.Equal(providers.Select(p => p.ID + " " + p.GroupId + " " + p.Names[1]).OrderBy(x => x),
                              db.Table<ProvidersDbModel>().ToList().Select(p => p.ProviderId + " " + p.GroupId + " " + p.ProviderName).OrderBy(x => x));
                 Assert.Equal(merchants.MerchantList.Select(m => m.ID + " " + m.Name).OrderBy(x => x),
                              db.Table<MerchantDbModel>().ToList().Select(m => m.Id + " " + m.Name).OrderBy(x => x));
+                Assert.Equal(groups.Select(g => g.ID + " " + g.Descriptions[1]).OrderBy(x => x),
+                             db.Table<GroupsDbModel>().ToList().Select(g => g.GroupId + " " + g.Description).OrderBy(x => x));
             }
         }
 

@@ -145,6 +145,7 @@ namespace MibeNix.Utility
         public const string GetMerchants = "api/GetMerchants";
         public const string GetWhiteLabelProviders = "api/GetWhiteLabelProviders";
         public const string GetBanks = "api/GetBanks";
+        public const string GetGroups = "api/GetGroups";
         public const string ForgetPassword = "api/ForgetPassword";
         public const string ChangePassword = "api/ChangePassword";
         public const string DeleteFacebookMapping = "api/DeleteFacebookMapping";

@@ -471,6 +471,34 @@ namespace MibeNix.Wrappers
         }
 
         /// <summary>
+        /// Get the payment groups of the providers
+        /// </summary>
+        public async Task<GetGroupsResponse> GetGroups(GetGroupsRequest request, HttpClientHandler handler = null)
+        {
+            try
+            {
+                if (!request.IsValid())
+                {
+                    return new GetGroupsResponse { Message = "invalid_model", HasError = true };
+                }
+
+                var client = GetSetupedClient(null, handler);
+
+                var response = await client.GetAsync(string.Format("{0}{1}", Host, PrefixManager.GetGroups));
+
+                response.EnsureSuccessStatusCode();
+
+                var content = await response.Content.ReadAsStringAsync();
+
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<GetGroupsResponse>(content);
+            }
+            catch (Exception e)
+            {
+                return new GetGroupsResponse { Message = e.Message, HasError = true };
+            }
+        }
+
+        /// <summary>
         /// Get the banks that bind cards
         /// </summary>
         public async Task<GetBanksListResponse> GetBanks(HttpClientHandler handler = null)

@@ -53,6 +53,16 @@ namespace MibeNix.Droid.Utility.DBManager
             return connection.Table<GroupsDbModel>().ToList();
         }
 
+        public void DeleteGroups()
+        {
+            connection.DeleteAll<GroupsDbModel>();
+        }
+
+        public void AddGroupList(List<GroupsDbModel> groups)
+        {
+            connection.InsertAll(groups);
+        }
+
         public List<MerchantDbModel> GetMerchants()
         {
             return connection.Table<MerchantDbModel>().ToList();
