@@ -1,14 +1,9 @@
-using MibeNix.Interfaces;
-
 namespace MibeNix.Models
 {
     /// <summary>
     /// Reply carrying only the shared error flag and message.
     /// </summary>
-    public class ChangePinResponse : IResponse
+    public class ChangePinResponse : BaseModel
     {
-        public bool HasError { get; set; }
-
-        public string Message { get; set; }
     }
 }

@@ -23,10 +23,8 @@ using MibeNix.Wrappers;
 using Android.Graphics;
 using Android.Support.V7.App;
 using MibeNix.Droid.Common;
-using MibeNix.Droid.Utility.HelperManagers;
 using Plugin.GoogleAnalytics;
 using Android.Support.V4.View;
-using MibeNix.Models.Enums;
 
 namespace MibeNix.Droid
 {
@@ -194,7 +192,7 @@ namespace MibeNix.Droid
                 {
                     try
                     {
-                        string deviceId = DeviceHelpers.DeviceManager.GetDeviceId(this);
+                        string deviceId = Utility.DeviceHelpers.DeviceManager.GetDeviceId(this);
                         RegistrationRequest regModel = new RegistrationRequest()
                         {
                             FirstName = Intent.GetStringExtra("FirstName"),
@@ -203,8 +201,8 @@ namespace MibeNix.Droid
                             Phone = mse.Text,
                             PasswordHash = DroidHelpers.Md5Hash(pwd + mse.Text),
                             DeviceId = deviceId,
-                            DeviceName = DeviceHelpers.DeviceManager.GetDeviceName(),
-                            DeviceType = DeviceHelpers.DeviceManager.GetDeviceType(),
+                            DeviceName = Utility.DeviceHelpers.DeviceManager.GetDeviceName(),
+                            DeviceType = Utility.DeviceHelpers.DeviceManager.GetDeviceType(),
                             AcquisitionSourceId = "0",
                             RegistrationType = 1
                         };
@@ -311,15 +309,15 @@ namespace MibeNix.Droid
                         {
                             FacebookLoginModel FacebookLogInModel;
                             AutorizationServiceWrapper wrp = new AutorizationServiceWrapper();
-                            string deviceId = DeviceHelpers.DeviceManager.GetDeviceId(this);
+                            string deviceId = Utility.DeviceHelpers.DeviceManager.GetDeviceId(this);
 
                             FacebookLogInModel = new FacebookLoginModel()
                             {
                                 UserIdentifier = phone,
                                 AcquisitionSourceId = 0,
                                 DeviceId = deviceId,
-                                DeviceName = DeviceHelpers.DeviceManager.GetDeviceName(),
-                                DeviceType = DeviceHelpers.DeviceManager.GetDeviceType(),
+                                DeviceName = Utility.DeviceHelpers.DeviceManager.GetDeviceName(),
+                                DeviceType = Utility.DeviceHelpers.DeviceManager.GetDeviceType(),
                                 ClientId = clientId,
                                 FbId = facebookId
                             };
@@ -403,7 +401,7 @@ namespace MibeNix.Droid
                         id = Convert.ToInt64(clientId);
                     string content = mse.Text;
 
-                    string deviceId = DeviceHelpers.DeviceManager.GetDeviceId(this);
+                    string deviceId = Utility.DeviceHelpers.DeviceManager.GetDeviceId(this);
 
                     FacebookValidateUserModel contentObj = new FacebookValidateUserModel()
                     {

@@ -26,7 +26,6 @@ using Android.Support.Design.Widget;
 using MibeNix.Droid.Utility.UtilityModels;
 using MibeNix.Models;
 using System.Linq;
-using MibeNix.Models.Interfaces;
 using MibeNix.Droid.Common;
 using Android.Support.V4.Content;
 using AppIntro;

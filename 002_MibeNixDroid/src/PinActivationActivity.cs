@@ -276,7 +276,7 @@ namespace MibeNix.Droid
                 imgBut0.SetTexts("0", "   ");
                 imgBut1.SetTexts("1", "   ");
                 imgBut2.SetTexts("2", "ABC");
-                imgBut3.SetTexts("3", "DFE");
+                imgBut3.SetTexts("3", "DEF");
                 imgBut4.SetTexts("4", "GHI");
                 imgBut5.SetTexts("5", "JKL");
                 imgBut6.SetTexts("6", "MNO");

@@ -8,7 +8,8 @@
 #   1. reads the constants and Styleable arrays the pieces declare;
 #   2. finds every Resource.<Class>.<name> that the .cs files in this folder use
 #      (Resource.X.y, MibeNix.Droid.Resource.X.y, global::MibeNix.Droid.Resource.X.y; the right-hand
-#      sides of UpdateIdValues included; Android.Resource.* is the framework's and is skipped);
+#      sides of UpdateIdValues included; Android.Resource.* is the framework's and is skipped), and
+#      every @id/@string/@drawable... name that the layouts in ../Resources/layout use;
 #   3. adds each missing one with a new value: per class, the next values after the class's highest
 #      value (aapt style 0x7fTTNNNN, TT = the class's type byte); a class with no values in the pieces
 #      gets a new, unused type byte. Names are sorted, so a rerun gives the same file.
@@ -108,6 +109,15 @@ for path in sorted(glob.glob(os.path.join(SRC, "**", "*.cs"), recursive=True)):
         if m.group(2) != "Android.Resource":
             print("note: %s has 'using static %s;' (bare Class.name uses there are not scanned)"
                   % (rel(path), m.group(2)))
+
+# 2b. What the layouts use: "@+id/x", "@id/x", "@string/x", "@drawable/x" ... resolve through the
+#     same Resource classes when the app inflates them.
+LAYOUT_CLASSES = {"id": "Id", "string": "String", "drawable": "Drawable", "color": "Color",
+                  "dimen": "Dimension", "layout": "Layout", "mipmap": "Mipmap", "style": "Style"}
+for path in sorted(glob.glob(os.path.join(SRC, "..", "Resources", "layout", "*.xml"))):
+    for m in re.finditer(r"@\+?(\w+)/(\w+)", read(path)):
+        if m.group(1) in LAYOUT_CLASSES:
+            used.setdefault(LAYOUT_CLASSES[m.group(1)], set()).add(m.group(2))
 
 # 3. The missing ones, with new values.
 added = {}         # class -> [(name, value)]

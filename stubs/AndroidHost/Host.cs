@@ -3,13 +3,17 @@
 // does at start (resource ids, type registrations, the MainLauncher activity) and then runs the
 // commands of a user:
 //   screen             print the screen
-//   tap ID             click the visible view whose resource id name is ID
+//   tap ID             click the visible view whose resource id name is ID (ID#N: the N-th
+//                      visible view of that id, as in the rows of a list); a view that takes no
+//                      click passes it to the group around it; an open dialog's views come first
 //   type ID TEXT       set the text of that view (its text watchers hear it)
 //   back               the Back key
 //   dialog TEXT        click the button TEXT of the open dialog
 //   wait               run the UI thread until the app is idle
 // Every command answers with the screen: the activity, its fragments, each visible view (id name,
-// type, text), the open dialog, the toasts shown and any crash since the last print.
+// type, text), the open dialog and its views, the toasts and notifications shown, the pages sent
+// to other apps (a browser; a share through the chooser, with the text shared) and any crash since
+// the last print.
 //
 // Threading: the thread that calls Start and Run is the app's UI thread. Work queued for it
 // (Handler.Post, RunOnUiThread from another thread, await continuations, activity starts and
@@ -48,6 +52,7 @@ namespace AndroidHost
         int busyThreads;
         int requestsInFlight;
         readonly List<IDisposable> subscriptions = new List<IDisposable>();
+        readonly HashSet<Notification> printedNotifications = new HashSet<Notification>();
         Thread uiThread;
 
         public Host(string dataDir, string appAssembly = "MibeNixDroid")
@@ -128,7 +133,13 @@ namespace AndroidHost
                         if (tapped == null)
                             error = "no visible view " + rest;
                         else
-                            tapped.PerformClick();
+                        {
+                            // A touch reaches the nearest view that takes clicks: the view, else
+                            // the group around it (a list row, a card).
+                            for (var v = tapped; v != null && !v.PerformClick(); v = v.Parent)
+                            {
+                            }
+                        }
                         break;
                     case "type":
                         var words = rest.Split(' ', 2);
@@ -254,12 +265,22 @@ namespace AndroidHost
                 subscriptions.Add(subscription);
         }
 
+        // The open dialog's views come first (the dialog is above the activity), then the activity's.
         View FindView(string idName)
         {
             var top = Thread.Top;
             if (top == null)
                 return null;
-            return Visible(top.Window.DecorView).FirstOrDefault(v => v.Id != 0 && IdName(v.Id) == idName);
+            // "ID#N" is the N-th visible view of that id (the rows of a list share their ids).
+            int nth = 1;
+            int hash = idName.LastIndexOf('#');
+            if (hash > 0 && int.TryParse(idName.Substring(hash + 1), out int n) && n > 0)
+            {
+                nth = n;
+                idName = idName.Substring(0, hash);
+            }
+            var dialogViews = Thread.Dialogs.OfType<AlertDialog>().Reverse().SelectMany(d => Visible(d.ContentView));
+            return dialogViews.Concat(Visible(top.Window.DecorView)).Where(v => v.Id != 0 && IdName(v.Id) == idName).Skip(nth - 1).FirstOrDefault();
         }
 
         static IEnumerable<View> Visible(View view)
@@ -293,19 +314,7 @@ namespace AndroidHost
             if (top is Android.Support.V4.App.FragmentActivity fa && fa.SupportFragmentManager.Fragments.Count > 0)
                 sb.Append("fragments: ").Append(string.Join(", ", fa.SupportFragmentManager.Fragments.Select(f => f.GetType().Name))).Append('\n');
             if (top != null)
-            {
-                foreach (var view in Visible(top.Window.DecorView))
-                {
-                    if (view.Id == 0 && view is ViewGroup)
-                        continue;
-                    sb.Append("  ").Append(view.Id == 0 ? "-" : IdName(view.Id)).Append(' ').Append(view.GetType().Name);
-                    if (view is TextView text)
-                        sb.Append(" \"").Append(text.Text).Append('"');
-                    else if (view is ImageView image && image.ImageResource != 0)
-                        sb.Append(" @drawable/").Append(IdName(image.ImageResource));
-                    sb.Append('\n');
-                }
-            }
+                PrintViews(sb, top.Window.DecorView);
             foreach (var dialog in Thread.Dialogs.OfType<AlertDialog>())
             {
                 sb.Append("dialog:");
@@ -315,18 +324,61 @@ namespace AndroidHost
                 foreach (var button in dialog.Buttons)
                     sb.Append(" [").Append(button).Append(']');
                 sb.Append('\n');
+                PrintViews(sb, dialog.ContentView);
             }
+            lock (Thread.Notifications)
+                foreach (var posted in Thread.Notifications.Where(n => printedNotifications.Add(n.Value)))
+                    sb.Append("notification: ").Append(posted.Value.ContentTitle).Append(" | ").Append(posted.Value.ContentText).Append('\n');
             foreach (var toast in Thread.Toasts)
                 sb.Append("toast: \"").Append(toast).Append("\"\n");
             Thread.Toasts.Clear();
+            foreach (var intent in Thread.OtherApps)
+                sb.Append("other app: ").Append(intent.Action).Append(' ').Append(intent.Data)
+                    .Append(intent.Target == null ? "" : " " + intent.Target.Action + " " + intent.Target.GetStringExtra(Intent.ExtraText)).Append('\n');
+            Thread.OtherApps.Clear();
             foreach (var crash in Thread.Crashes)
                 sb.Append("crash: ").Append(crash.GetType().FullName).Append(": ").Append(crash.Message).Append('\n');
             Thread.Crashes.Clear();
             return sb.ToString();
         }
 
+        // Each visible view: id name, type, and its text, image, state or page.
+        void PrintViews(StringBuilder sb, View root)
+        {
+            foreach (var view in Visible(root))
+            {
+                if (view.Id == 0 && view is ViewGroup)
+                    continue;
+                sb.Append("  ").Append(view.Id == 0 ? "-" : IdName(view.Id)).Append(' ').Append(view.GetType().Name);
+                if (view is CompoundButton check)
+                    sb.Append(check.Checked ? " on" : " off");
+                if (view is TextView text)
+                    sb.Append(" \"").Append(text.Text).Append('"');
+                else if (view is ImageView image && image.ImageResource != 0)
+                    sb.Append(" @drawable/").Append(IdName(image.ImageResource));
+                else if (view is Android.Webkit.WebView web && web.Url != null)
+                    sb.Append(' ').Append(web.Url);
+                sb.Append('\n');
+            }
+        }
+
+        // The app closes: its activities finish (their fragments stop, and with them the timers
+        // they stop there), so nothing of this run acts on the next app started in the process.
         public void Dispose()
         {
+            if (Thread != null)
+            {
+                OnUiThread(() =>
+                {
+                    foreach (var activity in Thread.Activities.Reverse().ToList())
+                        activity.Finish();
+                    RunDue();
+                    return null;
+                });
+                // The process ends; a started service's timer, which nothing stops, writes no
+                // more files.
+                Thread.Exit();
+            }
             lock (subscriptions)
                 subscriptions.ForEach(s => s.Dispose());
         }

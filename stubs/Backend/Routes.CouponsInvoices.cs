@@ -16,7 +16,7 @@ namespace MibeNix.Backend
     {
         private void MapCouponsInvoices()
         {
-            // Coupon state: 0 active, 1 redeemed.
+            // Coupon state (MibeNix.Enums.CouponStatesEnum): 1 sent (active), 0 redeemed.
             Post<CreateCouponRequest>(PrefixManager.CrtCoup, (m, me) =>
             {
                 if (NotMine(me, m.ClientId))
@@ -31,7 +31,7 @@ namespace MibeNix.Backend
                 }
                 var coupon = new CouponHistoryItem
                 {
-                    Id = txn.Id, Amount = txn.Amount, CreateDate = txn.Date, ExpireDate = txn.Date.AddDays(30), SenderPhone = me.Phone,
+                    Id = txn.Id, Amount = txn.Amount, CreateDate = txn.Date, ExpireDate = txn.Date.AddDays(30), SenderPhone = me.Phone, State = 1,
                     ReceiverPhone = m.ReceiverPhone, SenderComment = m.SenderComment, RedeemCode = BackendState.Digits(BackendState.Md5("coupon" + txn.Id)).PadRight(6, '7').Substring(0, 6)
                 };
                 s.Coupons.Add(coupon);
@@ -49,7 +49,7 @@ namespace MibeNix.Backend
             {
                 var id = (long?)m?["Id"];
                 var code = (string)m?["RedeemCode"];
-                var coupons = Received(me).Where(c => c.State == 0 && c.ExpireDate > DateTime.Now && (id == null || c.Id == id) && (code == null || c.RedeemCode == code)).ToList();
+                var coupons = Received(me).Where(c => c.State == 1 && c.ExpireDate > DateTime.Now && (id == null || c.Id == id) && (code == null || c.RedeemCode == code)).ToList();
                 if (coupons.Count == 0)
                 {
                     return Fail("Coupon not found");
@@ -57,7 +57,7 @@ namespace MibeNix.Backend
                 foreach (var c in coupons)
                 {
                     s.Move(null, me.Wallet(), c.Amount, 0, new Txn { Type = 5, To = me.ClientId, Info = "Coupon from " + c.SenderPhone, Narrative = c.SenderComment });
-                    c.State = 1;
+                    c.State = 0;
                 }
                 return Ok(new CouponRedeemResponse { Message = coupons.Sum(c => c.Amount).ToString(CultureInfo.InvariantCulture) });
             });
@@ -70,12 +70,13 @@ namespace MibeNix.Backend
 
             Get(PrefixManager.GetCliCoup, (q, me) => Ok(new CouponHistoryResponse
             {
-                TrxnsNew = Received(me).Where(c => c.State == 0).OrderByDescending(c => c.Id).ToList(),
+                TrxnsNew = Received(me).Where(c => c.State == 1).OrderByDescending(c => c.Id).ToList(),
                 TrxnsOld = new List<CouponHistoryItem>()
             }));
 
-            // Invoice state: 1 pending, 2 paid, 3 rejected by the payer, 4 cancelled by its
-            // creator. The creator is the SenderPhone, the payer the ReceiverPhone.
+            // Invoice state (MibeNix.Enums.InvoiceStateEnum): 0 pending, 1 paid, 2 cancelled by its
+            // creator, 3 rejected by the payer. The creator is the SenderPhone, the payer the
+            // ReceiverPhone. An invoice is paid to the creator's wallet (Type 0).
             Post<JObject>(PrefixManager.CreateInvoice, (m, me) =>
             {
                 var payer = s.ByPhone((string)(m?["ReceiverPhone"] ?? m?["ReciverPhone"]));
@@ -91,7 +92,7 @@ namespace MibeNix.Backend
             Post<PayInvoiceRequest>(PrefixManager.PayInvoice, (m, me) =>
             {
                 var invoice = Invoice(me, m.Id);
-                if (invoice == null || !Payer(me, invoice) || invoice.State != 1)
+                if (invoice == null || !Payer(me, invoice) || invoice.State != 0)
                 {
                     return Fail("Data not found");
                 }
@@ -102,7 +103,7 @@ namespace MibeNix.Backend
                 {
                     return Fail(refused);
                 }
-                invoice.State = 2;
+                invoice.State = 1;
                 invoice.PayDate = txn.Date;
                 invoice.TRN_ID = txn.Id;
                 invoice.ReceiverComment = m.Comment;
@@ -113,18 +114,18 @@ namespace MibeNix.Backend
             Post<InvoicenRejectRequest>(PrefixManager.RejectInvoices, (m, me) =>
             {
                 var invoice = Invoice(me, m.Id);
-                if (invoice == null || invoice.State != 1)
+                if (invoice == null || invoice.State != 0)
                 {
                     return Fail("Data not found");
                 }
-                invoice.State = Payer(me, invoice) ? 3 : 4;
+                invoice.State = Payer(me, invoice) ? 3 : 2;
                 invoice.ReceiverComment = Payer(me, invoice) ? m.Comment : invoice.ReceiverComment;
                 return Ok(new InvoiceRejectResponse { State = invoice.State });
             });
 
             Get(PrefixManager.GetInvoice, (q, me) => Ok(new InvoiceHistoryResponse
             {
-                TrxnsNew = s.Invoices.Where(i => Payer(me, i) && i.State == 1).OrderByDescending(i => i.ID).ToList(),
+                TrxnsNew = s.Invoices.Where(i => Payer(me, i) && i.State == 0).OrderByDescending(i => i.ID).ToList(),
                 TrxnsOld = new List<InvoiceHistoryItem>(),
                 TrxnsUpdated = new List<InvoiceHistoryItem>()
             }));
@@ -175,7 +176,7 @@ namespace MibeNix.Backend
             var invoice = new InvoiceHistoryItem
             {
                 ID = id, SenderPhone = creator.Phone, ReceiverPhone = payer.Phone, MaskedSenderName = Masked(creator), MaskedReceiverName = Masked(payer),
-                DisplayName = creator.DisplayName ?? creator.Name, SenderComment = comment, Amount = amount, Currency = "AMD", State = 1, Type = 1,
+                DisplayName = creator.DisplayName ?? creator.Name, SenderComment = comment, Amount = amount, Currency = "AMD", State = 0, Type = 0,
                 CreateDate = DateTime.Now, ExpireDate = DateTime.Now.AddDays(7), TRN_Identifier = Guid.NewGuid(), Code = "INV" + id
             };
             s.Invoices.Add(invoice);

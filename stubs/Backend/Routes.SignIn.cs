@@ -82,6 +82,11 @@ namespace MibeNix.Backend
                 {
                     return Fail("BadRequest");
                 }
+                // The device signed in on is the client's from now on, as with UnautorizedLogin.
+                if (!string.IsNullOrEmpty(m.DeviceId) && !me.Devices.Contains(m.DeviceId))
+                {
+                    me.Devices.Add(m.DeviceId);
+                }
                 return Ok(new UserLoginResponse { ClientId = me.ClientId.ToString() });
             });
 

@@ -25,6 +25,7 @@ namespace Android.App {
 		public bool MainLauncher { get; set; }
 		public bool NoHistory { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; }
+		public SoftInput WindowSoftInputMode { get; set; }
 	}
 
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
@@ -36,7 +37,22 @@ namespace Android.App {
 		}
 
 		public Intent Intent { get; set; }
+
+		// No view has the keyboard's focus here (the host types into views directly).
+		public View CurrentFocus => Window.CurrentFocus;
+
+		// The title of the activity's window (no title bar is drawn here).
+		public string Title { get; set; }
+
+		// The activity's entry in the recent tasks.
+		public ActivityManager.TaskDescription TaskDescription { get; private set; }
+
+		public void SetTaskDescription (ActivityManager.TaskDescription taskDescription) => TaskDescription = taskDescription;
 		public Window Window => window ??= new Window (this);
+
+		public IWindowManager WindowManager => windowManager ??= new Android.Views.WindowManager ();
+
+		IWindowManager windowManager;
 		public LayoutInflater LayoutInflater => Window.LayoutInflater;
 		public bool IsFinishing { get; private set; }
 
@@ -49,14 +65,26 @@ namespace Android.App {
 		protected virtual void OnDestroy () { }
 
 		internal void PerformCreate (Bundle state) => OnCreate (state);
-		internal void PerformStart () => OnStart ();
+		internal virtual void PerformStart () => OnStart ();
 		internal void PerformRestart () => OnRestart ();
-		internal void PerformResume () => OnResume ();
-		internal void PerformPause () => OnPause ();
-		internal void PerformStop () => OnStop ();
-		internal void PerformDestroy () => OnDestroy ();
+		internal virtual void PerformResume () => OnResume ();
+		internal virtual void PerformPause () => OnPause ();
+		internal virtual void PerformStop () => OnStop ();
+		internal virtual void PerformDestroy () => OnDestroy ();
 
 		public virtual void OnBackPressed () => Finish ();
+
+		// A tap on an item of the action bar (none is shown here).
+		public virtual bool OnOptionsItemSelected (IMenuItem item) => false;
+
+		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
+
+		// The framework fragment manager (the app shows its dialog fragments with it).
+		public FragmentManager FragmentManager => fragmentManager ??= new FragmentManager (this);
+		FragmentManager fragmentManager;
+
+		// No touch reaches the app: the host taps views directly (PerformClick).
+		public virtual bool DispatchTouchEvent (MotionEvent ev) => false;
 
 		public virtual void OnRequestPermissionsResult (int requestCode, string [] permissions, [GeneratedEnum] Permission [] grantResults) { }
 
@@ -99,8 +127,11 @@ namespace Android.App {
 		{
 		}
 
-		// The application's context; Xamarin's static Application.Context.
-		public static Context Context { get; internal set; }
+		static Context context;
+
+		// The application's context; Xamarin's static Application.Context: the running app's
+		// (ActivityThread.Current).
+		public static Context Context { get => ActivityThread.Current?.Application ?? context; internal set => context = value; }
 	}
 
 	// Stand-in for android.app.ContextImpl: the base context of the application and its
@@ -157,13 +188,28 @@ namespace Android.App {
 	public sealed class ActivityThread : Java.Lang.Object {
 		readonly Dictionary<string, ISharedPreferences> preferences = new Dictionary<string, ISharedPreferences> ();
 		readonly List<Activity> activities = new List<Activity> ();
+		readonly List<Service> services = new List<Service> ();
+		NotificationManager notificationManager;
 
 		ActivityThread ()
 		{
 		}
 
-		// The running app: set by Start.
-		public static ActivityThread Current { get; private set; }
+		static ActivityThread last;
+		static readonly AsyncLocal<ActivityThread> current = new AsyncLocal<ActivityThread> ();
+
+		// The running app: set by Start. The app's own work (its threads, timers, continuations)
+		// keeps seeing the app that started it after another app is started in the process.
+		public static ActivityThread Current {
+			get => current.Value ?? last;
+			private set { current.Value = value; last = value; }
+		}
+
+		// Stand-in only: the app's process has ended (Exit); work of it still running (a started
+		// service's timer) writes no more files.
+		public bool Exited { get; private set; }
+
+		public void Exit () => Exited = true;
 
 		public Assembly App { get; private set; }
 		public string DataDir { get; private set; }
@@ -181,13 +227,25 @@ namespace Android.App {
 
 		// Dialogs showing now, oldest first; toasts shown since the host last cleared them.
 		public List<Dialog> Dialogs { get; } = new List<Dialog> ();
+
+		// Stand-in only: the intents that went to other apps of the phone (a browser), oldest first.
+		public List<Intent> OtherApps { get; } = new List<Intent> ();
 		public List<string> Toasts { get; } = new List<string> ();
 
 		// The permissions the user allowed, and those denied at least once.
 		public HashSet<string> Granted { get; } = new HashSet<string> ();
 		public HashSet<string> Denied { get; } = new HashSet<string> ();
 
-		// Uncaught exceptions of the UI thread (a device would end the app with each).
+		// The notification shade: each posted notification under its id, oldest first.
+		public List<KeyValuePair<int, Notification>> Notifications { get; } = new List<KeyValuePair<int, Notification>> ();
+
+		// The broadcasts sent, oldest first.
+		public List<Intent> Broadcasts { get; } = new List<Intent> ();
+
+		// The services running.
+		public IReadOnlyList<Service> Services { get { lock (services) return services.ToList (); } }
+
+				// Uncaught exceptions of the UI thread (a device would end the app with each).
 		public List<Exception> Crashes { get; } = new List<Exception> ();
 
 		// Starts the app of the given assembly on the calling thread, which becomes the main
@@ -217,16 +275,108 @@ namespace Android.App {
 		{
 			lock (preferences) {
 				if (!preferences.TryGetValue (name, out var p))
-					preferences [name] = p = new SharedPreferences (Path.Combine (DataDir, "shared_prefs", name + ".xml"));
+					preferences [name] = p = new SharedPreferences (this, Path.Combine (DataDir, "shared_prefs", name + ".xml"));
 				return p;
 			}
 		}
 
 		static void Post (Action action) => Looper.MainLooper.Queue.Enqueue (action, 0);
 
+		internal ContentResolver ContentResolver { get; } = new ContentResolver ();
+
+		internal Java.Lang.Object GetSystemService (string name)
+		{
+			switch (name) {
+			case Context.NotificationService:
+				lock (services)
+					return notificationManager ??= new NotificationManager (this);
+			case Context.SensorService:
+				return new Android.Hardware.SensorManager ();
+			case Context.LocationService:
+				return new Android.Locations.LocationManager ();
+			case Context.NfcService:
+				return new Android.Nfc.NfcManager ();
+			case Context.InputMethodService:
+				return new Android.Views.InputMethods.InputMethodManager ();
+			case Context.ConnectivityService:
+				return new Android.Net.ConnectivityManager ();
+			case Context.KeyguardService:
+				return new KeyguardManager ();
+			case Context.LayoutInflaterService:
+				return LayoutInflater.From (Application);
+			default:
+				return null;
+			}
+		}
+
+		// The service is made on the UI thread's next turn if it isn't running (OnCreate), then
+		// hears the start (OnStartCommand).
+		internal ComponentName StartService (Intent intent)
+		{
+			if (intent.Component == null)
+				throw new Java.Lang.IllegalArgumentException ("Service Intent must be explicit: " + intent.Action);
+			Post (() => {
+				Service service;
+				bool created = false;
+				lock (services) {
+					service = services.FirstOrDefault (s => s.GetType () == intent.Component);
+					if (service == null) {
+						service = (Service) Activator.CreateInstance (intent.Component);
+						service.Attach (new ContextImpl (this, Resources));
+						services.Add (service);
+						created = true;
+					}
+				}
+				if (created)
+					service.OnCreate ();
+				service.OnStartCommand (intent, 0, 1);
+			});
+			return new ComponentName (PackageName, intent.Component.FullName);
+		}
+
+		internal bool StopService (Type type)
+		{
+			Service service;
+			lock (services) {
+				service = services.FirstOrDefault (s => s.GetType () == type);
+				if (service == null)
+					return false;
+				services.Remove (service);
+			}
+			Post (() => service.OnDestroy ());
+			return true;
+		}
+
+		internal void SendBroadcast (Intent intent, bool ordered = false)
+		{
+			lock (Broadcasts)
+				Broadcasts.Add (intent);
+			Android.Content.Broadcasts.Send (this, intent, ordered);
+		}
+
 		// The new activity is made on the UI thread's next turn, as on a device.
 		public void StartActivity (Intent intent)
 		{
+			// An implicit intent goes to the app's activity declared for its action and data
+			// scheme ([IntentFilter]).
+			if (intent.Component == null && intent.Action != null)
+				intent.Component = App.GetTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t)
+					&& t.GetCustomAttributes<IntentFilterAttribute> ().Any (f => f.Actions.Contains (intent.Action) && f.DataScheme == intent.Data?.Scheme));
+			// A web page the app does not take opens in the phone's browser, another app.
+			// The system's chooser (share) is another app too.
+			if (intent.Component == null && intent.Action == Intent.ActionChooser) {
+				OtherApps.Add (intent);
+				return;
+			}
+			if (intent.Component == null && intent.Action == Intent.ActionView && (intent.Data?.Scheme == "http" || intent.Data?.Scheme == "https")) {
+				OtherApps.Add (intent);
+				return;
+			}
+			// The phone's dialer takes a number to dial.
+			if (intent.Component == null && intent.Action == Intent.ActionDial && intent.Data?.Scheme == "tel") {
+				OtherApps.Add (intent);
+				return;
+			}
 			if (intent.Component == null)
 				throw new ActivityNotFoundException ("No Activity found to handle " + intent.Action + " " + intent.Data);
 			Post (() => Launch (intent));
@@ -292,7 +442,7 @@ namespace Android.App {
 	}
 
 	[Register ("android/app/Dialog", DoNotGenerateAcw = true)]
-	public class Dialog : Java.Lang.Object {
+	public class Dialog : Java.Lang.Object, IDialogInterface {
 		public Dialog (Context context)
 		{
 			// A dialog needs the UI thread's looper, as on a device.
@@ -316,6 +466,10 @@ namespace Android.App {
 
 		public bool Cancelable { get; private set; } = true;
 
+		Android.Views.Window window;
+
+		public Android.Views.Window Window => window ??= new Android.Views.Window (Context);
+
 		public void SetCancelable (bool flag) => Cancelable = flag;
 
 		public virtual void Show ()
@@ -328,29 +482,59 @@ namespace Android.App {
 
 		public void Dismiss ()
 		{
+			bool wasShowing = IsShowing;
 			IsShowing = false;
 			ActivityThread.Current.Dialogs.Remove (this);
+			if (wasShowing) {
+				DismissEvent?.Invoke (this, EventArgs.Empty);
+				dismissListener?.OnDismiss (this);
+			}
 		}
 
 		public void Cancel () => Dismiss ();
+
+		IDialogInterfaceOnDismissListener dismissListener;
+
+		public event EventHandler DismissEvent;
+
+		public void SetOnDismissListener (IDialogInterfaceOnDismissListener listener) => dismissListener = listener;
+
+		// Stand-in only: the view the dialog shows under its message (SetView), searched and
+		// printed by the host.
+		public Android.Views.View ContentView { get; private set; }
+
+		public void SetContentView (Android.Views.View view) => ContentView = view;
 	}
 
 	[Register ("android/app/AlertDialog", DoNotGenerateAcw = true)]
 	public class AlertDialog : Dialog {
-		// DialogInterface.BUTTON_POSITIVE, BUTTON_NEGATIVE.
-		const int Positive = -1, Negative = -2;
+		// DialogInterface.BUTTON_POSITIVE, BUTTON_NEGATIVE, BUTTON_NEUTRAL.
+		const int Positive = -1, Negative = -2, Neutral = -3;
 
 		readonly List<(int which, string text, EventHandler<DialogClickEventArgs> handler)> buttons = new List<(int, string, EventHandler<DialogClickEventArgs>)> ();
 
-		AlertDialog (Context context)
+		protected AlertDialog (Context context)
 			: base (context)
 		{
+		}
+
+		public void SetTitle (string title) => Title = title;
+
+		public void SetMessage (string message) => Message = message;
+
+		// The button's view; its text is the button's.
+		public Android.Widget.Button GetButton (int whichButton)
+		{
+			var button = buttons.FirstOrDefault (b => b.which == whichButton);
+			return button.text == null ? null : new Android.Widget.Button (Context) { Text = button.text };
 		}
 
 		// Stand-in only: what the dialog shows.
 		public string Title { get; private set; }
 		public string Message { get; private set; }
 		public IEnumerable<string> Buttons => buttons.Select (b => b.text);
+
+		public void SetView (Android.Views.View view) => SetContentView (view);
 
 		// Stand-in only: a click on the button with that text (the host's "dialog TEXT"): the
 		// dialog closes and the button's handler runs. Returns false when no button has it.
@@ -368,6 +552,8 @@ namespace Android.App {
 			readonly Context context;
 			string title, message;
 			bool cancelable = true;
+			Android.Views.View view;
+			IDialogInterfaceOnDismissListener dismissListener;
 			readonly List<(int, string, EventHandler<DialogClickEventArgs>)> buttons = new List<(int, string, EventHandler<DialogClickEventArgs>)> ();
 
 			public Builder (Context context)
@@ -375,17 +561,30 @@ namespace Android.App {
 				this.context = context;
 			}
 
+			public Builder (Context context, int themeResId)
+				: this (context)
+			{
+			}
+
 			public Builder SetTitle (string title) { this.title = title; return this; }
 			public Builder SetMessage (string message) { this.message = message; return this; }
 			public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add ((Positive, text, handler)); return this; }
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add ((Negative, text, handler)); return this; }
+			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add ((Neutral, text, handler)); return this; }
+			public Builder SetIcon (Android.Graphics.Drawables.Drawable icon) { return this; }
+			public Builder SetView (Android.Views.View view) { this.view = view; return this; }
+			public Builder SetOnDismissListener (IDialogInterfaceOnDismissListener listener) { dismissListener = listener; return this; }
 
 			public AlertDialog Create ()
 			{
 				var dialog = new AlertDialog (context) { Title = title, Message = message };
 				dialog.SetCancelable (cancelable);
 				dialog.buttons.AddRange (buttons);
+				if (view != null)
+					dialog.SetView (view);
+				if (dismissListener != null)
+					dialog.SetOnDismissListener (dismissListener);
 				return dialog;
 			}
 

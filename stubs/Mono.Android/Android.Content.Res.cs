@@ -54,6 +54,9 @@ namespace Android.Content.Res {
 
 		internal ResourceTable Table => table;
 
+		// The system's resources: the app's table stands in for them.
+		public static Resources System => Android.App.ActivityThread.Current.Resources;
+
 		public void UpdateConfiguration (Configuration config, DisplayMetrics metrics)
 		{
 			if (config != null)
@@ -82,16 +85,24 @@ namespace Android.Content.Res {
 			return unchecked ((int) argb);
 		}
 
-		// A drawable is known by its id; no image file is read.
+		// A drawable is known by its id; no image file is read. An <animation-list>
+		// (drawable/NAME.xml) gives an AnimationDrawable.
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id)
 		{
-			table.Name (id, "drawable", "mipmap");
+			string name = table.Name (id, "drawable", "mipmap", "color");
+			var xml = Path.Combine (table.ResourcesDir, "drawable", name + ".xml");
+			if (File.Exists (xml) && XDocument.Load (xml).Root.Name.LocalName == "animation-list")
+				return new Android.Graphics.Drawables.AnimationDrawable (id);
 			return new Android.Graphics.Drawables.Drawable (id);
 		}
 
 		public int GetIdentifier (string name, string defType, string defPackage) => table.Id (defType, name);
 
 		public string GetResourceEntryName (int resid) => table.Name (resid).name;
+
+		[Register ("android/content/res/Resources$Theme", DoNotGenerateAcw = true)]
+		public class Theme : Java.Lang.Object {
+		}
 
 		[Register ("android/content/res/Resources$NotFoundException", DoNotGenerateAcw = true)]
 		public class NotFoundException : Java.Lang.RuntimeException {

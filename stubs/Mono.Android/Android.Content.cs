@@ -37,6 +37,37 @@ namespace Android.Content {
 
 		public void StartActivity (Type type) => StartActivity (new Intent (this, type));
 
+		public const string NotificationService = "notification";
+		public const string SensorService = "sensor";
+		public const string LocationService = "location";
+		public const string NfcService = "nfc";
+		public const string InputMethodService = "input_method";
+		public const string ConnectivityService = "connectivity";
+		public const string KeyguardService = "keyguard";
+		public const string LayoutInflaterService = "layout_inflater";
+
+		// The app's content resolver (one for the running app).
+		public ContentResolver ContentResolver => Android.App.ActivityThread.Current.ContentResolver;
+
+		// The running app's system service of that name (a NotificationManager for
+		// NotificationService); null for one this device doesn't have.
+		public Java.Lang.Object GetSystemService (string name) => Android.App.ActivityThread.Current.GetSystemService (name);
+
+		public ComponentName StartService (Intent service) => Android.App.ActivityThread.Current.StartService (service);
+		public bool StopService (Intent service) => Android.App.ActivityThread.Current.StopService (service.Component);
+
+		// Stand-in: the broadcast is recorded (ActivityThread.Broadcasts) and delivered to its receivers (Android.Content.BroadcastReceiver.cs).
+		public void SendBroadcast (Intent intent) => Android.App.ActivityThread.Current.SendBroadcast (intent);
+		public void SendOrderedBroadcast (Intent intent, string receiverPermission) => Android.App.ActivityThread.Current.SendBroadcast (intent, true);
+
+		public Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
+		{
+			Broadcasts.Register (receiver, filter);
+			return null;
+		}
+
+		public void UnregisterReceiver (BroadcastReceiver receiver) => Broadcasts.Unregister (receiver);
+
 		public string GetString (int resId) => Resources.GetString (resId);
 		public string GetText (int resId) => Resources.GetText (resId);
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id) => Resources.GetDrawable (id);
@@ -81,6 +112,14 @@ namespace Android.Content {
 	public class Intent : Java.Lang.Object {
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionView = "android.intent.action.VIEW";
+		public const string ActionSend = "android.intent.action.SEND";
+		public const string ActionChooser = "android.intent.action.CHOOSER";
+		public const string ActionDial = "android.intent.action.DIAL";
+		public const string ExtraEmail = "android.intent.extra.EMAIL";
+		public const string ExtraSubject = "android.intent.extra.SUBJECT";
+		public const string ExtraText = "android.intent.extra.TEXT";
+		public const string ExtraIntent = "android.intent.extra.INTENT";
+		public const string ExtraTitle = "android.intent.extra.TITLE";
 
 		readonly Bundle extras = new Bundle ();
 
@@ -91,6 +130,11 @@ namespace Android.Content {
 		public Intent (Context packageContext, Type type)
 		{
 			Component = type;
+		}
+
+		public Intent (string action)
+		{
+			Action = action;
 		}
 
 		public Intent (string action, Android.Net.Uri uri)
@@ -107,11 +151,85 @@ namespace Android.Content {
 
 		public Bundle Extras => extras;
 
+		public ActivityFlags Flags { get; set; }
+
+		public Intent SetData (Android.Net.Uri data) { Data = data; return this; }
+
+		public Intent AddFlags (ActivityFlags flags) { Flags |= flags; return this; }
+
+		public Intent SetAction (string action) { Action = action; return this; }
+
+		// Adds every extra of the bundle (a null bundle throws, as on a device).
+		public Intent PutExtras (Bundle extras)
+		{
+			if (extras == null)
+				throw new Java.Lang.NullPointerException ("Attempt to read from a null Bundle");
+			this.extras.PutAll (extras);
+			return this;
+		}
+
+		// The activity that handles the intent: the named activity class of an explicit intent.
+		public ComponentName ResolveActivity (PackageManager pm) => Component == null ? null : new ComponentName (Android.App.ActivityThread.Current.PackageName, Component.FullName);
+
+		public string Type { get; private set; }
+
+		public Intent SetType (string type) { Type = type; return this; }
+
+		// Stand-in only: the intent a chooser offers.
+		public Intent Target { get; private set; }
+
+		// The system's app chooser for target.
+		public static Intent CreateChooser (Intent target, string title)
+		{
+			var chooser = new Intent (ActionChooser) { Target = target };
+			chooser.PutExtra (ExtraTitle, title);
+			return chooser;
+		}
+
 		public Intent PutExtra (string name, int value) { extras.PutInt (name, value); return this; }
 		public Intent PutExtra (string name, bool value) { extras.PutBoolean (name, value); return this; }
+		public Intent PutExtra (string name, string value) { extras.PutString (name, value); return this; }
+		public Intent PutExtra (string name, long value) { extras.PutLong (name, value); return this; }
+		public Intent PutExtra (string name, string [] value) { extras.PutStringArray (name, value); return this; }
+
+		// The package, and the class in it, that an intent for another app names.
+		public string Package { get; private set; }
+		public string ClassName { get; private set; }
+
+		public Intent SetPackage (string packageName) { Package = packageName; return this; }
+
+		public Intent SetClassName (string packageName, string className)
+		{
+			Package = packageName;
+			ClassName = className;
+			return this;
+		}
+
+		public string GetStringExtra (string name) => extras.GetString (name);
 
 		public int GetIntExtra (string name, int defaultValue) => extras.GetInt (name, defaultValue);
 		public bool GetBooleanExtra (string name, bool defaultValue) => extras.GetBoolean (name, defaultValue);	}
+
+	[Register ("android/content/ComponentName", DoNotGenerateAcw = true)]
+	public sealed class ComponentName : Java.Lang.Object {
+		public ComponentName (string pkg, string cls)
+		{
+			PackageName = pkg;
+			ClassName = cls;
+		}
+
+		public string PackageName { get; }
+		public string ClassName { get; }
+	}
+
+	[Flags]
+	public enum ActivityFlags {
+		ClearTask = 0x8000,
+		ClearTop = 0x4000000,
+		NewTask = 0x10000000,
+		SingleTop = 0x20000000,
+		NoHistory = 0x40000000,
+	}
 
 	public class DialogClickEventArgs : EventArgs {
 		public DialogClickEventArgs (int which)
@@ -153,8 +271,11 @@ namespace Android.Content {
 		readonly object gate = new object ();
 		readonly Dictionary<string, string> values = new Dictionary<string, string> ();
 
-		internal SharedPreferences (string path)
+		readonly Android.App.ActivityThread owner;
+
+		internal SharedPreferences (Android.App.ActivityThread owner, string path)
 		{
+			this.owner = owner;
 			this.path = path;
 			if (File.Exists (path))
 				foreach (var e in XDocument.Load (path).Root.Elements ("string"))
@@ -174,6 +295,8 @@ namespace Android.Content {
 			lock (gate) {
 				foreach (var p in puts)
 					values [p.Key] = p.Value;
+				if (owner.Exited)
+					return;
 				Directory.CreateDirectory (Path.GetDirectoryName (path));
 				new XDocument (new XElement ("map", values.Select (v => new XElement ("string", new XAttribute ("name", v.Key), v.Value)))).Save (path);
 			}

@@ -23,22 +23,66 @@ namespace Android.OS {
 
 		public bool ContainsKey (string key) => values.ContainsKey (key);
 
+		public void PutAll (Bundle bundle)
+		{
+			foreach (var pair in bundle.values)
+				values [pair.Key] = pair.Value;
+		}
+
+		// The value as an object (a string becomes a java.lang.String), or null.
+		public Java.Lang.Object Get (string key)
+		{
+			if (!values.TryGetValue (key, out var v))
+				return null;
+			return v as Java.Lang.Object ?? (v is string s ? (Java.Lang.Object) s : null);
+		}
+
+		// Stand-in only: any value (a test puts a broadcast's extras with it).
+		public void PutObject (string key, Java.Lang.Object value) => values [key] = value;
+
 		public void PutInt (string key, int value) => values [key] = value;
 		public int GetInt (string key) => GetInt (key, 0);
 		public int GetInt (string key, int defaultValue) => values.TryGetValue (key, out var v) && v is int i ? i : defaultValue;
+
+		public void PutLong (string key, long value) => values [key] = value;
+		public long GetLong (string key) => GetLong (key, 0);
+		public long GetLong (string key, long defaultValue) => values.TryGetValue (key, out var v) && v is long l ? l : defaultValue;
+
+		public void PutString (string key, string value) => values [key] = value;
+		public string GetString (string key) => values.TryGetValue (key, out var v) ? v as string : null;
+		public string GetString (string key, string defaultValue) => values.TryGetValue (key, out var v) && v is string t ? t : defaultValue;
+
+		public void PutDouble (string key, double value) => values [key] = value;
+		public double GetDouble (string key) => GetDouble (key, 0);
+		public double GetDouble (string key, double defaultValue) => values.TryGetValue (key, out var v) && v is double d ? d : defaultValue;
 
 		public void PutBoolean (string key, bool value) => values [key] = value;
 		public bool GetBoolean (string key) => GetBoolean (key, false);
 		public bool GetBoolean (string key, bool defaultValue) => values.TryGetValue (key, out var v) && v is bool b ? b : defaultValue;
 
+		public void PutByteArray (string key, byte [] value) => values [key] = value;
+		public byte [] GetByteArray (string key) => values.TryGetValue (key, out var v) ? v as byte [] : null;
+
+		public void PutStringArray (string key, string [] value) => values [key] = value;
+		public string [] GetStringArray (string key) => values.TryGetValue (key, out var v) ? v as string [] : null;
+
+		public void PutStringArrayList (string key, System.Collections.Generic.IList<string> value) => values [key] = value;
+		public System.Collections.Generic.IList<string> GetStringArrayList (string key) => values.TryGetValue (key, out var v) ? v as System.Collections.Generic.IList<string> : null;
+
 	}
 
 	public enum BuildVersionCodes {
+		Lollipop = 21,
 		N = 24,
+		O = 26,
 		P = 28,
 	}
 
 	public static class Build {
+		// The stand-in answers as an emulator.
+		public static string Manufacturer => "Google";
+		public static string Model => "Android SDK built for x86";
+
 		public static class VERSION {
 			// The stand-in answers as an Android 9 (API 28) device.
 			public static BuildVersionCodes SdkInt => BuildVersionCodes.P;
@@ -153,6 +197,12 @@ namespace Android.OS {
 			this.looper = looper;
 		}
 
+		// A handler of the calling thread's looper (the UI thread's).
+		public Handler ()
+			: this (Looper.MyLooper () ?? throw new Java.Lang.RuntimeException ("Can't create handler inside thread that has not called Looper.prepare()"))
+		{
+		}
+
 		public bool Post (Action action)
 		{
 			looper.Queue.Enqueue (action, 0);
@@ -163,6 +213,31 @@ namespace Android.OS {
 		{
 			looper.Queue.Enqueue (action, delayMillis);
 			return true;
+		}
+
+		readonly Action<Message> handler;
+
+		// A handler of the calling thread's looper whose messages go to the action.
+		public Handler (Action<Message> handler)
+			: this ()
+		{
+			this.handler = handler;
+		}
+
+		public virtual void HandleMessage (Message msg) => handler?.Invoke (msg);
+
+		// The message is handled on the handler's looper thread, in order.
+		public bool SendMessage (Message msg) => Post (() => HandleMessage (msg));
+	}
+
+	[Register ("android/os/IBinder", DoNotGenerateAcw = true)]
+	public interface IBinder : IJavaObject {
+	}
+
+	[Register ("android/os/Binder", DoNotGenerateAcw = true)]
+	public class Binder : Java.Lang.Object, IBinder {
+		public Binder ()
+		{
 		}
 	}
 }

@@ -11,12 +11,17 @@ namespace Android.Support.V4.Content {
 		public static Permission CheckSelfPermission (Context context, string permission) => ActivityThread.Current.Granted.Contains (permission) ? Permission.Granted : Permission.Denied;
 
 		public static int GetColor (Context context, int id) => context.Resources.GetColor (id);
+
+		public static Android.Graphics.Drawables.Drawable GetDrawable (Context context, int id) => context.Resources.GetDrawable (id);
 	}
 }
 
 namespace Android.Support.V4.Content.Res {
 
 	public static class ResourcesCompat {
+		// A drawable is known by its id; no image file is read.
+		public static Android.Graphics.Drawables.Drawable GetDrawable (Android.Content.Res.Resources res, int id, Android.Content.Res.Resources.Theme theme) => res.GetDrawable (id);
+
 		// No font file is read: the font resource must exist, and a plain Typeface stands for it.
 		public static Android.Graphics.Typeface GetFont (Context context, int id)
 		{

@@ -20,7 +20,11 @@ namespace Android.Views {
 
 	[Flags]
 	public enum WindowManagerFlags {
+		KeepScreenOn = 0x80,
+		Fullscreen = 0x400,
+		Secure = 0x2000,
 		DrawsSystemBarBackgrounds = unchecked ((int) 0x80000000),
+		HardwareAccelerated = 0x1000000,
 	}
 
 	[Register ("android/view/ContextThemeWrapper", DoNotGenerateAcw = true)]
@@ -40,7 +44,7 @@ namespace Android.Views {
 	}
 
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
-	public class View : Java.Lang.Object {
+	public partial class View : Java.Lang.Object {
 		internal const string AndroidNs = "http://schemas.android.com/apk/res/android";
 
 		protected View (IntPtr javaReference, JniHandleOwnership transfer)
@@ -53,7 +57,8 @@ namespace Android.Views {
 			Context = context;
 		}
 
-		// The layout attributes a device's View reads: android:id and android:visibility.
+		// The layout attributes a device's View reads: android:id, android:visibility and
+		// android:background ("@drawable/name").
 		public View (Context context, IAttributeSet attrs)
 			: this (context)
 		{
@@ -63,6 +68,9 @@ namespace Android.Views {
 			case "gone": Visibility = ViewStates.Gone; break;
 			case "invisible": Visibility = ViewStates.Invisible; break;
 			}
+			var background = attrs?.GetAttributeValue (AndroidNs, "background");
+			if (background != null && background.StartsWith ("@drawable/"))
+				Background = context.Resources.GetDrawable (table.Id ("drawable", background.Substring (10)));
 		}
 
 		public View (Context context, IAttributeSet attrs, int defStyleAttr)
@@ -80,6 +88,19 @@ namespace Android.Views {
 
 		public event EventHandler Click;
 
+		// No view takes the keyboard's focus here, so a window token is never needed.
+		public Android.OS.IBinder WindowToken => null;
+
+		// The animation takes no time (see Android.Views.Animations).
+		public void StartAnimation (Android.Views.Animations.Animation animation) => animation?.Start ();
+
+		public void ClearAnimation () { }
+
+		// Stand-in only: the background resource set, 0 for none.
+		public int BackgroundResource { get; private set; }
+
+		public virtual void SetBackgroundResource (int resid) => BackgroundResource = resid;
+
 		public bool PerformClick ()
 		{
 			if (Click == null)
@@ -88,13 +109,126 @@ namespace Android.Views {
 			return true;
 		}
 
+		// A touch listener hears the touches the host drives on the view (none unless it does).
+		[Register ("android/view/View$OnTouchListener", DoNotGenerateAcw = true)]
+		public interface IOnTouchListener : IJavaObject {
+			bool OnTouch (View v, MotionEvent e);
+		}
+
+		public IOnTouchListener TouchListener { get; private set; }
+
+		public void SetOnTouchListener (IOnTouchListener l) => TouchListener = l;
+
+		public void RefreshDrawableState () { }
+
+		public virtual void Invalidate () { }
+
+		// Focus: the view asking for it gets it in its window (the activity's CurrentFocus).
+		public bool IsFocused => Context is Android.App.Activity a && a.CurrentFocus == this;
+
+		public bool RequestFocus ()
+		{
+			if (Visibility != ViewStates.Visible)
+				return false;
+			for (var c = Context; c != null; c = (c as ContextWrapper)?.BaseContext)
+				if (c is Android.App.Activity activity) {
+					activity.Window.CurrentFocus = this;
+					return true;
+				}
+			return false;
+		}
+
+		public void ClearFocus ()
+		{
+			for (var c = Context; c != null; c = (c as ContextWrapper)?.BaseContext)
+				if (c is Android.App.Activity activity && activity.Window.CurrentFocus == this)
+					activity.Window.CurrentFocus = null;
+		}
+
+		// Nothing is drawn: there is no display.
+		protected virtual void OnDraw (Android.Graphics.Canvas canvas) { }
+
+		// The observer of the view's tree; nothing is laid out, so it reports no layout pass.
+		public ViewTreeObserver ViewTreeObserver => viewTreeObserver ??= new ViewTreeObserver ();
+		ViewTreeObserver viewTreeObserver;
+
+		public virtual bool OnTouchEvent (MotionEvent e) => false;
+
+		float x, y;
+
+		public float ScaleX { get; set; } = 1;
+		public float ScaleY { get; set; } = 1;
+
+		public float GetX () => x;
+		public float GetY () => y;
+		public void SetX (float x) => this.x = x;
+		public void SetY (float y) => this.y = y;
+
+
 		public virtual void SetBackgroundColor (Android.Graphics.Color color) { }
+
+		public Android.Graphics.Drawables.Drawable Background { get; set; }
+		public float Alpha { get; set; } = 1f;
+
+		// The animation takes no time: the animator sets the values at once.
+		public ViewPropertyAnimator Animate () => new ViewPropertyAnimator (this);
+
+		public Android.Content.Res.ColorStateList BackgroundTintList { get; set; }
+		public bool Enabled { get; set; } = true;
+
+		// Nothing is laid out: a view measures 0 by 0 unless given its size.
+		public int Width => LayoutParameters?.Width > 0 ? LayoutParameters.Width : 0;
+		public int Height => LayoutParameters?.Height > 0 ? LayoutParameters.Height : 0;
+		public int MeasuredWidth => Width;
+		public int MeasuredHeight => Height;
+
+		public int PaddingLeft { get; private set; }
+		public int PaddingTop { get; private set; }
+		public int PaddingRight { get; private set; }
+		public int PaddingBottom { get; private set; }
+
+		public virtual void SetPadding (int left, int top, int right, int bottom)
+		{
+			PaddingLeft = left;
+			PaddingTop = top;
+			PaddingRight = right;
+			PaddingBottom = bottom;
+		}
+
+		public virtual void RequestLayout () { }
+
+		// Attached while the view is in the tree of a window's content.
+		public bool IsAttachedToWindow { get; private set; }
+
+		protected virtual void OnAttachedToWindow () { }
+
+		protected virtual void OnDetachedFromWindow () { }
+
+		internal virtual void DispatchAttached (bool attached)
+		{
+			if (IsAttachedToWindow == attached)
+				return;
+			IsAttachedToWindow = attached;
+			if (attached)
+				OnAttachedToWindow ();
+			else
+				OnDetachedFromWindow ();
+		}
+
+		// Runs the action on the UI thread.
+		public bool Post (Action action) => new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (action);
 
 		public View FindViewById (int id) => FindViewTraversal (id);
 
 		public T FindViewById<T> (int id) where T : View => (T) FindViewById (id);
 
 		internal virtual View FindViewTraversal (int id) => id != 0 && Id == id ? this : null;
+	}
+
+	public enum LayerType {
+		None = 0,
+		Software = 1,
+		Hardware = 2,
 	}
 
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
@@ -125,20 +259,35 @@ namespace Android.Views {
 			child.Parent?.RemoveView (child);
 			children.Add (child);
 			child.Parent = this;
+			child.DispatchAttached (IsAttachedToWindow);
 		}
 
 		public virtual void RemoveView (View view)
 		{
-			if (children.Remove (view))
+			if (children.Remove (view)) {
 				view.Parent = null;
+				view.DispatchAttached (false);
+			}
 		}
 
 		public virtual void RemoveAllViews ()
 		{
-			foreach (var child in children)
+			foreach (var child in children) {
 				child.Parent = null;
+				child.DispatchAttached (false);
+			}
 			children.Clear ();
 		}
+
+		internal override void DispatchAttached (bool attached)
+		{
+			base.DispatchAttached (attached);
+			foreach (var child in children.ToArray ())
+				child.DispatchAttached (attached);
+		}
+
+		// The layout parameters a child of this group gets from its layout attributes.
+		public virtual LayoutParams GenerateLayoutParams (IAttributeSet attrs) => new MarginLayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent);
 
 		internal override View FindViewTraversal (int id)
 		{
@@ -155,6 +304,9 @@ namespace Android.Views {
 
 		[Register ("android/view/ViewGroup$LayoutParams", DoNotGenerateAcw = true)]
 		public class LayoutParams : Java.Lang.Object {
+			public const int MatchParent = -1;
+			public const int WrapContent = -2;
+
 			public LayoutParams (int width, int height)
 			{
 				Width = width;
@@ -188,6 +340,11 @@ namespace Android.Views {
 	}
 
 	// A window holds the activity's content view tree.
+	[Flags]
+	public enum WindowFeatures {
+		NoTitle = 1,
+	}
+
 	[Register ("android/view/Window", DoNotGenerateAcw = true)]
 	public class Window : Java.Lang.Object {
 		readonly Android.Widget.FrameLayout content;
@@ -196,6 +353,7 @@ namespace Android.Views {
 		{
 			LayoutInflater = LayoutInflater.From (context);
 			content = new Android.Widget.FrameLayout (context);
+			content.DispatchAttached (true);
 		}
 
 		public LayoutInflater LayoutInflater { get; }
@@ -203,6 +361,35 @@ namespace Android.Views {
 		public WindowManagerFlags Flags { get; private set; }
 
 		public void AddFlags (WindowManagerFlags flags) => Flags |= flags;
+
+		public void SetFlags (WindowManagerFlags flags, WindowManagerFlags mask) => Flags = (Flags & ~mask) | (flags & mask);
+
+		public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams ();
+
+		// Stand-in only: the soft input mode last set.
+		public SoftInput SoftInputMode { get; private set; }
+
+		public void SetSoftInputMode (SoftInput mode) => SoftInputMode = mode;
+
+		// The view that has the focus (View.RequestFocus), or null.
+		public View CurrentFocus { get; internal set; }
+
+		// Stand-in only: the features requested, and the size last set.
+		public WindowFeatures Features { get; private set; }
+		public int Width { get; private set; } = ViewGroup.LayoutParams.MatchParent;
+		public int Height { get; private set; } = ViewGroup.LayoutParams.WrapContent;
+
+		public bool RequestFeature (WindowFeatures featureId)
+		{
+			Features |= featureId;
+			return true;
+		}
+
+		public void SetLayout (int width, int height)
+		{
+			Width = width;
+			Height = height;
+		}
 
 		public void SetContentView (int layoutResID)
 		{
@@ -262,8 +449,11 @@ namespace Android.Views {
 			if (element.HasElements) {
 				if (!(view is ViewGroup group))
 					throw new InflateException (element.Name.LocalName + " is not a ViewGroup and cannot hold child views");
-				foreach (var child in element.Elements ())
-					group.AddView (Create (child));
+				foreach (var child in element.Elements ()) {
+					var childView = Create (child);
+					childView.LayoutParameters = childView.LayoutParameters ?? group.GenerateLayoutParams (new XmlAttributeSet (child));
+					group.AddView (childView);
+				}
 			}
 			return view;
 		}

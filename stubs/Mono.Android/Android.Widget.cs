@@ -11,7 +11,7 @@ using Android.Views;
 namespace Android.Widget {
 
 	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
-	public class TextView : View {
+	public partial class TextView : View {
 		string text = "";
 
 		protected TextView (IntPtr javaReference, JniHandleOwnership transfer)
@@ -42,19 +42,60 @@ namespace Android.Widget {
 		}
 
 		public Android.Graphics.Typeface Typeface { get; set; }
+		public string Hint { get; set; }
+
+		// The error shown at the field (null for none).
+		public string Error { get; set; }
+
+		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
+		public Android.Text.Method.IKeyListener KeyListener { get; set; }
+
+		public Android.Text.TextPaint Paint { get; } = new Android.Text.TextPaint ();
 
 		public event EventHandler<TextChangedEventArgs> TextChanged;
 		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
+
+		public Android.Graphics.Color TextColor { get; private set; }
+
+		public void SetTextColor (Android.Graphics.Color color) => TextColor = color;
+
+		public void SetText (int resid) => Text = Context.GetString (resid);
+
+		public void SetTextSize (Android.Util.ComplexUnitType unit, float size) => TextSize = size;
+
+		public float TextSize { get; set; }
+
+		public virtual void SetTypeface (Android.Graphics.Typeface tf, Android.Graphics.TypefaceStyle style) => Typeface = tf;
+
+		// The keyboard's action key (no keyboard is shown here; the listener is kept).
+		public IOnEditorActionListener EditorActionListener { get; private set; }
+
+		public void SetOnEditorActionListener (IOnEditorActionListener l) => EditorActionListener = l;
+
+		public int Length () => Text.Length;
+
+		// The drawables left, top, right and bottom of the text (resource ids, 0 for none).
+		public int [] CompoundDrawableIds { get; private set; } = new int [4];
+
+		public void SetCompoundDrawablesWithIntrinsicBounds (int left, int top, int right, int bottom) => CompoundDrawableIds = new [] { left, top, right, bottom };
+
+		[Register ("android/widget/TextView$OnEditorActionListener", DoNotGenerateAcw = true)]
+		public interface IOnEditorActionListener : IJavaObject {
+			bool OnEditorAction (TextView v, Android.Views.InputMethods.ImeAction actionId, KeyEvent e);
+		}
 	}
 
 	[Register ("android/widget/Button", DoNotGenerateAcw = true)]
 	public class Button : TextView {
 		public Button (Context context) : base (context) { }
 		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public Button (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs) { }
+		public Button (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs) { }
+		protected Button (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
-	public class EditText : TextView {
+	public partial class EditText : TextView {
 		public EditText (Context context) : base (context) { }
 		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) { }
 	}
@@ -79,7 +120,21 @@ namespace Android.Widget {
 
 		public void SetImageResource (int resId) => ImageResource = resId;
 
+		public Android.Graphics.Drawables.Drawable Drawable => ImageResource == 0 ? null : Context.Resources.GetDrawable (ImageResource);
+
 		public virtual void SetImageDrawable (Android.Graphics.Drawables.Drawable drawable) => ImageResource = drawable?.ResourceId ?? 0;
+
+		// Stand-in only: the picture last set (SetImageBitmap), null for none.
+		public Android.Graphics.Bitmap ImageBitmap { get; private set; }
+
+		public virtual void SetImageBitmap (Android.Graphics.Bitmap bm) => ImageBitmap = bm;
+
+		// Stand-in only: the tint last set.
+		public Android.Graphics.ColorFilter ColorFilter { get; private set; }
+
+		public void SetColorFilter (Android.Graphics.Color color) => ColorFilter = new Android.Graphics.PorterDuffColorFilter (color, Android.Graphics.PorterDuff.Mode.SrcAtop);
+
+		public void SetColorFilter (Android.Graphics.ColorFilter cf) => ColorFilter = cf;
 	}
 
 	[Register ("android/widget/ImageButton", DoNotGenerateAcw = true)]
@@ -89,15 +144,35 @@ namespace Android.Widget {
 	}
 
 	[Register ("android/widget/ProgressBar", DoNotGenerateAcw = true)]
-	public class ProgressBar : View {
+	public partial class ProgressBar : View {
 		public ProgressBar (Context context) : base (context) { }
 		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		public int Max { get; set; } = 100;
+		public int Progress { get; set; }
+		public int SecondaryProgress { get; set; }
 	}
 
 	[Register ("android/widget/LinearLayout", DoNotGenerateAcw = true)]
 	public class LinearLayout : ViewGroup {
 		public LinearLayout (Context context) : base (context) { }
 		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
+
+		[Register ("android/widget/LinearLayout$LayoutParams", DoNotGenerateAcw = true)]
+		public new class LayoutParams : MarginLayoutParams {
+			public LayoutParams (int width, int height)
+				: base (width, height)
+			{
+			}
+
+			public LayoutParams (int width, int height, float weight)
+				: base (width, height)
+			{
+				Weight = weight;
+			}
+
+			public float Weight { get; set; }
+		}
 	}
 
 	[Register ("android/widget/FrameLayout", DoNotGenerateAcw = true)]
@@ -118,6 +193,17 @@ namespace Android.Widget {
 	public class RelativeLayout : ViewGroup {
 		public RelativeLayout (Context context) : base (context) { }
 		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public RelativeLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs) { }
+
+		public override ViewGroup.LayoutParams GenerateLayoutParams (IAttributeSet attrs) => new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+
+		[Register ("android/widget/RelativeLayout$LayoutParams", DoNotGenerateAcw = true)]
+		public new class LayoutParams : ViewGroup.MarginLayoutParams {
+			public LayoutParams (int w, int h)
+				: base (w, h)
+			{
+			}
+		}
 	}
 
 	public enum ToastLength {
@@ -136,6 +222,8 @@ namespace Android.Widget {
 		}
 
 		public static Toast MakeText (Context context, string text, ToastLength duration) => new Toast (text);
+
+		public static Toast MakeText (Context context, int resId, ToastLength duration) => new Toast (context.Resources.GetString (resId));
 
 		public void Show () => Android.App.ActivityThread.Current.Toasts.Add (text);
 	}

@@ -9,6 +9,10 @@ using Java.Interop;
 
 namespace Java.Lang {
 
+	public static class JavaSystem {
+		public static long CurrentTimeMillis () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
+	}
+
 	// The base of every bound Java class.
 	[Register ("java/lang/Object", DoNotGenerateAcw = true)]
 	public class Object : IDisposable, IJavaObject, IJavaPeerable {
@@ -37,6 +41,15 @@ namespace Java.Lang {
 		{
 			Handle = value;
 		}
+
+		// A string is a java.lang.String where an Object is taken, as in Mono.Android.
+		public static implicit operator Object (string value) => value == null ? null : new String (value);
+
+		// An Object read as a string is its toString(), as in Mono.Android.
+		public static explicit operator string (Object value) => value?.ToString ();
+
+		// A long is a java.lang.Long where an Object is taken, as in Mono.Android.
+		public static implicit operator Object (long value) => new Long (value);
 
 		// The managed wrapper of a Java reference; no Java object stands behind any handle here.
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer)

@@ -10,6 +10,8 @@ namespace Java.Util {
 
 	[Register ("java/util/Iterator")]
 	public interface IIterator : IJavaObject {
+		bool HasNext ();
+		Java.Lang.Object Next ();
 	}
 
 	[Register ("java/util/Comparator")]
@@ -84,11 +86,14 @@ namespace Java.Util {
 	}
 
 	[Register ("java/util/EnumSet", DoNotGenerateAcw = true)]
-	public abstract class EnumSet : Java.Lang.Object, Java.IO.ISerializable, Java.Lang.ICloneable {
+	public abstract class EnumSet : Java.Lang.Object, Java.IO.ISerializable, Java.Lang.ICloneable, Java.Lang.IIterable {
 		protected EnumSet (IntPtr javaReference, JniHandleOwnership transfer)
 			: base (javaReference, transfer)
 		{
 		}
+
+		// A bound call: there is no Java set behind it.
+		public virtual IIterator Iterator () => null;
 	}
 
 	[Register ("java/util/EventObject", DoNotGenerateAcw = true)]

@@ -58,7 +58,7 @@ namespace MibeNix.Droid.CustomControls
             paint1.Color = Color.White;
             paint1.TextSize = 30 * density;/* define the font size start*/
 
-            paint1.TextAlign = Paint.Align.Center;
+            paint1.TextAlign = Android.Graphics.Paint.Align.Center;
 
             Typeface font = ResourcesCompat.GetFont(_context, Resource.Font.font_montserrat);
             paint1.SetTypeface(font);
@@ -70,7 +70,7 @@ namespace MibeNix.Droid.CustomControls
             paint2.AntiAlias = true;
             paint2.Color = Color.White;
             paint2.TextSize = 13 * density;/* define the font size start*/
-            paint2.TextAlign = Paint.Align.Center;
+            paint2.TextAlign = Android.Graphics.Paint.Align.Center;
             paint2.SetTypeface(font);
             Rect bounds2 = new Rect();
             paint2.GetTextBounds(str2, 0, str2.Length, bounds2);

@@ -19,7 +19,6 @@ using Android.Runtime;
 using Xamarin.Android.Net;
 using Android.Graphics;
 using Android.Util;
-using MibeNix.Droid.Adapters;
 using MibeNix.Droid.Fragments.Adapters;
 using MibeNix.Droid.Utility.DBManager;
 using Java.Security;

@@ -8,16 +8,12 @@ using MibeNix.Droid.Fragments.Redesign;
 using MibeNix.Droid.Fragments.Redesign.Adapters.ServiceListAdapters;
 using MibeNix.Droid.Fragments.Redesign.ItemDecorators;
 using MibeNix.Droid.Fragments.Utils;
-using MibeNix.Droid.Resources;
-using MibeNix.Droid.Resources.CustomWidgets;
 using MibeNix.Droid.Utility;
 using Newtonsoft.Json;
 using Android.App;
 using Android.Graphics;
 using System.Collections.Generic;
 using MibeNix.Models;
-using MibeNix.Models.TableModels;
-using MibeNix.Classes;
 using Android.Support.V7.Widget;
 
 namespace MibeNix.Droid.Fragments

@@ -14,7 +14,6 @@ using MibeNix.Droid.Fragments.Utils;
 using MibeNix.Droid.Utility;
 using MibeNix.Droid.Utility.UtilityModels;
 using System.Globalization;
-using MibeNix.Resources.ControlsTypes;
 using System.Timers;
 using Xamarin.Android.Net;
 

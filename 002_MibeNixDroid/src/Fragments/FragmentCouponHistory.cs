@@ -22,7 +22,6 @@ using System.Collections.Generic;
 using MibeNix.Droid.Utility;
 using static MibeNix.Droid.Utility.FontSetter;
 using Android.Provider;
-using MibeNix.Droid.Classes;
 using Android.Text.Style;
 using Android.Net;
 using Xamarin.Android.Net;
@@ -30,7 +29,6 @@ using System.Net.Http;
 using static Android.Support.V4.Widget.DrawerLayout;
 using MibeNix.Droid.Utility.UtilityModels;
 using System.Threading.Tasks;
-using MibeNix.Droid.Controller;
 
 using Android.Widget;
 
@@ -48,7 +46,6 @@ using Android.Support.Design.Widget;
 using Android.Support.V4.View;
 using Android.Support.V4.App;
 using Android.Content.PM;
-using MibeNix.Droid.Enums;
 using MibeNix.Droid.Fragments.Utils;
 
 namespace MibeNix.Droid.Fragments

@@ -6,7 +6,7 @@ using Android.App;
 using Android.Graphics;
 using Android.Locations;
 using Android.Nfc;
-using Android.Os;
+using Android.OS;
 using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;

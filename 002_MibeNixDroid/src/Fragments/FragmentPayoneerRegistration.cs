@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using Fragment = Android.Support.V4.App.Fragment;
-using MibeNix.Droid.ServiceCallback;
 using MibeNix.Droid.Fragments.Utils;
 using MibeNix.Droid.Utility;
 using MibeNix.Droid.Utility.UtilityModels;

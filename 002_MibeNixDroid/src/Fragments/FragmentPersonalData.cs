@@ -20,7 +20,6 @@ using Android.Text;
 using System.Threading.Tasks;
 using MibeNix.Droid.Utility.UtilityModels;
 using MibeNix.Models;
-using MibeNix.Models.ResponseModels;
 using MibeNix.Utility;
 using MibeNix.Wrappers;
 using Plugin.GoogleAnalytics;

@@ -8,7 +8,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using MibeNix.Droid.Fragments.Adapters;
-using MibeNix.Droid.Fragments.TransfersHistory;
 using MibeNix.Droid.Fragments.Utils;
 using Plugin.GoogleAnalytics;
 using MibeNix.Droid.Utility;

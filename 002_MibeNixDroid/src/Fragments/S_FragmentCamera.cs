@@ -9,10 +9,8 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using MibeNix.Droid.Fragments.Utils;
-using MibeNix.Droid.Listener;
 using MibeNix.Droid.Utility;
 using MibeNix.Droid.Utility.UtilityModels;
-using MibeNix.Droid.Widgets.Alert;
 using MibeNix.Models;
 using MibeNix.Wrappers;
 using System;
@@ -853,7 +851,7 @@ namespace MibeNix.Droid.Fragments
                 }
                 catch (Java.Lang.Throwable ex2)
                 {
-                    ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgMain.Key, null, false, false);
+                    ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgMain.Value, null, false, false);
                     RealeaseCamera();
                 }
             }

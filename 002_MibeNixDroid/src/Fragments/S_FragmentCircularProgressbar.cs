@@ -6,6 +6,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using MibeNix.Droid.Fragments.Utils;
+using MibeNix.Droid.Utility;
 using Plugin.GoogleAnalytics;
 
 namespace MibeNix.Droid.Fragments

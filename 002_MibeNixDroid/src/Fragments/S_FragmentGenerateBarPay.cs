@@ -13,7 +13,6 @@ using ZXing.Mobile;
 using System.Timers;
 using MibeNix.Droid.Utility;
 using MibeNix.Droid.Utility.UtilityModels;
-using MibeNix.Droid.Utility.ApplicationModels;
 using MibeNix.Models;
 using Android.Locations;
 using Android.Content;

@@ -18,7 +18,6 @@ using MibeNix.Wrappers;
 
 using MibeNix.Models;
 using MibeNix.Droid.Fragments.Utils;
-using MibeNix.Storage;
 using MibeNix.Droid.Utility.UtilityModels;
 using System.Net.Http;
 using Xamarin.Android.Net;

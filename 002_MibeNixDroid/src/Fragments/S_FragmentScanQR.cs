@@ -10,6 +10,7 @@ using MibeNix.Droid.Fragments.Utils;
 using MibeNix.Models;
 using MibeNix.Wrappers;
 using System;
+using ZXing.Mobile;
 
 namespace MibeNix.Droid.Fragments
 {

@@ -16,6 +16,7 @@ using MibeNix.Droid.CustomControls;
 using MibeNix.Wrappers;
 using MibeNix.Models;
 using MibeNix.Droid.Utility;
+using UtilityModels = MibeNix.Droid.Utility.UtilityModels;
 using MibeNix.Droid.Utility.Extensions;
 using MibeNix.Droid.Fragments.Utils;
 using System.IO;

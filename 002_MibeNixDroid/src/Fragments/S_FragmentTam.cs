@@ -19,6 +19,7 @@ using MibeNix.Utility;
 using MibeNix.Wrappers;
 using Plugin.BLE;
 using Plugin.BLE.Abstractions.Contracts;
+using IAdapter = Plugin.BLE.Abstractions.Contracts.IAdapter;
 using Plugin.GoogleAnalytics;
 using Xamarin.Android.Net;
 

@@ -7,7 +7,6 @@ using Android.Media;
 using Android.OS;
 using Android.Support.V4.Content;
 using Android.Util;
-using Com.Refractored.Controls;
 using MibeNix.Droid.Utility;
 using MibeNix.Enums;
 using MibeNix.Models;

@@ -8,7 +8,6 @@ using Firebase.Messaging;
 using MibeNix.Droid.Common;
 using MibeNix.Droid.Utility;
 using MibeNix.Wrappers;
-using MibeNix.Droid.Popups;
 using MibeNix.Droid.Utility.DBManager;
 using Android.Graphics;
 using MibeNix.Enums;

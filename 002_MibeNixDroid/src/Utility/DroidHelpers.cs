@@ -8,7 +8,7 @@ namespace MibeNix.Droid.Utility
 {
     public static class DroidHelpers
     {
-        public static string Md5Hash(string pin)
+        public static string Md5Hash(this string pin)
         {
             byte[] data = Encoding.UTF8.GetBytes(pin);
 

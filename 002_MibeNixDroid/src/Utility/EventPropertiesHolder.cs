@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Android.Graphics;
 using Com.Neurotec.Face.Verification.Client;
 

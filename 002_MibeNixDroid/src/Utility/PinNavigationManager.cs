@@ -13,5 +13,10 @@ namespace MibeNix.Droid.Utility
         {
             navigation = data;
         }
+
+        public NavigationData GetNavigation()
+        {
+            return navigation;
+        }
     }
 }

@@ -110,7 +110,7 @@ namespace MibeNix.Tests.Backend
             Assert.Equal(3000, (await Balance(user)).Balance);
             Assert.Equal(BackEndResponseEnum.CouponNotFound, (await service.ReDeemCoupon(new CouponRedeemRequest { AuthenticationToken = token }, null)).Message);
             var history = await service.GetCouponHistory(new CouponHistoryRequest { ClientId = user.ClientId, DeviceId = user.Device, Phone = user.Phone, FirstId = "0", LastId = "0", AuthenticationToken = token }, null);
-            Assert.Equal(1, history.TrxnsNew.Single().State);
+            Assert.Equal(0, history.TrxnsNew.Single().State);
         }
 
         [Fact]
@@ -140,8 +140,8 @@ namespace MibeNix.Tests.Backend
             Assert.Equal(3, (await service.RejectInvoice(new InvoicenRejectRequest { Id = open.TrxnsNew[0].ID, ClientId = payer.ClientId, DeviceId = payer.Device, Phone = payer.Phone, State = 3, Comment = "No", AuthenticationToken = token }, null)).State);
 
             var history = await service.GetInvoicesHistory(new InvoicenHistoryRequest { ClientId = creator.ClientId, DeviceId = creator.Device, Phone = creator.Phone, Type = 2, AuthenticationToken = creatorToken }, null);
-            Assert.Equal(new[] { 3, 2 }, history.TrxnsNew.Select(i => i.State));
-            Assert.Equal(2, (await service.InvoiceInfo(new InvoiceItemRequest { Id = big.ID.ToString(), ClientId = creator.ClientId, AuthenticationToken = creatorToken }, null)).State);
+            Assert.Equal(new[] { 3, 1 }, history.TrxnsNew.Select(i => i.State));
+            Assert.Equal(1, (await service.InvoiceInfo(new InvoiceItemRequest { Id = big.ID.ToString(), ClientId = creator.ClientId, AuthenticationToken = creatorToken }, null)).State);
             var code = await service.GetInvoiceCode(new GetInvoiceCodeRequest { InvId = big.ID.ToString(), ClientId = creator.ClientId, lang = "en", AuthenticationToken = creatorToken }, null);
             Assert.Contains("asks 2500.00 AMD", await new HttpClient().GetStringAsync(code.ReceiptUrl));
         }

@@ -7,7 +7,9 @@ using Android.Graphics;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
+using MibeNix.Droid.Utility;
 using MibeNix.Models;
+using MibeNix.Utility.Enums;
 
 namespace MibeNix.Droid.Fragments.Adapters
 {

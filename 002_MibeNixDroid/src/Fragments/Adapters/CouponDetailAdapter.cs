@@ -8,7 +8,6 @@ using MibeNix.Enums;
 using MibeNix.Models;
 using MibeNix.Wrappers;
 using Android.Util;
-using static MibeNix.Droid.Resources.Resource;
 using System.Threading.Tasks;
 using Android.App;
 using MibeNix.Droid.Utility;

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using MibeNix.Models;
 using MibeNix.Utility.Enums;
-using static MibeNix.Droid.Resources.Resource;
 
 namespace MibeNix.Droid.Fragments.Adapters
 {

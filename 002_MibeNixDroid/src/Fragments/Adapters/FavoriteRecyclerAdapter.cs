@@ -11,11 +11,11 @@ using Android.Support.V4.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
+using MibeNix.Droid.Utility;
 using MibeNix.Models;
 using MibeNix.Utility;
 using MibeNix.Utility.Enums;
 using Java.Lang;
-using static MibeNix.Droid.Resources.Resource;
 
 namespace MibeNix.Droid.Fragments.Adapters
 {

@@ -3,6 +3,7 @@ using Android.Widget;
 using System.Collections.Generic;
 using Android.Views;
 using Android.Support.V4.Content;
+using MibeNix.Droid.Utility;
 
 namespace MibeNix.Droid.Fragments.Adapters
 {

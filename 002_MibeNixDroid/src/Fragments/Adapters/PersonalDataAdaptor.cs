@@ -11,8 +11,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using Android.Support.V7.App;
-using MibeNix.Droid.Constants;
-using MibeNix.Droid.Helpers.Fonts;
 using MibeNix.Droid.Utility;
 using MibeNix.Models;
 using MibeNix.Wrappers;

@@ -4,6 +4,7 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using MibeNix.Models;
+using MibeNix.Droid.Utility;
 using System.Collections.Generic;
 using Android.Support.V7.Widget;
 

@@ -5,8 +5,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Widget;
-using MibeNix.Droid.Constants;
-using MibeNix.Droid.Helpers.Fonts;
 using MibeNix.Droid.Utility;
 using MibeNix.Droid.Utility.ImageLoader;
 using MibeNix.Droid.Utility.UtilityModels;

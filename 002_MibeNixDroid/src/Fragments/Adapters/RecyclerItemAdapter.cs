@@ -11,7 +11,6 @@ using Android.Widget;
 using MibeNix.Droid.Utility;
 using MibeNix.Enums;
 using MibeNix.Models;
-using MibeNix.Resources.values;
 using MibeNix.Wrappers;
 using Xamarin.Android.Net;
 using ZXing;

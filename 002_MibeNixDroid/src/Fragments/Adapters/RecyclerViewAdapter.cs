@@ -5,7 +5,7 @@ using Android.Support.Design.Widget;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using MibeNix.Droid.Helpers.Fonts;
+using MibeNix.Droid.Utility;
 using MibeNix.Models;
 
 namespace MibeNix.Droid.Fragments.Adapters

@@ -5,8 +5,6 @@ using Android.Graphics;
 using Android.Support.V4.Content;
 using Android.Views;
 using Android.Widget;
-using MibeNix.Droid.Constants;
-using MibeNix.Droid.Helpers.Fonts;
 using MibeNix.Droid.Utility;
 using MibeNix.Models;
 using System;

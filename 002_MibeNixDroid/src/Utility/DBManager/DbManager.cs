@@ -20,6 +20,10 @@ namespace MibeNix.Droid.Utility.DBManager
 
         private readonly SQLiteConnection connection;
 
+        public DbManager(Context context) : this(context, null)
+        {
+        }
+
         public DbManager(Context context, Activity activity)
         {
             connection = new SQLiteConnection(Path.Combine(context.FilesDir.AbsolutePath, DbName));
@@ -88,6 +92,11 @@ namespace MibeNix.Droid.Utility.DBManager
             connection.Insert(provider);
         }
 
+        public List<ProvidersDbModel> GetProviders()
+        {
+            return connection.Table<ProvidersDbModel>().ToList();
+        }
+
         public IEnumerable<UserSettingsDbModel> GetUserSettings()
         {
             return connection.Table<UserSettingsDbModel>().ToList();
@@ -96,6 +105,19 @@ namespace MibeNix.Droid.Utility.DBManager
         public UserSettingsDbModel GetUserSettingsByPhone(string phone)
         {
             return connection.Table<UserSettingsDbModel>().Where(u => u.Phone == phone).FirstOrDefault();
+        }
+
+        public UserSettingsDbModel GetUserSettingsByID(string clientId)
+        {
+            return connection.Table<UserSettingsDbModel>().Where(u => u.ClientId == clientId).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Adds the user's row, or replaces the row of the same client.
+        /// </summary>
+        public void AddUserSettings(UserSettingsDbModel settings)
+        {
+            connection.InsertOrReplace(settings);
         }
 
         public void UpdateUserSettings(UserSettingsDbModel settings)

@@ -13,6 +13,8 @@ namespace MibeNix.Droid.Utility.DBManager
         public string GroupId { get; set; }
 
         public string IconLink { get; set; }
+        public string IconName { get; set; }
+        public string GroupColor { get; set; }
         public string Description { get; set; }
         public string DescriptionHy { get; set; }
         public string DescriptionRu { get; set; }

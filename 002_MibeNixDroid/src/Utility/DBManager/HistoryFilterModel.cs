@@ -5,5 +5,14 @@ namespace MibeNix.Droid.Utility.DBManager
     /// </summary>
     public class HistoryFilterModel
     {
+        /// <summary>
+        /// The providers chosen, their ids joined by commas; empty for all.
+        /// </summary>
+        public string ProvidersList { get; set; }
+
+        /// <summary>
+        /// The kind of operation chosen (TransactionTypesEnum), 0 for all.
+        /// </summary>
+        public int TransactionType { get; set; }
     }
 }

@@ -12,6 +12,28 @@ namespace MibeNix.Droid.Utility.DBManager
         public string ClientId { get; set; }
 
         public string Phone { get; set; }
+
+        /// <summary>
+        /// This device's id, and the id the server gave the device.
+        /// </summary>
+        public string DeviceId { get; set; }
+        public string ServerDeviceId { get; set; }
+
+        /// <summary>
+        /// MD5 of the password followed by the phone, as the server keeps it.
+        /// </summary>
+        public string Secret { get; set; }
+
+        public string Lang { get; set; }
+
+        public string FirstName { get; set; }
+        public string LastName { get; set; }
+        public string Email { get; set; }
+
+        /// <summary>
+        /// Whether the PIN screen opens the fingerprint dialog by itself (FingerStateEnum).
+        /// </summary>
+        public int UserFingerState { get; set; }
         public int UserLoginState { get; set; }
         public int PinActivatedState { get; set; }
         public int GetGeoNotifications { get; set; }

@@ -4,6 +4,7 @@ using Android.Graphics;
 using Android.Content;
 using Android.Util;
 using Android.Support.V7.Widget;
+using MibeNix.Droid.Utility;
 
 namespace MibeNix.Droid.Fragments.Redesign.Adapters.MainScreenAdapters
 {

@@ -1,0 +1,10 @@
+namespace MibeNix.Droid.Utility
+{
+    /// <summary>
+    /// Where a navigation recorded by EasyNavigationManager was started from.
+    /// </summary>
+    public enum SourceTypes
+    {
+        FromServices
+    }
+}

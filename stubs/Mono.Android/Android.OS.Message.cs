@@ -1,0 +1,19 @@
+// Stand-in for Mono.Android: Android.OS.Message, what a Handler hands to its thread.
+using Android.Runtime;
+
+namespace Android.OS {
+
+	[Register ("android/os/Message", DoNotGenerateAcw = true)]
+	public sealed class Message : Java.Lang.Object {
+		public Message ()
+		{
+		}
+
+		public static Message Obtain () => new Message ();
+
+		public int What { get; set; }
+		public int Arg1 { get; set; }
+		public int Arg2 { get; set; }
+		public Java.Lang.Object Obj { get; set; }
+	}
+}

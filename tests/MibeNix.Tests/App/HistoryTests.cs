@@ -1,0 +1,206 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+using Android.OS;
+using MibeNix.Droid;
+using MibeNix.Droid.Utility;
+using MibeNix.Droid.Fragments.Utils;
+using MibeNix.Models;
+using MibeNix.Wrappers;
+using OxyPlot.Series;
+using OxyPlot.Xamarin.Android;
+using Xunit;
+
+namespace MibeNix.Tests.App
+{
+    /// <summary>
+    /// The spending chart and history, coupons and invoices, run in AndroidHost in-process against
+    /// the backend stand-in. No screen of the first commit opens these screens, so each test opens
+    /// its screen the way ProgramMainActivity opens any (ChangeFragment by class name), signed in.
+    /// </summary>
+    [Collection("Backend")]
+    public class HistoryTests : IDisposable
+    {
+        private readonly BackendFixture fixture;
+        private readonly string data = Path.Combine(Path.GetTempPath(), "mibenix-test-" + Guid.NewGuid().ToString("N"));
+
+        public HistoryTests(BackendFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        // Each start is a new app process: nothing of these screens' navigation stays behind.
+        public void Dispose()
+        {
+            EasyNavigationManager.ClearManager();
+            PinNavigationManager.Instance.SetNavigation(null);
+            ProgramMainActivity.BackStep = "";
+            ProgramMainActivity.BackStepBundle = null;
+            if (Directory.Exists(data))
+            {
+                Directory.Delete(data, true);
+            }
+        }
+
+        // Signed in as the PIN screen leaves it, with the language the user chose.
+        private static void SignIn(AndroidHost.Host host, SeedUser user)
+        {
+            MainScreenTests.SignIn(host, user);
+            CurrentUser.User.Lang = "en";
+        }
+
+        private static string Open(AndroidHost.Host host, string fragment, Bundle args = null)
+        {
+            ProgramMainActivity.Instance.ChangeFragment(fragment, args);
+            return host.Run("wait");
+        }
+
+        private static async Task Send(SeedUser from, SeedUser to, decimal amount)
+        {
+            var sent = await new ServiceWrapper().ToWallet(new ToWalletRequest
+            {
+                ClientId = from.ClientId, DeviceId = from.Device, SourceAccount = from.Account, DestinationAccount = to.Account,
+                PaymentAmount = amount.ToString(CultureInfo.InvariantCulture), PaymentCurrency = "AMD", Narrative = "to " + to.Phone,
+                AuthenticationToken = await BackendFixture.Token(from)
+            }, null);
+            Assert.False(sent.HasError, sent.Message);
+        }
+
+        [Fact]
+        public async Task The_spending_chart_groups_this_months_payments_and_opens_one()
+        {
+            var user = await BackendFixture.Register();
+            await BackendFixture.Fund(user, 5000);
+            await Send(user, BackendFixture.Anna, 400);
+            await Send(user, BackendFixture.Aram, 250);
+            await Send(user, BackendFixture.Anna, 100);
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, user);
+                var screen = Open(host, FragmentNamesConstant.FrgPayCharts.Value);
+                Assert.Contains("fragments: S_FragmentPayCharts", screen);
+                Assert.Contains("header_title TextView \"Spent (750 AMD)\"", screen);
+                Assert.Contains("chart_item_amount TextView \"500 AMD\"", screen);
+                Assert.Contains("chart_item_amount TextView \"250 AMD\"", screen);
+                var pie = (PieSeries)ProgramMainActivity.Instance.FindViewById<PlotView>(Resource.Id.plotView).Model.Series.Single();
+                Assert.Equal(new[] { 500.0, 250.0 }, pie.Slices.Select(s => s.Value));
+                Assert.NotEqual(pie.Slices[0].ActualFillColor, pie.Slices[1].ActualFillColor);
+
+                host.Run("tap list_item");
+                screen = host.Run("wait");
+                Assert.Contains("fragments: S_FragmentSpendingHistory", screen);
+                Assert.Contains("history_item_amount TextView \"400 AMD\"", screen);
+                Assert.Contains("history_item_amount TextView \"100 AMD\"", screen);
+
+                host.Run("tap list_item");
+                screen = host.Run("wait");
+                Assert.StartsWith("activity: ItemDitailActivity", screen);
+                Assert.Contains("keyTxt TextView \"Amount\"", screen);
+                Assert.Contains("valueTxt TextView \"to " + BackendFixture.Anna.Phone + "\"", screen);
+            }
+        }
+
+        [Fact]
+        public async Task A_coupon_is_sent_from_the_balance_and_listed_as_sent()
+        {
+            var user = await BackendFixture.Register();
+            await BackendFixture.Fund(user, 5000);
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, user);
+                var args = new Bundle();
+                args.PutString("Name", "Anna");
+                args.PutString("Phone", BackendFixture.Anna.Phone);
+                args.PutString("AccountNumber", user.Account);
+                var screen = Open(host, FragmentNamesConstant.FrgCoup.Value, args);
+                Assert.Contains("txtName TextView \"Anna\"", screen);
+                host.Run("type txtTransAmount 1500");
+                host.Run("type txtComment For " + user.Phone);
+                host.Run("tap btnSend");
+                host.Run("wait");
+                Assert.Equal(3500, (await BackendFixture.Balance(user)).Balance);
+
+                screen = Open(host, FragmentNamesConstant.FrgCoupHis.Value);
+                Assert.Contains("fragments: S_FragmentCouponHistory", screen);
+                Assert.Contains("name TextView \"" + BackendFixture.Anna.Phone + "\"", screen);
+                Assert.Contains("id TextView \"For " + user.Phone + "\"", screen);
+                Assert.Contains("paymentDirection TextView \"Unused\"", screen);
+            }
+            var received = await new ServiceWrapper().GetClientCoupon(new GetClientCouponRequest { ClientId = BackendFixture.Anna.ClientId, DeviceId = BackendFixture.Anna.Device, Phone = BackendFixture.Anna.Phone, AuthenticationToken = await BackendFixture.Token(BackendFixture.Anna) }, null);
+            Assert.Equal(1500, received.TrxnsNew.Single(c => c.SenderComment == "For " + user.Phone).Amount);
+        }
+
+        [Fact]
+        public async Task An_invoice_is_paid_from_its_details()
+        {
+            var payer = await BackendFixture.Register();
+            await BackendFixture.Fund(payer, 3000);
+            var creator = await BackendFixture.Register("Creator");
+            var client = new HttpClient();
+            client.DefaultRequestHeaders.Add("Authorization", "Bearer " + await BackendFixture.Token(creator));
+            var body = "{\"ReceiverPhone\":\"" + payer.Phone + "\",\"Amount\":\"1200\",\"Comment\":\"Dinner\"}";
+            Assert.True((await client.PostAsync(fixture.Address + "api/CreateInvoice", new StringContent(body, Encoding.UTF8, "application/json"))).IsSuccessStatusCode);
+
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, payer);
+                var screen = Open(host, FragmentNamesConstant.FrgInvoiceHistory.Value);
+                Assert.Contains("invo_history_description TextView \"Dinner\"", screen);
+                host.Run("tap list_item");
+                screen = host.Run("wait");
+                Assert.Contains("fragments: S_FragmentInvoiceDetails", screen);
+                Assert.Contains("valueTxt TextView \"Dinner\"", screen);
+                host.Run("tap btn_invoicePay");
+                host.Run("dialog Next");
+                screen = host.Run("wait");
+                Assert.Contains("fragments: S_FragmentToInvoice", screen);
+                Assert.Contains("to_invoice_amount TextView \"1200", screen);
+                host.Run("tap btnPayInvoice");
+                host.Run("wait");
+            }
+            Assert.Equal(1800, (await BackendFixture.Balance(payer)).Balance);
+            Assert.Equal(1200, (await BackendFixture.Balance(creator)).Balance);
+        }
+
+        [Fact]
+        public async Task The_creator_shares_an_invoices_link_and_the_payer_rejects_it()
+        {
+            var payer = await BackendFixture.Register();
+            var creator = await BackendFixture.Register("Creator");
+            var client = new HttpClient();
+            client.DefaultRequestHeaders.Add("Authorization", "Bearer " + await BackendFixture.Token(creator));
+            var body = "{\"ReceiverPhone\":\"" + payer.Phone + "\",\"Amount\":\"700\",\"Comment\":\"Taxi\"}";
+            Assert.True((await client.PostAsync(fixture.Address + "api/CreateInvoice", new StringContent(body, Encoding.UTF8, "application/json"))).IsSuccessStatusCode);
+
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, creator);
+                Open(host, FragmentNamesConstant.FrgInvoiceHistory.Value);
+                host.Run("tap list_item");
+                var screen = host.Run("wait");
+                Assert.DoesNotContain("btn_invoicePay", screen);
+                Assert.Contains("btn_cancle Button \"Cancel invoice\"", screen);
+                host.Run("tap fab");
+                var shared = host.Run("wait").Split('\n').Single(l => l.StartsWith("other app: android.intent.action.CHOOSER  android.intent.action.SEND "));
+                Assert.Contains("asks 700.00 AMD", await new HttpClient().GetStringAsync(shared.Split(' ').Last()));
+            }
+
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, payer);
+                Open(host, FragmentNamesConstant.FrgInvoiceHistory.Value);
+                host.Run("tap list_item");
+                host.Run("wait");
+                host.Run("tap btn_invoiceReject");
+                host.Run("dialog Next");
+                host.Run("wait");
+            }
+            var history = await new ServiceWrapper().GetInvoicesHistory(new InvoicenHistoryRequest { ClientId = creator.ClientId, DeviceId = creator.Device, Phone = creator.Phone, Type = 2, FirstId = "0", LastId = "0", AuthenticationToken = await BackendFixture.Token(creator) }, null);
+            Assert.Equal(3, history.TrxnsNew.Single().State);
+        }
+    }
+}

@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.Hardware;
+using Android.OS;
+using Android.Webkit;
+using Firebase.Messaging;
+using MibeNix.Droid;
+using MibeNix.Droid.Fragments.Utils;
+using MibeNix.Droid.Utility;
+using MibeNix.Enums;
+using MibeNix.Models;
+using MibeNix.Wrappers;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace MibeNix.Tests.App
+{
+    /// <summary>
+    /// The car insurance order, the shake game of the cashback, and push notifications with the
+    /// pages they link, run in AndroidHost in-process against the backend stand-in, each test
+    /// with a fresh data folder and a fresh user.
+    /// </summary>
+    [Collection("Backend")]
+    public class InsurancePushTests : IDisposable
+    {
+        private readonly string data = Path.Combine(Path.GetTempPath(), "mibenix-test-" + Guid.NewGuid().ToString("N"));
+
+        public InsurancePushTests(BackendFixture fixture)
+        {
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(data))
+            {
+                Directory.Delete(data, true);
+            }
+        }
+
+        // Signed in as a user who registered with a name and phone (what the order and the
+        // notifications read).
+        private static string SignIn(AndroidHost.Host host, SeedUser user)
+        {
+            var screen = MainScreenTests.SignIn(host, user);
+            CurrentUser.User.FirstName = "Test";
+            CurrentUser.User.LastName = "Tester";
+            UserSettings.WriteClientData(UserSettingsMapping.LastLogin, user.Phone, null);
+            // A fresh start's value: the static survives earlier runs of the app in this process
+            // (the document photo screens turn it off).
+            ProgramMainActivity.ShakeAllowed = true;
+            return screen;
+        }
+
+        private static string OnUiThread(AndroidHost.Host host, Action action)
+        {
+            new Handler(Looper.MainLooper).Post(action);
+            return host.Run("wait");
+        }
+
+        private static void Push(string message)
+        {
+            Assert.True(FirebaseMessagingService.Deliver(new RemoteMessage.Builder("mibenix@fcm").AddData("message", message).Build()));
+        }
+
+        [Fact]
+        public async Task Car_insurance_is_ordered_for_the_use_type_and_start_date_chosen()
+        {
+            var user = await BackendFixture.Register();
+            var token = await BackendFixture.Token(user);
+            var serviceWrapper = new ServiceWrapper();
+            // The screen that opens FragmentCarUseType (the insurer's payment) is not in the code:
+            // its two calls are made here and their answers handed on as it would.
+            var vehicle = await serviceWrapper.VehicleSearch(new VehicleSearchRequest { plateNumber = "35OS123", idNumber = "AN1234567", ClientId = user.ClientId, DeviceId = user.Device, AuthenticationToken = token });
+            var useTypes = await serviceWrapper.GetVehicleUseTypes(new GetVehicleUseTypesRequest { AuthenticationToken = token });
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, user);
+                var args = new Bundle();
+                args.PutString("VehicleUseTypes", JsonConvert.SerializeObject(useTypes.VehicleUseTypes));
+                args.PutString("VehicleSearchResponse", JsonConvert.SerializeObject(vehicle));
+                args.PutString("PlateNumber", "35OS123");
+                var screen = OnUiThread(host, () => ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgCarUseType.Value, args));
+                Assert.Contains("fragments: FragmentCarUseType\n", screen);
+                Assert.Contains("use_type_name TextView \"Taxi\"", screen);
+
+                host.Run("tap use_type_card");
+                screen = host.Run("wait");
+                Assert.Contains("fragments: FragmentVehicleContractDate\n", screen);
+                Assert.Contains("vehicle_info TextView \"Toyota Corolla, 35OS123\"", screen);
+                Assert.Contains("vehicle_use_type TextView \"Personal\"", screen);
+
+                host.Run("type vehicle_start_date 2027-01-15");
+                host.Run("tap btnNext");
+                screen = host.Run("wait");
+                Assert.Contains("fragments: FragmentConfirmAgreementOrder\n", screen);
+
+                host.Run("tap btnOrder");
+                screen = host.Run("wait");
+                Assert.Contains("fragments: FragmentMain\n", screen);
+                Assert.Contains("toast: \"Your order has been sent.\"", screen);
+            }
+            var again = await new AutorizationServiceWrapper().OrderRegistration(new OrderRegistrationRequest { ClientId = user.ClientId, Phone = user.Phone, FirstName = "Test", LastName = "Tester", AuthenticationToken = token });
+            Assert.Equal(BackEndResponseEnum.AlreadyOrdered, again.Message);
+        }
+
+        [Fact]
+        public async Task A_shake_wins_cashback_once_per_interval()
+        {
+            var user = await BackendFixture.Register();
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, user);
+                SensorDevice.Report(SensorType.Accelerometer, 0f, 30f, 9.8f);
+                var screen = host.Run("wait");
+                Assert.Contains("fragments: S_FragmentCongrats\n", screen);
+                Assert.Contains("txtWinAmount TextView \"10\"", screen);
+                Assert.False(ProgramMainActivity.ShakeAllowed);
+
+                host.Run("tap cls");
+                screen = host.Run("wait");
+                Assert.Contains("fragments: FragmentMain\n", screen);
+                Assert.True(ProgramMainActivity.ShakeAllowed);
+
+                // A second shake before the interval is over shows the time left and wins nothing.
+                SensorDevice.Report(SensorType.Accelerometer, 25f, 0f, 9.8f);
+                for (int i = 0; i < 50 && !screen.Contains("S_FragmentCircularProgressbar"); i++)
+                {
+                    Thread.Sleep(100);
+                    screen = host.Run("screen");
+                }
+                Assert.Contains("fragments: S_FragmentCircularProgressbar\n", screen);
+                host.Run("tap close_btn");
+            }
+            var cashback = await new ServiceWrapper().GetClientCashBack(new GetClientCashBackRequest { ClientId = user.ClientId, AuthenticationToken = await BackendFixture.Token(user) });
+            Assert.Equal(10m, cashback.CashBackBalance);
+        }
+
+        [Fact]
+        public async Task A_balance_message_notifies_and_its_tap_shows_the_new_balance()
+        {
+            var user = await BackendFixture.Register();
+            using (var host = new AndroidHost.Host(data))
+            {
+                var screen = SignIn(host, user);
+                Assert.Contains("wallet_balance TextView \"0.00 AMD\"", screen);
+                // Money comes in while the main screen shows (waited for on this, the UI, thread).
+                Task.Run(() => BackendFixture.Fund(user, 700)).Wait();
+
+                Push("ID:1;Type:UpdateBalance;Body:You got 700 AMD;Title:Your balance changed;Device:dev;ClientId:" + user.ClientId + ";TrxnId:77;TrxnType:1;ActionType:Transfer");
+                host.Run("wait");
+                var notification = host.Thread.Notifications.Select(n => n.Value).Single(n => n.ContentText == "Your balance changed");
+                Assert.Equal("CheckBalance", UserSettings.ReadClientData(UserSettingsMapping.Command, null));
+
+                // The PIN was entered a moment ago, so the app opens without asking again.
+                ProgramMainActivity.BackWithoutPin = true;
+                screen = OnUiThread(host, () => notification.ContentIntent.Send());
+                Assert.StartsWith("activity: ProgramMainActivity\nfragments: FragmentMain\n", screen);
+                Assert.Contains("wallet_balance TextView \"700.00 AMD\"", screen);
+            }
+        }
+
+        [Fact]
+        public async Task A_message_with_a_link_opens_its_page()
+        {
+            var user = await BackendFixture.Register();
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, user);
+                // A message of another client's is dropped.
+                Push("ID:2;Type:UpdateBalance;Body:b;Title:Not yours;Device:dev;ClientId:1;TrxnId:;TrxnType:;ActionType:Transfer");
+                Push("ID:3;Type:WebPage;Body:Read the news;Title:News;Device:dev;ClientId:" + user.ClientId + ";TrxnId:;TrxnType:;Link:wallet.payments.example/news/3");
+                host.Run("wait");
+                var notification = host.Thread.Notifications.Select(n => n.Value).Single(n => n.ContentTitle == "MibeNix");
+                Assert.Equal("News", notification.ContentText);
+
+                ProgramMainActivity.BackWithoutPin = true;
+                var screen = OnUiThread(host, () => notification.ContentIntent.Send());
+                Assert.Contains("fragments: FragmentLinkedNotification\n", screen);
+                var page = host.Thread.Top.FindViewById<WebView>(MibeNix.Droid.Resource.Id.webView);
+                Assert.Equal("wallet.payments.example/news/3", page.Url);
+                Assert.IsType<MibeNix.Droid.Fragments.Utils.CustomWebViewClientNotifications>(page.WebViewClient);
+            }
+        }
+    }
+}

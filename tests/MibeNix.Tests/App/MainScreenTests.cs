@@ -1,0 +1,156 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Threading.Tasks;
+using Android.Content;
+using MibeNix.Droid;
+using MibeNix.Droid.Utility;
+using MibeNix.Droid.Utility.DBManager;
+using Xunit;
+
+namespace MibeNix.Tests.App
+{
+    /// <summary>
+    /// The main screen (ProgramMainActivity and its home fragment FragmentMain), run in AndroidHost
+    /// in-process against the backend stand-in, each test with a fresh data folder.
+    /// </summary>
+    [Collection("Backend")]
+    public class MainScreenTests : IDisposable
+    {
+        private readonly string data = Path.Combine(Path.GetTempPath(), "mibenix-test-" + Guid.NewGuid().ToString("N"));
+
+        public MainScreenTests(BackendFixture fixture)
+        {
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(data))
+            {
+                Directory.Delete(data, true);
+            }
+        }
+
+        // A short way to the main screen for a given client (a seed user, or one funded before):
+        // the app started from the launcher, then the state a sign-in and a right PIN leave (the
+        // signed-in user, the main screen started without asking for the PIN again). The whole way
+        // from the landing screen is AppSession.SignIn.
+        internal static string SignIn(AndroidHost.Host host, SeedUser user)
+        {
+            // A new app process keeps no screen to return to from an earlier run.
+            PinNavigationManager.Instance.SetNavigation(null);
+            EasyNavigationManager.ClearManager();
+            host.Start();
+            host.Run("wait");
+            CurrentUser.User = new UserSettingsDbModel
+            {
+                ClientId = user.ClientId, Phone = user.Phone, DeviceId = user.Device, ServerDeviceId = user.Device,
+                Secret = BackendFixture.Md5(user.Password + user.Phone), UserLoginState = 1, PinActivatedState = 1
+            };
+            ProgramMainActivity.BackWithoutPin = true;
+            // A new process keeps no screen to return to, nor one to open next.
+            ProgramMainActivity.ClearStack();
+            EasyNavigationManager.ClearManager();
+            host.Thread.StartActivity(new Intent(host.Thread.Application, typeof(ProgramMainActivity)));
+            return host.Run("wait");
+        }
+
+        // A later start of the signed-in user: the PIN screen (its permission requests denied),
+        // the PIN typed on its keypad. Each start is a new app process, which keeps no screen to
+        // return to.
+        private static string EnterAtPin(AndroidHost.Host host, string pin)
+        {
+            PinNavigationManager.Instance.SetNavigation(null);
+            EasyNavigationManager.ClearManager();
+            host.Start();
+            var screen = host.Run("wait");
+            Assert.StartsWith("activity: S_PinActivationActivity", screen);
+            while (screen.Contains("[Allow]"))
+            {
+                screen = host.Run("dialog Deny");
+            }
+            string[] keys = { "Butzero", "Butone", "Buttwo", "Butthree", "Butfour", "Butfive", "Butsix", "Butseven", "Buteight", "Butnine" };
+            foreach (char digit in pin)
+            {
+                host.Run("tap " + keys[digit - '0']);
+            }
+            return host.Run("wait");
+        }
+
+        [Fact]
+        public async Task Home_shows_the_balance_and_the_payment_groups()
+        {
+            SeedUser user;
+            using (var host = new AndroidHost.Host(data))
+            {
+                user = await AppSession.SignIn(host);
+                Assert.Contains("wallet_balance TextView \"0.00 AMD\"", host.Screen());
+            }
+            await BackendFixture.Fund(user, 1500);
+            using (var host = new AndroidHost.Host(data))
+            {
+                var screen = EnterAtPin(host, user.Pin);
+                Assert.StartsWith("activity: ProgramMainActivity\nfragments: FragmentMain\n", screen);
+                Assert.Contains("wallet_balance TextView \"1,500.00 AMD\"", screen);
+                Assert.Contains("s_main_groups_card_title TextView \"Electricity, gas, water\"", screen);
+            }
+        }
+
+        [Fact]
+        public async Task A_balance_change_while_the_app_is_closed_raises_a_notification()
+        {
+            using (var host = new AndroidHost.Host(data))
+            {
+                var user = await AppSession.SignIn(host);
+                Assert.DoesNotContain("ProgramMainActivity", host.Run("back"));
+                await BackendFixture.Fund(user, 700);
+
+                var screen = "";
+                for (int i = 0; i < 40 && !screen.Contains("notification: MibeNix Updated"); i++)
+                {
+                    await Task.Delay(250);
+                    screen = host.Run("screen");
+                }
+                Assert.Contains("notification: MibeNix Updated | Your Balance was changed", screen);
+                var last = UserSettings.ReadClientData(UserSettingsMapping.LastBalance, null).Split(':');
+                Assert.Equal(user.Account, last[0]);
+                Assert.Equal(700m, decimal.Parse(last[1], CultureInfo.InvariantCulture));
+            }
+        }
+
+        [Fact]
+        public void Refill_offers_the_users_cards()
+        {
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, BackendFixture.Anna);
+                host.Run("tap refillButton");
+                var screen = host.Run("wait");
+                Assert.Contains("dialog_title TextView \"Choose a source\"", screen);
+                Assert.Contains("txtDestType TextView \"4083********1111\"", screen);
+                Assert.Contains("txtDestType TextView \"Online banking account\"", screen);
+            }
+        }
+
+        [Fact]
+        public async Task Back_returns_through_the_screens_opened_with_their_arguments()
+        {
+            var user = await BackendFixture.Register();
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, user);
+                host.Run("tap s_main_groups_card_holder#2");
+                Assert.Contains("providers_title TextView \"Mobile operators\"", host.Run("wait"));
+                host.Run("tap group_main_holder");
+                Assert.Contains("fragments: FragmentPayProvider", host.Run("wait"));
+
+                host.Run("back");
+                var screen = host.Run("wait");
+                Assert.Contains("fragments: S_FragmentProviders", screen);
+                Assert.Contains("providers_title TextView \"Mobile operators\"", screen);
+                host.Run("back");
+                Assert.Contains("fragments: FragmentMain", host.Run("wait"));
+            }
+        }
+    }
+}

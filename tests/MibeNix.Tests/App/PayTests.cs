@@ -1,0 +1,256 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Android.Widget;
+using MibeNix.Droid;
+using MibeNix.Models;
+using MibeNix.Wrappers;
+using Xunit;
+
+namespace MibeNix.Tests.App
+{
+    /// <summary>
+    /// Pay and transfer (providers, wallet transfer, QR pay, QR scan, BLE), run in AndroidHost
+    /// in-process against the backend stand-in, each test with a fresh data folder and client.
+    /// </summary>
+    [Collection("Backend")]
+    public class PayTests : IDisposable
+    {
+        private readonly string data = Path.Combine(Path.GetTempPath(), "mibenix-test-" + Guid.NewGuid().ToString("N"));
+
+        private readonly BackendFixture fixture;
+
+        public PayTests(BackendFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(data))
+            {
+                Directory.Delete(data, true);
+            }
+        }
+
+        // Runs the commands one after another, each followed by "wait"; returns the last screen.
+        private static string Do(AndroidHost.Host host, params string[] commands)
+        {
+            string screen = null;
+            foreach (var command in commands)
+            {
+                screen = host.Run(command);
+                Assert.False(screen.StartsWith("error:"), command + "\n" + screen);
+                screen = host.Run("wait");
+            }
+            return screen;
+        }
+
+        // Pumps the app until the screen shows what is asked (for screens that poll, which never
+        // fall idle for "wait"). A test that reaches the result screen waits for its hand-over to
+        // the main screen, so no screen's timer outlives the test.
+        internal static string Until(AndroidHost.Host host, Func<string, bool> shown, int seconds = 20)
+        {
+            string screen = host.Run("screen");
+            string crashes = "";
+            for (int i = 0; i < seconds * 10 && !shown(screen); i++)
+            {
+                Thread.Sleep(100);
+                screen = host.Run("screen");
+                crashes += string.Concat(screen.Split('\n').Where(l => l.StartsWith("crash:") || l.StartsWith("dialog:")).Select(l => l + "\n"));
+            }
+            Assert.True(shown(screen), screen + crashes);
+            return screen;
+        }
+
+        private static async Task<int> Favourites(SeedUser user)
+        {
+            var favourites = await new ServiceWrapper().GetFavoritePayments(new GetFavoriteTransacionRequest { ClientID = user.ClientId, AuthenticationToken = await BackendFixture.Token(user) }, null);
+            Assert.False(favourites.HasError, favourites.Message);
+            return favourites.FavoriteTransactions.Count;
+        }
+
+        [Fact]
+        public async Task Pay_a_provider_from_its_group_after_checking_the_debt()
+        {
+            var user = await BackendFixture.Register();
+            await BackendFixture.Fund(user, 20000);
+            using (var host = new AndroidHost.Host(data))
+            {
+                MainScreenTests.SignIn(host, user);
+                // The first group (Utilities), its first provider (Electric Networks).
+                var screen = Do(host, "tap s_main_groups_card_holder", "tap group_main_holder");
+                Assert.Contains("fragments: FragmentPayProvider", screen);
+                Assert.Contains("payprov_name TextView \"Electric Networks\"", screen);
+
+                screen = Do(host, "type payprov_input 100200", "tap payprov_check");
+                Assert.StartsWith("activity: DitailScreenActivity", screen);
+                Assert.Contains("valueTxt TextView \"4500\"", screen);
+
+                // The payment kept as a favourite, then removed again.
+                Do(host, "tap fab", "type text_dialog_input Home power", "dialog OK");
+                Assert.Equal(1, await Favourites(user));
+                Do(host, "tap fab", "dialog Yes");
+                Assert.Equal(0, await Favourites(user));
+
+                host.Run("tap ofProvBtn");
+                screen = Until(host, s => s.Contains("fragments: S_FragmentApprove") && s.Contains("approve_amount"));
+                Assert.Contains("approve_amount EditText \"4500\"", screen);
+
+                host.Run("tap approve_pay");
+                screen = Until(host, s => s.Contains("S_FragmentSend"));
+                Assert.Contains("transMessage TextView \"Successfully paid\"", screen);
+                Until(host, s => s.Contains("FragmentMain"));
+            }
+            Assert.Equal(15500m, (await BackendFixture.Balance(user)).Balance);
+        }
+
+        [Fact]
+        public async Task Transfer_to_a_wallet_found_by_phone()
+        {
+            var user = await BackendFixture.Register();
+            var receiver = await BackendFixture.Register("Lilit");
+            await BackendFixture.Fund(user, 20000);
+            using (var host = new AndroidHost.Host(data))
+            {
+                MainScreenTests.SignIn(host, user);
+                // The transfers tab, its first entry (to a wallet).
+                var screen = Do(host, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder");
+                Assert.Contains("fragments: S_FragmentToWallet", screen);
+
+                screen = Do(host, "type towallet_phone " + receiver.Phone, "tap towallet_check");
+                Assert.Contains("towallet_name TextView \"L*** T***\"", screen);
+
+                host.Run("type towallet_amount 2500");
+                host.Run("tap towallet_send");
+                screen = Until(host, s => s.Contains("S_FragmentSend"));
+                Assert.Contains("txt_amount TextView \"2500\"", screen);
+                Until(host, s => s.Contains("FragmentMain"));
+            }
+            Assert.Equal(17500m, (await BackendFixture.Balance(user)).Balance);
+            Assert.Equal(2500m, (await BackendFixture.Balance(receiver)).Balance);
+        }
+
+        [Fact]
+        public async Task Scan_screen_hosts_the_scanner_and_opens_the_merchants()
+        {
+            var user = await BackendFixture.Register();
+            using (var host = new AndroidHost.Host(data))
+            {
+                MainScreenTests.SignIn(host, user);
+                var screen = Do(host, "tap menu_action_menubtn", "dialog Allow");
+                Assert.Contains("fragments: S_FragmentScanQR, ZXingScannerFragment", screen);
+
+                // The screen never starts scanning, so a code before the camera goes nowhere.
+                var scanner = host.Thread.Top is Android.Support.V4.App.FragmentActivity activity
+                    ? activity.SupportFragmentManager.Fragments.OfType<ZXing.Mobile.ZXingScannerFragment>().Single() : null;
+                Assert.False(scanner.Scan("merchant-501"));
+
+                screen = Do(host, "tap ValueQrButtonScanQrView");
+                Assert.Contains("fragments: ZXingScannerFragment, FragmentMerchants", screen);
+                Assert.Contains("merchant_address TextView \"Yerevan, Tumanyan 10\"", screen);
+            }
+        }
+
+        [Fact]
+        public async Task Receive_nearby_over_BLE_until_a_payer_pays_the_amount_asked()
+        {
+            var user = await BackendFixture.Register("Mane");
+            var balance = (await BackendFixture.Balance(user)).Balance;
+            Android.Bluetooth.BluetoothAdapter.HasRadio = true;
+            try
+            {
+                using (var host = new AndroidHost.Host(data))
+                {
+                    MainScreenTests.SignIn(host, user);
+                    Do(host, "tap menu_action_settingsbtn", "tap tab_transfers");
+                    // The second transfer entry (nearby), then receiving.
+                    host.Thread.Top.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.with_tab_list).GetChildAt(1).PerformClick();
+                    var screen = Do(host, "wait", "tap airdram_receive", "type txtAmount 3000", "tap btn_start");
+                    Assert.Contains("txtamount TextView \"3000\"", screen);
+                    Assert.Equal("MibeNixA40", Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.Advertising);
+
+                    // A payer nearby pays the request the app registered.
+                    var token = await BackendFixture.Token(BackendFixture.Anna);
+                    var request = await new ServiceWrapper().GetBle(new CheckWalletRequest { Id = user.Phone, AuthenticationToken = token }, null);
+                    Assert.Equal(3000m, request.Amount);
+                    var paid = await new ServiceWrapper().ToWalletNew(new ToWalletRequestNew
+                    {
+                        ClientId = BackendFixture.Anna.ClientId, DeviceId = BackendFixture.Anna.Device, SourceAccount = BackendFixture.Anna.Account,
+                        DestinationAccount = user.Account, PaymentAmount = "3000", PaymentCurrency = "AMD", Narrative = "nearby",
+                        BleTransactionId = request.Id, AuthenticationToken = token
+                    }, null);
+                    Assert.False(paid.HasError, paid.Message);
+
+                    screen = Until(host, s => s.Contains("S_FragmentSend"));
+                    Assert.Contains("sentreceive TextView \"You got the money!\"", screen);
+                    Until(host, s => s.Contains("FragmentMain"));
+                }
+            }
+            finally
+            {
+                Android.Bluetooth.BluetoothAdapter.HasRadio = false;
+            }
+            Assert.Equal(balance + 3000m, (await BackendFixture.Balance(user)).Balance);
+        }
+
+        [Fact]
+        public async Task Transfer_to_a_phone_without_a_wallet_is_refused()
+        {
+            var user = await BackendFixture.Register();
+            using (var host = new AndroidHost.Host(data))
+            {
+                MainScreenTests.SignIn(host, user);
+                var screen = Do(host, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder",
+                    "type towallet_phone +37499999999", "tap towallet_check");
+                Assert.Contains("dialog: \"Client Not Found\"", screen);
+                Assert.Contains("towallet_name TextView \"\"", screen);
+            }
+        }
+
+        // What the QR image shown carries, read back as a cashier's scanner would.
+        private static string ReadQr(ImageView image)
+        {
+            var bitmap = image.ImageBitmap;
+            var pixels = new int[bitmap.Width * bitmap.Height];
+            bitmap.GetPixels(pixels, 0, bitmap.Width, 0, 0, bitmap.Width, bitmap.Height);
+            var bytes = new byte[pixels.Length * 4];
+            Buffer.BlockCopy(pixels, 0, bytes, 0, bytes.Length);
+            var source = new ZXing.RGBLuminanceSource(bytes, bitmap.Width, bitmap.Height, ZXing.RGBLuminanceSource.BitmapFormat.BGRA32);
+            return new ZXing.BarcodeReaderGeneric().Decode(source)?.Text;
+        }
+
+        [Fact]
+        public async Task Pay_by_QR_when_a_merchant_claims_the_code_shown()
+        {
+            var user = await BackendFixture.Register();
+            await BackendFixture.Fund(user, 20000);
+            using (var host = new AndroidHost.Host(data))
+            {
+                MainScreenTests.SignIn(host, user);
+                Do(host, "tap menu_action_menubtn");
+                host.Run("tap ValueBarcodeButtonScanQrView");
+                Until(host, s => s.Contains("S_FragmentGenerateBarPay") && host.Thread.Top.FindViewById<ImageView>(Resource.Id.imageBarcode)?.ImageBitmap != null);
+                string code = ReadQr(host.Thread.Top.FindViewById<ImageView>(Resource.Id.imageBarcode));
+                Assert.False(string.IsNullOrEmpty(code));
+
+                // The cashier's till claims the code for its bill (Coffee House, 1500).
+                using (var http = new System.Net.Http.HttpClient())
+                {
+                    var claim = await http.PostAsync(fixture.Address + "pos/claim", new System.Net.Http.StringContent("{\"ClientQRHash\":\"" + code + "\",\"MerchantId\":501}"));
+                    Assert.True(claim.IsSuccessStatusCode, await claim.Content.ReadAsStringAsync());
+                }
+                var screen = Until(host, s => s.Contains("S_FragmentConfirmTrans") && s.Contains("txt_conf_amount"));
+                Assert.True(screen.Contains("txt_conf_amount TextView \"Amount: 1500\""), screen);
+
+                host.Run("tap buttonConfirm");
+                screen = Until(host, s => s.Contains("S_FragmentSend"));
+                Assert.Contains("transMessage TextView \"Successfully paid\"", screen);
+                Until(host, s => s.Contains("FragmentMain"));
+            }
+            Assert.Equal(18500m, (await BackendFixture.Balance(user)).Balance);
+        }
+    }
+}
