@@ -145,7 +145,8 @@ namespace MibeNix.Tests.App
             var body = "{\"ReceiverPhone\":\"" + payer.Phone + "\",\"Amount\":\"1200\",\"Comment\":\"Dinner\"}";
             Assert.True((await client.PostAsync(fixture.Address + "api/CreateInvoice", new StringContent(body, Encoding.UTF8, "application/json"))).IsSuccessStatusCode);
 
-            using (var host = new AndroidHost.Host(data))
+            // The payer signs in on a device of its own.
+            using (var host = new AndroidHost.Host(Path.Combine(data, "payer")))
             {
                 SignIn(host, payer);
                 var screen = Open(host, FragmentNamesConstant.FrgInvoiceHistory.Value);
@@ -189,7 +190,8 @@ namespace MibeNix.Tests.App
                 Assert.Contains("asks 700.00 AMD", await new HttpClient().GetStringAsync(shared.Split(' ').Last()));
             }
 
-            using (var host = new AndroidHost.Host(data))
+            // The payer signs in on a device of its own.
+            using (var host = new AndroidHost.Host(Path.Combine(data, "payer")))
             {
                 SignIn(host, payer);
                 Open(host, FragmentNamesConstant.FrgInvoiceHistory.Value);

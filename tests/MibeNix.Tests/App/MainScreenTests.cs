@@ -31,27 +31,25 @@ namespace MibeNix.Tests.App
             }
         }
 
-        // A short way to the main screen for a given client (a seed user, or one funded before):
-        // the app started from the launcher, then the state a sign-in and a right PIN leave (the
-        // signed-in user, the main screen started without asking for the PIN again). The whole way
-        // from the landing screen is AppSession.SignIn.
+        // The way to the main screen for a given client (a seed user, or one funded before), typed
+        // from the launcher on a fresh data folder: the landing screen, phone and password, the
+        // first PIN (the client's, else 1234) twice, the welcome screen.
         internal static string SignIn(AndroidHost.Host host, SeedUser user)
         {
             // A new app process keeps no screen to return to from an earlier run.
             PinNavigationManager.Instance.SetNavigation(null);
             EasyNavigationManager.ClearManager();
-            host.Start();
-            host.Run("wait");
-            CurrentUser.User = new UserSettingsDbModel
-            {
-                ClientId = user.ClientId, Phone = user.Phone, DeviceId = user.Device, ServerDeviceId = user.Device,
-                Secret = BackendFixture.Md5(user.Password + user.Phone), UserLoginState = 1, PinActivatedState = 1
-            };
-            ProgramMainActivity.BackWithoutPin = true;
-            // A new process keeps no screen to return to, nor one to open next.
             ProgramMainActivity.ClearStack();
-            EasyNavigationManager.ClearManager();
-            host.Thread.StartActivity(new Intent(host.Thread.Application, typeof(ProgramMainActivity)));
+            AppSession.Landing(host);
+            host.Run("type main_log_login " + user.Phone);
+            host.Run("type main_log_password " + user.Password);
+            host.Run("tap btnLogin");
+            Assert.StartsWith("activity: CreatePinActivity", host.Run("wait"));
+            host.Run("type txtResultPin " + (user.Pin ?? "1234"));
+            host.Run("wait");
+            host.Run("type txtResultPin " + (user.Pin ?? "1234"));
+            Assert.StartsWith("activity: WelcomeVerActivity", host.Run("wait"));
+            host.Run("tap btnNext");
             return host.Run("wait");
         }
 
