@@ -277,7 +277,13 @@ namespace MibeNix.Backend
 
         private void MapBle()
         {
-            Get(PrefixManager.CheckWalletBle, (q, me) => Wallet(s.Users.FirstOrDefault(u => string.Equals(u.BleName, q["ble"], StringComparison.OrdinalIgnoreCase))));
+            // A wallet found over BLE also tells the amount its open request asks.
+            Get(PrefixManager.CheckWalletBle, (q, me) =>
+            {
+                var owner = s.Users.FirstOrDefault(u => string.Equals(u.BleName, q["ble"], StringComparison.OrdinalIgnoreCase));
+                var open = s.BleRequests.Where(r => owner != null && r.Value.Item1 == owner.ClientId && !s.BlePaid.ContainsKey(r.Key)).OrderByDescending(r => r.Key).FirstOrDefault();
+                return Wallet(owner, open.Value?.Item2);
+            });
 
             // A payee asks for an amount over BLE; the payer pays it with ToWalletNew and its id.
             Post<BleUpdateRequest>(PrefixManager.UpdateBle, (m, me) =>
@@ -293,7 +299,7 @@ namespace MibeNix.Backend
 
             Post<BleRegistrRequest>(PrefixManager.RegistrBle, (m, me) =>
             {
-                me.BleName = me.BleName ?? "MBX-" + me.ClientId;
+                me.BleName = me.BleName ?? "E~W" + me.ClientId;
                 return Ok(new BleRegistrResponse { Message = me.BleName });
             });
 
@@ -304,7 +310,7 @@ namespace MibeNix.Backend
             Post<CheckWalletRequest>(PrefixManager.GetBleNextId, (m, me) =>
             {
                 var next = s.Users.Select(u => Long(BackendState.Digits(u.BleName))).DefaultIfEmpty().Max() + 1;
-                return Ok(new GetBleResponse { Id = next, Name = "MBX-" + next });
+                return Ok(new GetBleResponse { Id = next, Name = "E~W" + next });
             });
 
             // The BLE pop-up is shown once: 200 the first time, 206 after.

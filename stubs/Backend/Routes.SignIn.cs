@@ -352,7 +352,7 @@ namespace MibeNix.Backend
                 ClientId = id,
                 Phone = phone,
                 Confirmed = false,
-                BleName = "MBX-" + id,
+                BleName = "E~W" + id,
                 Accounts = new List<Account> { new Account { AccountNumber = "22000" + id, Currency = "AMD" } }
             };
             s.Users.Add(user);

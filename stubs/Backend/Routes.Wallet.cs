@@ -196,7 +196,7 @@ namespace MibeNix.Backend
         /// <summary>
         /// A wallet as another client may see it: masked name, account numbers and currencies.
         /// </summary>
-        private IResult Wallet(User owner)
+        private IResult Wallet(User owner, decimal? asked = null)
         {
             if (owner == null || !owner.Confirmed)
             {
@@ -206,6 +206,7 @@ namespace MibeNix.Backend
             {
                 ClientId = owner.ClientId,
                 MaskedName = Masked(owner),
+                Amount = asked?.ToString(CultureInfo.InvariantCulture),
                 Accounts = owner.Accounts.Select(a => new GetBalanceResponse { AccountNumber = a.AccountNumber, Currency = a.Currency }).ToList()
             });
         }

@@ -197,6 +197,42 @@ namespace MibeNix.Tests.App
         }
 
         [Fact]
+        public async Task Send_nearby_over_BLE_to_a_wallet_asking_an_amount()
+        {
+            var receiver = await BackendFixture.Register("Ani");
+            var payer = await BackendFixture.Register("Hayk");
+            await BackendFixture.Fund(payer, 5000);
+            var before = (await BackendFixture.Balance(receiver)).Balance;
+            // The receiver's phone asks 2000 nearby under its BLE name, and is in the payer's range.
+            var token = await BackendFixture.Token(receiver);
+            var ble = await new ServiceWrapper().GetBle(new CheckWalletRequest { Id = receiver.Phone, AuthenticationToken = token }, null);
+            var asked = await new ServiceWrapper().UpdateBle(new BleUpdateRequest { BleName = ble.Name, Amount = 2000, ClientId = receiver.ClientId, DeviceId = receiver.Device, AuthenticationToken = token }, null);
+            Assert.False(asked.HasError, asked.Message);
+            Plugin.BLE.Radio.InRange.Add(ble.Name);
+            try
+            {
+                using (var host = new AndroidHost.Host(data))
+                {
+                    MainScreenTests.SignIn(host, payer);
+                    Do(host, "tap menu_action_settingsbtn", "tap tab_transfers");
+                    host.Thread.Top.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.with_tab_list).GetChildAt(1).PerformClick();
+                    var screen = Do(host, "wait", "tap airdram_send", "tap imgBtnStartSearch", "tap ble_item");
+                    Assert.Contains("txtTransAmount EditText \"2000\"", screen);
+                    Assert.Contains("towallet_amount EditText \"2000\"", Do(host, "tap transferBtn"));
+                    Do(host, "tap towallet_send");
+                    Until(host, s => s.Contains("S_FragmentSend"));
+                    Until(host, s => s.Contains("FragmentMain"));
+                }
+            }
+            finally
+            {
+                Plugin.BLE.Radio.InRange.Clear();
+            }
+            Assert.Equal(before + 2000m, (await BackendFixture.Balance(receiver)).Balance);
+            Assert.Equal(0m, (await new ServiceWrapper().GetBle(new CheckWalletRequest { Id = receiver.Phone, AuthenticationToken = token }, null)).Amount);
+        }
+
+        [Fact]
         public async Task Transfer_to_a_phone_without_a_wallet_is_refused()
         {
             var user = await BackendFixture.Register();

@@ -111,7 +111,7 @@ namespace MibeNix.Tests.Backend
             var payee = await Register();
             var token = await Token(payee);
             var name = (await service.RegisterBle(new BleRegistrRequest { AuthenticationToken = token }, null)).Message;
-            Assert.Equal("MBX-" + payee.ClientId, name);
+            Assert.Equal("E~W" + payee.ClientId, name);
             Assert.False((await service.UpdateBleDisplayName(new UpdateBleDisplayNameRequeset { ClientId = long.Parse(payee.ClientId), DisplayName = "Stall", AuthenticationToken = token }, null)).HasError);
             var asked = await service.UpdateBle(new BleUpdateRequest { BleName = name, Amount = 450, ClientId = payee.ClientId, DeviceId = payee.Device, AuthenticationToken = token }, null);
 
