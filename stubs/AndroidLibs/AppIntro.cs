@@ -72,3 +72,20 @@ namespace AppIntro {
 		}
 	}
 }
+
+// The library's hooks for custom page, colour and image transitions; the stand-in's pager calls
+// none of them.
+namespace AppIntro.Interfaces {
+
+	public interface IViewPagerTransformer {
+		void TransformPage (View page, float position);
+	}
+
+	public interface IColorTransformable {
+		Android.Graphics.Color ApplyTransformation (Android.Graphics.Color color1, Android.Graphics.Color color2, float progress);
+	}
+
+	public interface IImageTransformable {
+		void ApplyTransformation (ImageView view, Fragment targetFragment, float positionOffset, bool isLeave);
+	}
+}

@@ -76,6 +76,15 @@ namespace Android.Graphics {
 
 		public int ToArgb () => argb;
 
+		public Color (int r, int g, int b)
+			: this (unchecked ((int) 0xFF000000) | ((r & 0xFF) << 16) | ((g & 0xFF) << 8) | (b & 0xFF))
+		{
+		}
+
+		public static int GetRedComponent (int color) => (color >> 16) & 0xFF;
+		public static int GetGreenComponent (int color) => (color >> 8) & 0xFF;
+		public static int GetBlueComponent (int color) => color & 0xFF;
+
 		public static Color Argb (int alpha, int red, int green, int blue) => new Color ((alpha << 24) | ((red & 0xFF) << 16) | ((green & 0xFF) << 8) | (blue & 0xFF));
 
 		// "#RRGGBB" or "#AARRGGBB", as on a device; anything else is an IllegalArgumentException.

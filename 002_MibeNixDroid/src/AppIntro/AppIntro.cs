@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 
 using AppIntroAlias = Android.Support.V4.App.Fragment;
-using AppIntro.Utils;
 using AppIntro.Interfaces;
 using Android.Graphics;
 using MibeNix.Droid;

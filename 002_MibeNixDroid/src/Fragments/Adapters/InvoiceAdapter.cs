@@ -14,7 +14,6 @@ using MibeNix.Droid.Utility.ToolsForDiagnostics;
 using MibeNix.Models;
 using Xamarin.Android.Net;
 using Android.Graphics;
-using MibeNix.Droid.Services;
 using MibeNix.Wrappers;
 using System.Globalization;
 using Java.Text;
