@@ -61,8 +61,8 @@ namespace MibeNix.Droid
         }
 
         /// <summary>
-        /// Stores the backend's payment groups. Descriptions are read by position, as providers'
-        /// names are: index 1 the default language, 0 Armenian, 2 Russian. A failed download keeps
+        /// Stores the backend's payment groups. Names and descriptions are read by position, as
+        /// providers' names are: index 1 the default language, 0 Armenian, 2 Russian. A failed download keeps
         /// the stored groups.
         /// </summary>
         private async Task LoadGroups()
@@ -79,6 +79,10 @@ namespace MibeNix.Droid
                 dbManager.AddGroupList(result.Select(g => new GroupsDbModel
                 {
                     GroupId = g.ID,
+                    Id = long.Parse(g.ID),
+                    GroupName = g.Names[1],
+                    GroupNameHy = g.Names[0],
+                    GroupNameRu = g.Names[2],
                     IconLink = g.IconLink,
                     Description = g.Descriptions[1],
                     DescriptionHy = g.Descriptions[0],

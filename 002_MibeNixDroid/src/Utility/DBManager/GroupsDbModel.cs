@@ -3,8 +3,8 @@ using SQLite;
 namespace MibeNix.Droid.Utility.DBManager
 {
     /// <summary>
-    /// A provider group; Description is the default language's, DescriptionHy and DescriptionRu
-    /// the Armenian and Russian.
+    /// A provider group; GroupName and Description are the default language's, the Hy and Ru
+    /// ones the Armenian and Russian. Id is the group's number.
     /// </summary>
     [Table("Groups")]
     public class GroupsDbModel
@@ -12,6 +12,10 @@ namespace MibeNix.Droid.Utility.DBManager
         [PrimaryKey]
         public string GroupId { get; set; }
 
+        public long Id { get; set; }
+        public string GroupName { get; set; }
+        public string GroupNameHy { get; set; }
+        public string GroupNameRu { get; set; }
         public string IconLink { get; set; }
         public string IconName { get; set; }
         public string GroupColor { get; set; }
