@@ -120,26 +120,28 @@ namespace MibeNix.Droid
             progressBackfon = FindViewById(Resource.Id.progress_backfon);
             progressBarText = FindViewById<TextView>(Resource.Id.progressBarText);
 
-            // The menu: its button shows or hides the list of the menu's screens (those that set
-            // IsMenuBackChanged), and an entry opens its screen.
+            // The menu (the ids of the old drawer): its button shows or hides the list of the menu's
+            // screens, and an entry opens its screen.
             View navView = FindViewById(Resource.Id.nav_view);
             FindViewById(Resource.Id.menu_button_main).Click += (s, e) =>
                 navView.Visibility = navView.Visibility == ViewStates.Visible ? ViewStates.Gone : ViewStates.Visible;
-            FindViewById(Resource.Id.nav_settings).Click += (s, e) =>
+            var entries = new Dictionary<int, string>
             {
-                navView.Visibility = ViewStates.Gone;
-                ChangeFragment(FragmentNamesConstant.FrgSett.Value);
+                { Resource.Id.nav_settings, FragmentNamesConstant.FrgSett.Value },
+                { Resource.Id.nav_contact_us, FragmentNamesConstant.FrgContactUs.Value },
+                { Resource.Id.favs, FragmentNamesConstant.FrgFavs.Value },
+                { Resource.Id.nav_charts, FragmentNamesConstant.FrgPayCharts.Value },
+                { Resource.Id.nav_gifts, FragmentNamesConstant.FrgCoupHis.Value },
+                { Resource.Id.nav_history, FragmentNamesConstant.FrgInvoiceHistory.Value }
             };
-            FindViewById(Resource.Id.nav_contact_us).Click += (s, e) =>
+            foreach (var entry in entries)
             {
-                navView.Visibility = ViewStates.Gone;
-                ChangeFragment(FragmentNamesConstant.FrgContactUs.Value);
-            };
-            FindViewById(Resource.Id.favs).Click += (s, e) =>
-            {
-                navView.Visibility = ViewStates.Gone;
-                ChangeFragment(FragmentNamesConstant.FrgFavs.Value);
-            };
+                FindViewById(entry.Key).Click += (s, e) =>
+                {
+                    navView.Visibility = ViewStates.Gone;
+                    ChangeFragment(entry.Value);
+                };
+            }
 
             // The balance poll runs while the user is signed in; its notifications open this
             // screen.

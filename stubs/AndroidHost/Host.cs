@@ -7,6 +7,7 @@
 //                      visible view of that id, as in the rows of a list); a view that takes no
 //                      click passes it to the group around it; an open dialog's views come first
 //   type ID TEXT       set the text of that view (its text watchers hear it)
+//   tab TITLE          select the tab titled TITLE of the visible tab strip, as a tap on it does
 //   back               the Back key
 //   dialog TEXT        click the button TEXT of the open dialog
 //   wait               run the UI thread until the app is idle
@@ -149,6 +150,14 @@ namespace AndroidHost
                         else
                             field.Text = words.Length > 1 ? words[1] : "";
                         break;
+                    case "tab":
+                        var tab = Thread.Top == null ? null : Visible(Thread.Top.Window.DecorView).OfType<Android.Support.Design.Widget.TabLayout>()
+                            .SelectMany(t => Enumerable.Range(0, t.TabCount).Select(t.GetTabAt)).FirstOrDefault(t => t.Text == rest);
+                        if (tab == null)
+                            error = "no visible tab " + rest;
+                        else
+                            tab.Select();
+                        break;
                     case "back":
                         Thread.Back();
                         break;
@@ -162,7 +171,7 @@ namespace AndroidHost
                             error = "still busy after " + WaitLimitMillis / 1000 + " s";
                         break;
                     default:
-                        error = "unknown command " + verb + " (screen, tap ID, type ID TEXT, back, dialog TEXT, wait)";
+                        error = "unknown command " + verb + " (screen, tap ID, type ID TEXT, tab TITLE, back, dialog TEXT, wait)";
                         break;
                 }
                 RunDue();

@@ -127,8 +127,7 @@ namespace MibeNix.Backend
                 return group == null ? Fail("Data not found") : Ok(new GetFavoriteTransactionsResponse { FavoriteTransactions = Favorites(me, s.GroupMembers[group.Id]) });
             });
 
-            // The mapping request may name GroupId and FavoriteId; without them the client's
-            // newest favourite goes into (or out of) its newest group.
+            // The mapping request names the group (GroupId) and the favourite (FavoriteId).
             Post<JObject>(PrefixManager.FavAddToGroup, (m, me) => Grouping(me, m, true));
             Post<JObject>(PrefixManager.FavRemoveFromGroup, (m, me) => Grouping(me, m, false));
 
@@ -178,8 +177,8 @@ namespace MibeNix.Backend
 
         private Microsoft.AspNetCore.Http.IResult Grouping(User me, JObject m, bool add)
         {
-            var groupId = (long?)(m?["GroupId"] ?? m?["GroupID"]) ?? s.FavoriteGroups.Where(g => s.GroupOwner[g.Id] == me.ClientId).Select(g => g.Id).DefaultIfEmpty().Max();
-            var favId = (long?)(m?["FavoriteId"] ?? m?["TransactionId"]) ?? s.Favorites.Where(f => f.OwnerID == me.ClientId).Select(f => f.Id).DefaultIfEmpty().Max();
+            var groupId = (long?)m?["GroupId"] ?? 0;
+            var favId = (long?)m?["FavoriteId"] ?? 0;
             if (FavoriteGroup(me, groupId) == null || Favorite(me, favId) == null)
             {
                 return Fail("Data not found");

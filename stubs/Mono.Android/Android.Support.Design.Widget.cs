@@ -65,7 +65,7 @@ namespace Android.Support.Design.Widget {
 				var tab = new TextView (Context) { Text = adapter.GetPageTitleFormatted (i)?.ToString () ?? "" };
 				tab.Click += (s, e) => viewPager.SetCurrentItem (position, true);
 				AddView (tab);
-				tabList.Add (new Tab (this, tab));
+				tabList.Add (new Tab (this, tab) { Text = tab.Text });
 			}
 		}
 
@@ -81,6 +81,12 @@ namespace Android.Support.Design.Widget {
 			}
 
 			public Android.Views.View CustomView { get; private set; }
+
+			// The tab's title (the pager's page title), also under a custom view.
+			public string Text { get; set; }
+
+			// Selects the tab as a tap on its title does: the pager shows its page.
+			public void Select () => view.PerformClick ();
 
 			public Tab SetCustomView (int layoutResId)
 			{

@@ -8,6 +8,7 @@ using Android.Widget;
 using MibeNix.Droid.CustomControls;
 using MibeNix.Droid.Utility;
 using MibeNix.Droid.Utility.UtilityModels;
+using MibeNix.Interfaces;
 using MibeNix.Models;
 using MibeNix.Wrappers;
 using Plugin.GoogleAnalytics;
@@ -18,8 +19,9 @@ namespace MibeNix.Droid.Fragments
     /// <summary>
     /// The favourites screen's groups tab: the client's favourite groups (GetFavoriteGroups) and a
     /// button to create one (CreateGroup). A tap on a group shows the favourite payments in it
-    /// (GetFavoriteGroupTransaction) and offers to rename it (EditGroup) or remove it
-    /// (RemoveGroup). NeedSync tells the payments tab that a group changed.
+    /// (GetFavoriteGroupTransaction), each with a button to take it out (RemoveFromGroup), and
+    /// offers to rename the group (EditGroup) or remove it (RemoveGroup). NeedSync tells the
+    /// payments tab that a group changed.
     /// </summary>
     public class S_FragmentFavoriteGroups : Android.Support.V4.App.Fragment
     {
@@ -110,13 +112,23 @@ namespace MibeNix.Droid.Fragments
                         alerter.ShowAlert(new ShowAlertModel { Activity = activity, Message = response.Message, IsShowOk = true }, true);
                         return;
                     }
-                    var message = response.FavoriteTransactions.Count == 0 ? GetString(Resource.String.no_fav_trxn_toast) : string.Join("\n", response.FavoriteTransactions.Select(f => f.Name));
-                    new Android.App.AlertDialog.Builder(activity)
+                    // One row per favourite, each with its button to take it out of the group.
+                    var members = new LinearLayout(activity);
+                    var builder = new Android.App.AlertDialog.Builder(activity)
                         .SetTitle(group.Name)
-                        .SetMessage(message)
+                        .SetMessage(response.FavoriteTransactions.Count == 0 ? GetString(Resource.String.no_fav_trxn_toast) : "")
+                        .SetView(members)
                         .SetPositiveButton(GetString(Resource.String.fav_edit), (s, e) => Rename(group))
-                        .SetNegativeButton(GetString(Resource.String.fav_remove), (s, e) => Remove(group))
-                        .Show();
+                        .SetNegativeButton(GetString(Resource.String.fav_remove), (s, e) => Remove(group));
+                    var dialog = builder.Create();
+                    foreach (var favorite in response.FavoriteTransactions)
+                    {
+                        var row = activity.LayoutInflater.Inflate(Resource.Layout.group_list_item_trans, members, false);
+                        row.FindViewById<TextView>(Resource.Id.txtName).Text = favorite.Name;
+                        row.FindViewById<Button>(Resource.Id.nav_remove).Click += (s, e) => { dialog.Dismiss(); RemoveFromGroup(group, favorite); };
+                        members.AddView(row);
+                    }
+                    dialog.Show();
                 });
             });
         }
@@ -141,10 +153,23 @@ namespace MibeNix.Droid.Fragments
             dialog.Show();
         }
 
+        void RemoveFromGroup(FavoriteGroupModel group, FavoritePaymentModel favorite)
+        {
+            var dialog = new ConfirmationDialog(Activity, GetString(Resource.String.confirm_fav_pay_from_group_remove), favorite.Name, "");
+            dialog.OnAnswer += (o, answer) =>
+            {
+                if (answer.Answer)
+                {
+                    Send(token => serviceWrapper.RemoveFromGroup(new FavoriteGroupTransactionMappingRequest { AuthenticationToken = token, GroupId = group.Id, FavoriteId = favorite.Id }, new AndroidClientHandler()));
+                }
+            };
+            dialog.Show();
+        }
+
         /// <summary>
         /// Sends one group change with a fresh token, then reloads both tabs.
         /// </summary>
-        void Send(Func<string, Task<FavoriteGroupResponse>> call)
+        void Send<T>(Func<string, Task<T>> call) where T : IResponse
         {
             var activity = Activity;
             Task.Run(async () =>

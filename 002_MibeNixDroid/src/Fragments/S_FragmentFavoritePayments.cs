@@ -22,8 +22,8 @@ namespace MibeNix.Droid.Fragments
     /// <summary>
     /// The favourites screen's payments tab: the client's favourite payments
     /// (GetFavoritePaymentsNew). A tap checks the favourite with its provider and opens it in
-    /// DitailScreenActivity to pay it; the menu button edits its name, removes it or opens its
-    /// schedule. NeedSync tells the groups tab that a favourite changed.
+    /// DitailScreenActivity to pay it; the menu button edits its name, removes it, opens its
+    /// schedule or adds it to a group. NeedSync tells the groups tab that a favourite changed.
     /// </summary>
     public class S_FragmentFavoritePayments : Android.Support.V4.App.Fragment
     {
@@ -148,7 +148,70 @@ namespace MibeNix.Droid.Fragments
                 bundle.PutString("FavoritePaymentModel", JsonConvert.SerializeObject(favorite));
                 ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgScheduler.Value, bundle);
             };
+            menuView.FindViewById<Button>(Resource.Id.nav_add_to_group).Click += (s, e) => { menu.Dismiss(); AddToGroup(favorite); };
             menu.Show();
+        }
+
+        /// <summary>
+        /// Lists the client's favourite groups (GetFavoriteGroups); the group chosen gets the
+        /// favourite (AddToGroup).
+        /// </summary>
+        void AddToGroup(FavoritePaymentModel favorite)
+        {
+            var activity = Activity;
+            Task.Run(async () =>
+            {
+                await UserSettings.RefreshAuthenticationToken(autWrapper, activity);
+                var response = await serviceWrapper.GetFavoriteGroups(new GetFavoriteGroupRequest
+                {
+                    AuthenticationToken = UserSettings.GetAuthenticationToken(activity),
+                    ClientID = CurrentUser.User.ClientId
+                }, new AndroidClientHandler());
+
+                activity.RunOnUiThread(() =>
+                {
+                    if (response.HasError)
+                    {
+                        Toast.MakeText(activity, GetString(Resource.String.favGroupError), ToastLength.Long).Show();
+                        return;
+                    }
+                    if (response.FavoriteGroupItems.Count == 0)
+                    {
+                        Toast.MakeText(activity, GetString(Resource.String.no_fav_group), ToastLength.Long).Show();
+                        return;
+                    }
+                    var groups = response.FavoriteGroupItems;
+                    var list = new ListView(activity);
+                    list.Adapter = new ArrayAdapter<string>(activity, Resource.Layout.s_fav_group_item, Resource.Id.txtGroupName, groups.Select(g => g.Name).ToList());
+                    var chooser = new Android.App.AlertDialog.Builder(activity).SetTitle(GetString(Resource.String.fav_addToGroup)).SetView(list).Create();
+                    list.ItemClick += (s, e) =>
+                    {
+                        chooser.Dismiss();
+                        var group = groups[e.Position];
+                        Task.Run(async () =>
+                        {
+                            await UserSettings.RefreshAuthenticationToken(autWrapper, activity);
+                            var added = await serviceWrapper.AddToGroup(new FavoriteGroupTransactionMappingRequest
+                            {
+                                AuthenticationToken = UserSettings.GetAuthenticationToken(activity),
+                                GroupId = group.Id,
+                                FavoriteId = favorite.Id
+                            }, new AndroidClientHandler());
+
+                            activity.RunOnUiThread(() =>
+                            {
+                                if (added.HasError)
+                                {
+                                    alerter.ShowAlert(new ShowAlertModel { Activity = activity, Message = added.Message, IsShowOk = true }, true);
+                                    return;
+                                }
+                                NeedSync?.Invoke();
+                            });
+                        });
+                    };
+                    chooser.Show();
+                });
+            });
         }
 
         void Edit(FavoritePaymentModel favorite)

@@ -92,6 +92,21 @@ namespace MibeNix.Droid.Fragments
 
             btnCheck.Click += (s, e) => CheckWallet();
             btnSend.Click += (s, e) => Send();
+            // A coupon for the phone typed in, paid from the wallet's account (FragmentCoupons).
+            var btnGift = view.FindViewById<Button>(Resource.Id.btnGift);
+            btnGift.Visibility = txtPhone.Visibility;
+            btnGift.Click += (s, e) =>
+            {
+                if (string.IsNullOrWhiteSpace(txtPhone.Text))
+                {
+                    return;
+                }
+                var bundle = new Bundle();
+                bundle.PutString("Name", maskedName ?? txtPhone.Text.Trim());
+                bundle.PutString("Phone", txtPhone.Text.Trim());
+                bundle.PutString("AccountNumber", CurrentUser.BalanceInfo[0].AccountNumber);
+                ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgCoup.Value, bundle);
+            };
 
             ProgramMainActivity.Instance.HideLoading();
             GoogleAnalytics.Current.Tracker.SendView(GetType().Name);

@@ -126,12 +126,9 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 MainScreenTests.SignIn(host, user);
-                // The groups tab, as the screen reopens it after a PIN prompt (IsFromGroup): the
-                // host has no tap on a tab title.
-                var args = new Bundle();
-                args.PutString("IsFromGroup", "true");
-                ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgFavs.Value, args);
-                PayTests.Until(host, s => s.Contains("fav_create_new_group Button"));
+                Step(host, "tap menu_button_main", s => s.Contains("favs TextView"));
+                Step(host, "tap favs", s => s.Contains("fragments: S_FragmentFavorites") && s.Contains("\"Groups\""));
+                Step(host, "tab Groups", s => s.Contains("fav_create_new_group Button"));
 
                 Step(host, "tap fav_create_new_group", s => s.Contains("text_dialog_input"));
                 Step(host, "type text_dialog_input Home", s => true);
@@ -152,6 +149,32 @@ namespace MibeNix.Tests.App
             }
         }
     
+        [Fact]
+        public async Task A_favourite_payment_is_added_to_a_group_from_its_menu_and_taken_out()
+        {
+            var user = await BackendFixture.Register();
+            var favourite = await AddFavourite(user, "Home power", "11", "100200");
+            var created = await new ServiceWrapper().CreateGroup(new FavoriteGroupRequest { Group = new FavoriteGroupModel { Name = "Home" }, AuthenticationToken = await BackendFixture.Token(user) }, null);
+            Func<Task<string[]>> members = async () => (await new ServiceWrapper().GetFavoriteGroupTransaction(new GetFavoriteGroupTransactionsRequest { ClientID = user.ClientId, GroupId = created.Message, AuthenticationToken = await BackendFixture.Token(user) }, null)).FavoriteTransactions.Select(f => f.Name).ToArray();
+            using (var host = new AndroidHost.Host(data))
+            {
+                MainScreenTests.SignIn(host, user);
+                Step(host, "tap menu_button_main", s => s.Contains("favs TextView"));
+                Step(host, "tap favs", s => s.Contains("txtName TextView"));
+                Step(host, "tap imgMenu", s => s.Contains("nav_add_to_group"));
+                Step(host, "tap nav_add_to_group", s => s.Contains("txtGroupName TextView \"Home\""));
+                Step(host, "tap txtGroupName", s => !s.Contains("dialog:"));
+                await Eventually(members, names => names.SequenceEqual(new[] { "Home power" }));
+
+                Step(host, "tab Groups", s => s.Contains("fav_create_new_group Button"));
+                var screen = Step(host, "tap txtGroupName", s => s.Contains("dialog: Home |"));
+                Assert.Contains("txtName TextView \"Home power\"", screen);
+                Step(host, "tap nav_remove", s => s.Contains("[Yes]"));
+                Step(host, "dialog Yes", s => !s.Contains("dialog:"));
+                await Eventually(members, names => names.Length == 0);
+            }
+        }
+
         [Fact]
         public async Task A_favourite_payment_is_scheduled_and_unscheduled()
         {

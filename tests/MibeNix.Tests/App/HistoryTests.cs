@@ -5,10 +5,8 @@ using System.Linq;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
-using Android.OS;
 using MibeNix.Droid;
 using MibeNix.Droid.Utility;
-using MibeNix.Droid.Fragments.Utils;
 using MibeNix.Models;
 using MibeNix.Wrappers;
 using OxyPlot.Series;
@@ -19,8 +17,7 @@ namespace MibeNix.Tests.App
 {
     /// <summary>
     /// The spending chart and history, coupons and invoices, run in AndroidHost in-process against
-    /// the backend stand-in. No screen of the first commit opens these screens, so each test opens
-    /// its screen the way ProgramMainActivity opens any (ChangeFragment by class name), signed in.
+    /// the backend stand-in, each opened from the menu of the main screen, signed in.
     /// </summary>
     [Collection("Backend")]
     public class HistoryTests : IDisposable
@@ -53,9 +50,11 @@ namespace MibeNix.Tests.App
             CurrentUser.User.Lang = "en";
         }
 
-        private static string Open(AndroidHost.Host host, string fragment, Bundle args = null)
+        // Taps the menu's entry and waits for its screen.
+        private static string Open(AndroidHost.Host host, string entry)
         {
-            ProgramMainActivity.Instance.ChangeFragment(fragment, args);
+            host.Run("tap menu_button_main");
+            Assert.False(host.Run("tap " + entry).StartsWith("error:"), entry);
             return host.Run("wait");
         }
 
@@ -81,7 +80,7 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                var screen = Open(host, FragmentNamesConstant.FrgPayCharts.Value);
+                var screen = Open(host, "nav_charts");
                 Assert.Contains("fragments: S_FragmentPayCharts", screen);
                 Assert.Contains("header_title TextView \"Spent (750 AMD)\"", screen);
                 Assert.Contains("chart_item_amount TextView \"500 AMD\"", screen);
@@ -112,19 +111,20 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                var args = new Bundle();
-                args.PutString("Name", "Anna");
-                args.PutString("Phone", BackendFixture.Anna.Phone);
-                args.PutString("AccountNumber", user.Account);
-                var screen = Open(host, FragmentNamesConstant.FrgCoup.Value, args);
-                Assert.Contains("txtName TextView \"Anna\"", screen);
+                // The transfers tab, to a wallet, the phone typed in, then the coupon.
+                foreach (var command in new[] { "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder", "type towallet_phone " + BackendFixture.Anna.Phone, "tap btnGift" })
+                {
+                    host.Run(command);
+                    host.Run("wait");
+                }
+                Assert.Contains("txtName TextView \"" + BackendFixture.Anna.Phone + "\"", host.Run("screen"));
                 host.Run("type txtTransAmount 1500");
                 host.Run("type txtComment For " + user.Phone);
                 host.Run("tap btnSend");
                 host.Run("wait");
                 Assert.Equal(3500, (await BackendFixture.Balance(user)).Balance);
 
-                screen = Open(host, FragmentNamesConstant.FrgCoupHis.Value);
+                var screen = Open(host, "nav_gifts");
                 Assert.Contains("fragments: S_FragmentCouponHistory", screen);
                 Assert.Contains("name TextView \"" + BackendFixture.Anna.Phone + "\"", screen);
                 Assert.Contains("id TextView \"For " + user.Phone + "\"", screen);
@@ -149,7 +149,7 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(Path.Combine(data, "payer")))
             {
                 SignIn(host, payer);
-                var screen = Open(host, FragmentNamesConstant.FrgInvoiceHistory.Value);
+                var screen = Open(host, "nav_history");
                 Assert.Contains("invo_history_description TextView \"Dinner\"", screen);
                 host.Run("tap list_item");
                 screen = host.Run("wait");
@@ -180,7 +180,7 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, creator);
-                Open(host, FragmentNamesConstant.FrgInvoiceHistory.Value);
+                Open(host, "nav_history");
                 host.Run("tap list_item");
                 var screen = host.Run("wait");
                 Assert.DoesNotContain("btn_invoicePay", screen);
@@ -194,7 +194,7 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(Path.Combine(data, "payer")))
             {
                 SignIn(host, payer);
-                Open(host, FragmentNamesConstant.FrgInvoiceHistory.Value);
+                Open(host, "nav_history");
                 host.Run("tap list_item");
                 host.Run("wait");
                 host.Run("tap btn_invoiceReject");

@@ -52,7 +52,7 @@ namespace MibeNix.Tests.Backend
             var created = await service.CreateGroup(new FavoriteGroupRequest { Group = new FavoriteGroupModel { Name = "Home" }, AuthenticationToken = token }, null);
             var groupId = long.Parse(created.Message);
             Assert.False((await service.EditGroup(new FavoriteGroupRequest { Group = new FavoriteGroupModel { Id = groupId, Name = "Flat" }, AuthenticationToken = token }, null)).HasError);
-            Assert.False((await service.AddToGroup(new FavoriteGroupTransactionMappingRequest { AuthenticationToken = token }, null)).HasError);
+            Assert.False((await service.AddToGroup(new FavoriteGroupTransactionMappingRequest { GroupId = groupId, FavoriteId = fav.Id, AuthenticationToken = token }, null)).HasError);
             var members = await service.GetFavoriteGroupTransaction(new GetFavoriteGroupTransactionsRequest { ClientID = user.ClientId, GroupId = groupId.ToString(), AuthenticationToken = token }, null);
             Assert.Equal(fav.Id, members.FavoriteTransactions.Single().Id);
 
@@ -63,8 +63,8 @@ namespace MibeNix.Tests.Backend
             Assert.Equal("Monthly", groups.FavoriteGroupItems[0].TransactionSchedule.RepeatInterval);
             Assert.False((await service.RemoveFavoriteTransactionSchedule(new TransactionScheduleRequest { TransactionSchedule = schedule, AuthenticationToken = token }, null)).HasError);
 
-            Assert.False((await service.RemoveFromGroup(new FavoriteGroupTransactionMappingRequest { AuthenticationToken = token }, null)).HasError);
-            Assert.True((await service.RemoveFromGroup(new FavoriteGroupTransactionMappingRequest { AuthenticationToken = token }, null)).HasError);
+            Assert.False((await service.RemoveFromGroup(new FavoriteGroupTransactionMappingRequest { GroupId = groupId, FavoriteId = fav.Id, AuthenticationToken = token }, null)).HasError);
+            Assert.True((await service.RemoveFromGroup(new FavoriteGroupTransactionMappingRequest { GroupId = groupId, FavoriteId = fav.Id, AuthenticationToken = token }, null)).HasError);
             Assert.False((await service.RemoveGroup(new RemoveFavoriteGroupRequest { GroupID = groupId, AuthenticationToken = token }, null)).HasError);
             Assert.Empty((await service.GetFavoriteGroups(new GetFavoriteGroupRequest { ClientID = user.ClientId, AuthenticationToken = token }, null)).FavoriteGroupItems);
         }
