@@ -6,6 +6,12 @@
 //   tap ID             click the visible view whose resource id name is ID (ID#N: the N-th
 //                      visible view of that id, as in the rows of a list); a view that takes no
 //                      click passes it to the group around it; an open dialog's views come first
+//   hold ID            long-press that view (ID#N as for tap); a view that takes no long click
+//                      passes it to the group around it
+//   drop ID            while a drag is in progress (one a long press started), drop it on that
+//                      view (ID#N as for tap): Drop goes to the nearest view that took the drag,
+//                      from that view up, at that view's centre in the listener's coordinates,
+//                      then Ended to every view that took it
 //   type ID TEXT       set the text of that view (its text watchers hear it)
 //   tab TITLE          select the tab titled TITLE of the visible tab strip, as a tap on it does
 //   back               the Back key
@@ -142,6 +148,27 @@ namespace AndroidHost
                             }
                         }
                         break;
+                    case "hold":
+                        var held = FindView(rest);
+                        if (held == null)
+                            error = "no visible view " + rest;
+                        else
+                        {
+                            for (var v = held; v != null && !v.PerformLongClick(); v = v.Parent)
+                            {
+                            }
+                        }
+                        break;
+                    case "drop":
+                        var drag = View.CurrentDrag;
+                        var target = FindView(rest);
+                        if (drag == null)
+                            error = "no drag in progress";
+                        else if (target == null)
+                            error = "no visible view " + rest;
+                        else
+                            Drop(drag, target);
+                        break;
                     case "type":
                         var words = rest.Split(' ', 2);
                         var field = FindView(words[0]) as TextView;
@@ -171,12 +198,34 @@ namespace AndroidHost
                             error = "still busy after " + WaitLimitMillis / 1000 + " s";
                         break;
                     default:
-                        error = "unknown command " + verb + " (screen, tap ID, type ID TEXT, tab TITLE, back, dialog TEXT, wait)";
+                        error = "unknown command " + verb + " (screen, tap ID, hold ID, drop ID, type ID TEXT, tab TITLE, back, dialog TEXT, wait)";
                         break;
                 }
                 RunDue();
                 return error;
             });
+        }
+
+        // What the system does at a drop: the nearest view from the target up that took the drag
+        // hears Drop at the target's centre, in its own coordinates; then every view that took the
+        // drag hears Ended with the drop's result.
+        static void Drop(View.DragInProgress drag, View target)
+        {
+            float x = (target.Right - target.Left) / 2f, y = (target.Bottom - target.Top) / 2f;
+            bool result = false;
+            for (var v = target; v != null; v = v.Parent)
+            {
+                if (drag.Listeners.Contains(v))
+                {
+                    result = v.DispatchDragEvent(new DragEvent(DragAction.Drop, x, y, drag.LocalState, drag.ClipData, false));
+                    break;
+                }
+                x += v.Left;
+                y += v.Top;
+            }
+            View.CurrentDrag = null;
+            foreach (var v in drag.Listeners)
+                v.DispatchDragEvent(new DragEvent(DragAction.Ended, 0, 0, drag.LocalState, null, result));
         }
 
         // Runs f on the calling thread as the UI thread, then prints the screen (after f's error,
@@ -375,6 +424,8 @@ namespace AndroidHost
         // they stop there), so nothing of this run acts on the next app started in the process.
         public void Dispose()
         {
+            // A drag the app left in progress ends with the app.
+            View.CurrentDrag = null;
             if (Thread != null)
             {
                 OnUiThread(() =>

@@ -2,7 +2,10 @@
 // .CardView): the Android.Support.V7.Widget types the app uses. A RecyclerView asks its adapter
 // for every item when the adapter is set and on each NotifyDataSetChanged: one view holder per
 // item (OnCreateViewHolder, OnBindViewHolder), whose item views become the RecyclerView's children.
-// Nothing is laid out or scrolled, so every item is on screen.
+// Nothing is scrolled, so every item is on screen. The layout manager places the item views one
+// after another (one under the other; side by side for a horizontal LinearLayoutManager), each as
+// long as its layout params say, else one pixel (nothing is measured); FindChildViewUnder and
+// GetChildAdapterPosition read those places.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -59,18 +62,44 @@ namespace Android.Support.V7.Widget {
 
 		public override void Invalidate () { }
 
+		readonly System.Collections.Generic.List<ViewHolder> holders = new System.Collections.Generic.List<ViewHolder> ();
+
 		internal void Rebind ()
 		{
 			RemoveAllViews ();
+			holders.Clear ();
 			if (adapter == null)
 				return;
+			bool across = (layout as LinearLayoutManager)?.Orientation == LinearLayoutManager.Horizontal;
+			int at = 0;
 			for (int i = 0; i < adapter.ItemCount; i++) {
 				var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
 				holder.AdapterPosition = i;
 				adapter.OnBindViewHolder (holder, i);
 				AddView (holder.ItemView);
+				holders.Add (holder);
+				var item = holder.ItemView;
+				int length = Math.Max (1, across ? item.Width : item.Height);
+				if (across)
+					item.Layout (at, 0, at + length, Height);
+				else
+					item.Layout (0, at, Width, at + length);
+				at += length;
 			}
 		}
+
+		// The frontmost child whose bounds hold the point, in the RecyclerView's coordinates.
+		public View FindChildViewUnder (float x, float y)
+		{
+			for (int i = ChildCount - 1; i >= 0; i--) {
+				var child = GetChildAt (i);
+				if (x >= child.Left && x <= child.Right && y >= child.Top && y <= child.Bottom)
+					return child;
+			}
+			return null;
+		}
+
+		public int GetChildAdapterPosition (View child) => holders.Find (h => h.ItemView == child)?.AdapterPosition ?? NoPosition;
 
 		[Register ("android/support/v7/widget/RecyclerView$Adapter", DoNotGenerateAcw = true)]
 		public abstract class Adapter : Java.Lang.Object {

@@ -23,7 +23,9 @@ namespace MibeNix.Droid.Fragments
     /// The favourites screen's payments tab: the client's favourite payments
     /// (GetFavoritePaymentsNew). A tap checks the favourite with its provider and opens it in
     /// DitailScreenActivity to pay it; the menu button edits its name, removes it, opens its
-    /// schedule or adds it to a group. NeedSync tells the groups tab that a favourite changed.
+    /// schedule or adds it to a group. A row dragged (the adapter's long press) and dropped on
+    /// another takes its place (ReorderFavorites). NeedSync tells the groups tab that a favourite
+    /// changed.
     /// </summary>
     public class S_FragmentFavoritePayments : Android.Support.V4.App.Fragment
     {
@@ -48,6 +50,22 @@ namespace MibeNix.Droid.Fragments
             adapter.ItemClick += Pay;
             adapter.MenuButtonClick += ShowMenu;
             list.SetAdapter(adapter);
+            list.Drag += (s, e) =>
+            {
+                var dragged = (View)e.Event.LocalState;
+                if (e.Event.Action == DragAction.Drop)
+                {
+                    var under = list.FindChildViewUnder(e.Event.GetX(), e.Event.GetY());
+                    if (under != null)
+                    {
+                        Reorder(list.GetChildAdapterPosition(dragged), list.GetChildAdapterPosition(under));
+                    }
+                }
+                else if (e.Event.Action == DragAction.Ended)
+                {
+                    dragged.Visibility = ViewStates.Visible;
+                }
+            };
 
             OnRefresh();
             GoogleAnalytics.Current.Tracker.SendView(GetType().Name);
@@ -88,6 +106,38 @@ namespace MibeNix.Droid.Fragments
                     {
                         Toast.MakeText(activity, GetString(Resource.String.no_fav_trxn_toast), ToastLength.Long).Show();
                     }
+                });
+            });
+        }
+
+        /// <summary>
+        /// Moves the favourite at from to the place of the one at to, sends the new order
+        /// (each favourite's id and index) and reloads the list.
+        /// </summary>
+        void Reorder(int from, int to)
+        {
+            var activity = Activity;
+            var favorites = adapter.ItemList.ToList();
+            var moved = favorites[from];
+            favorites.RemoveAt(from);
+            favorites.Insert(to, moved);
+            Task.Run(async () =>
+            {
+                await UserSettings.RefreshAuthenticationToken(autWrapper, activity);
+                var response = await serviceWrapper.ReorderFavorites(new ReorderFavoriteRequest
+                {
+                    AuthenticationToken = UserSettings.GetAuthenticationToken(activity),
+                    OwnerID = long.Parse(CurrentUser.User.ClientId),
+                    OrderMeta = favorites.Select((f, i) => new OrderMeta { FavId = f.Id, OrderId = i }).ToList()
+                }, new AndroidClientHandler());
+
+                activity.RunOnUiThread(() =>
+                {
+                    if (response.HasError)
+                    {
+                        alerter.ShowAlert(new ShowAlertModel { Activity = activity, Message = response.Message, IsShowOk = true }, true);
+                    }
+                    OnRefresh();
                 });
             });
         }

@@ -120,6 +120,23 @@ namespace MibeNix.Tests.App
         }
 
         [Fact]
+        public async Task A_favourite_payment_dragged_onto_another_takes_its_place()
+        {
+            var user = await BackendFixture.Register();
+            await AddFavourite(user, "Gas", "12", "300400");
+            await AddFavourite(user, "Phone", "21", user.Phone);
+            using (var host = new AndroidHost.Host(data))
+            {
+                MainScreenTests.SignIn(host, user);
+                Step(host, "tap menu_button_main", s => s.Contains("favs TextView"));
+                Step(host, "tap favs", s => s.Contains("txtName TextView \"Phone\""));
+                Step(host, "hold Lay1#2", s => !s.Contains("txtName TextView \"Phone\""));
+                Step(host, "drop Lay1#1", s => s.Contains("\"Phone\"") && s.IndexOf("\"Phone\"") < s.IndexOf("\"Gas\""));
+                await Eventually(() => Favourites(user), names => names.SequenceEqual(new[] { "Phone", "Gas" }));
+            }
+        }
+
+        [Fact]
         public async Task Favourite_groups_are_created_shown_renamed_and_removed()
         {
             var user = await BackendFixture.Register();

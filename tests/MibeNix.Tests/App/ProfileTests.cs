@@ -36,20 +36,12 @@ namespace MibeNix.Tests.App
             }
         }
 
-        // The state a right PIN leaves: the user signed in, the main screen started without
-        // asking for the PIN again.
+        // Signed in as a user would, typed from the launcher, with the language the user chose.
         private static string SignIn(AndroidHost.Host host, SeedUser user)
         {
-            host.Start();
-            host.Run("wait");
-            CurrentUser.User = new UserSettingsDbModel
-            {
-                ClientId = user.ClientId, Phone = user.Phone, DeviceId = user.Device, ServerDeviceId = user.Device,
-                Secret = BackendFixture.Md5(user.Password + user.Phone), UserLoginState = 1, PinActivatedState = 1, Lang = "en"
-            };
-            ProgramMainActivity.BackWithoutPin = true;
-            host.Thread.StartActivity(new Intent(host.Thread.Application, typeof(ProgramMainActivity)));
-            return host.Run("wait");
+            var screen = MainScreenTests.SignIn(host, user);
+            CurrentUser.User.Lang = "en";
+            return screen;
         }
 
         // A photo as the camera takes it: a JPEG of 4000 x 3000 whose comment carries the
