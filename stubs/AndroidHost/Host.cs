@@ -27,8 +27,9 @@
 // fragment transactions) runs when the host pumps the main looper: after each command, what is
 // due; on "wait", until the app is idle. Idle means, for a quiet period on end: nothing due in
 // the queue, no async void method of the UI thread still running, no delayed post due before the
-// time limit, no app code running on another thread (Task.Run work), and no HTTP request of the
-// app in flight. "wait" gives up after the time limit.
+// time limit, no app code running on another thread (Task.Run work), no work waiting in the
+// thread pool (Task.Run work not started yet, which a busy pool may hold back for a while), and no
+// HTTP request of the app in flight. "wait" gives up after the time limit.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -136,28 +137,10 @@ namespace AndroidHost
                     case "screen":
                         break;
                     case "tap":
-                        var tapped = FindView(rest);
-                        if (tapped == null)
-                            error = "no visible view " + rest;
-                        else
-                        {
-                            // A touch reaches the nearest view that takes clicks: the view, else
-                            // the group around it (a list row, a card).
-                            for (var v = tapped; v != null && !v.PerformClick(); v = v.Parent)
-                            {
-                            }
-                        }
+                        error = Touch(rest, v => v.PerformClick());
                         break;
                     case "hold":
-                        var held = FindView(rest);
-                        if (held == null)
-                            error = "no visible view " + rest;
-                        else
-                        {
-                            for (var v = held; v != null && !v.PerformLongClick(); v = v.Parent)
-                            {
-                            }
-                        }
+                        error = Touch(rest, v => v.PerformLongClick());
                         break;
                     case "drop":
                         var drag = View.CurrentDrag;
@@ -204,6 +187,19 @@ namespace AndroidHost
                 RunDue();
                 return error;
             });
+        }
+
+        // A touch reaches the nearest view that takes it: the view, else the group around it (a
+        // list row, a card).
+        string Touch(string id, Func<View, bool> takes)
+        {
+            var touched = FindView(id);
+            if (touched == null)
+                return "no visible view " + id;
+            for (var v = touched; v != null && !takes(v); v = v.Parent)
+            {
+            }
+            return null;
         }
 
         // What the system does at a drop: the nearest view from the target up that took the drag
@@ -260,6 +256,7 @@ namespace AndroidHost
             return (next != null && next <= deadline)
                 || queue.Outstanding > 0
                 || Volatile.Read(ref busyThreads) > 0
+                || ThreadPool.PendingWorkItemCount > 0
                 || Volatile.Read(ref requestsInFlight) > 0;
         }
 

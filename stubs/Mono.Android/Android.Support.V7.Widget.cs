@@ -62,12 +62,9 @@ namespace Android.Support.V7.Widget {
 
 		public override void Invalidate () { }
 
-		readonly System.Collections.Generic.List<ViewHolder> holders = new System.Collections.Generic.List<ViewHolder> ();
-
 		internal void Rebind ()
 		{
 			RemoveAllViews ();
-			holders.Clear ();
 			if (adapter == null)
 				return;
 			bool across = (layout as LinearLayoutManager)?.Orientation == LinearLayoutManager.Horizontal;
@@ -77,7 +74,6 @@ namespace Android.Support.V7.Widget {
 				holder.AdapterPosition = i;
 				adapter.OnBindViewHolder (holder, i);
 				AddView (holder.ItemView);
-				holders.Add (holder);
 				var item = holder.ItemView;
 				int length = Math.Max (1, across ? item.Width : item.Height);
 				if (across)
@@ -99,7 +95,14 @@ namespace Android.Support.V7.Widget {
 			return null;
 		}
 
-		public int GetChildAdapterPosition (View child) => holders.Find (h => h.ItemView == child)?.AdapterPosition ?? NoPosition;
+		// The item views are the children, in adapter order.
+		public int GetChildAdapterPosition (View child)
+		{
+			for (int i = 0; i < ChildCount; i++)
+				if (GetChildAt (i) == child)
+					return i;
+			return NoPosition;
+		}
 
 		[Register ("android/support/v7/widget/RecyclerView$Adapter", DoNotGenerateAcw = true)]
 		public abstract class Adapter : Java.Lang.Object {

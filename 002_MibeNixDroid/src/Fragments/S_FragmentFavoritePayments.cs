@@ -11,6 +11,7 @@ using MibeNix.Droid.Fragments.Adapters;
 using MibeNix.Droid.Fragments.Utils;
 using MibeNix.Droid.Utility;
 using MibeNix.Droid.Utility.UtilityModels;
+using MibeNix.Interfaces;
 using MibeNix.Models;
 using MibeNix.Wrappers;
 using Newtonsoft.Json;
@@ -116,30 +117,16 @@ namespace MibeNix.Droid.Fragments
         /// </summary>
         void Reorder(int from, int to)
         {
-            var activity = Activity;
             var favorites = adapter.ItemList.ToList();
             var moved = favorites[from];
             favorites.RemoveAt(from);
             favorites.Insert(to, moved);
-            Task.Run(async () =>
+            Send(token => serviceWrapper.ReorderFavorites(new ReorderFavoriteRequest
             {
-                await UserSettings.RefreshAuthenticationToken(autWrapper, activity);
-                var response = await serviceWrapper.ReorderFavorites(new ReorderFavoriteRequest
-                {
-                    AuthenticationToken = UserSettings.GetAuthenticationToken(activity),
-                    OwnerID = long.Parse(CurrentUser.User.ClientId),
-                    OrderMeta = favorites.Select((f, i) => new OrderMeta { FavId = f.Id, OrderId = i }).ToList()
-                }, new AndroidClientHandler());
-
-                activity.RunOnUiThread(() =>
-                {
-                    if (response.HasError)
-                    {
-                        alerter.ShowAlert(new ShowAlertModel { Activity = activity, Message = response.Message, IsShowOk = true }, true);
-                    }
-                    OnRefresh();
-                });
-            });
+                AuthenticationToken = token,
+                OwnerID = long.Parse(CurrentUser.User.ClientId),
+                OrderMeta = favorites.Select((f, i) => new OrderMeta { FavId = f.Id, OrderId = i }).ToList()
+            }, new AndroidClientHandler()));
         }
 
         /// <summary>
@@ -238,26 +225,7 @@ namespace MibeNix.Droid.Fragments
                     {
                         chooser.Dismiss();
                         var group = groups[e.Position];
-                        Task.Run(async () =>
-                        {
-                            await UserSettings.RefreshAuthenticationToken(autWrapper, activity);
-                            var added = await serviceWrapper.AddToGroup(new FavoriteGroupTransactionMappingRequest
-                            {
-                                AuthenticationToken = UserSettings.GetAuthenticationToken(activity),
-                                GroupId = group.Id,
-                                FavoriteId = favorite.Id
-                            }, new AndroidClientHandler());
-
-                            activity.RunOnUiThread(() =>
-                            {
-                                if (added.HasError)
-                                {
-                                    alerter.ShowAlert(new ShowAlertModel { Activity = activity, Message = added.Message, IsShowOk = true }, true);
-                                    return;
-                                }
-                                NeedSync?.Invoke();
-                            });
-                        });
+                        Send(token => serviceWrapper.AddToGroup(new FavoriteGroupTransactionMappingRequest { AuthenticationToken = token, GroupId = group.Id, FavoriteId = favorite.Id }, new AndroidClientHandler()));
                     };
                     chooser.Show();
                 });
@@ -289,17 +257,27 @@ namespace MibeNix.Droid.Fragments
         }
 
         /// <summary>
-        /// Sends the favourite in one change call, then reloads both tabs.
+        /// Sends the favourite in one change call.
         /// </summary>
         void Send(Func<FavoriteTransactionRequest, Task<FavoriteTransactionResponse>> call, FavoritePaymentModel favorite)
+        {
+            Send(token =>
+            {
+                favorite.AuthenticationToken = token;
+                return call(new FavoriteTransactionRequest { AuthenticationToken = token, Favorite = favorite });
+            });
+        }
+
+        /// <summary>
+        /// Sends one change with a fresh token, then reloads both tabs.
+        /// </summary>
+        void Send<T>(Func<string, Task<T>> call) where T : IResponse
         {
             var activity = Activity;
             Task.Run(async () =>
             {
                 await UserSettings.RefreshAuthenticationToken(autWrapper, activity);
-                var token = UserSettings.GetAuthenticationToken(activity);
-                favorite.AuthenticationToken = token;
-                var response = await call(new FavoriteTransactionRequest { AuthenticationToken = token, Favorite = favorite });
+                var response = await call(UserSettings.GetAuthenticationToken(activity));
 
                 activity.RunOnUiThread(() =>
                 {
