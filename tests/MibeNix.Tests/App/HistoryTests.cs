@@ -89,6 +89,12 @@ namespace MibeNix.Tests.App
                 Assert.Equal(new[] { 500.0, 250.0 }, pie.Slices.Select(s => s.Value));
                 Assert.NotEqual(pie.Slices[0].ActualFillColor, pie.Slices[1].ActualFillColor);
 
+                // The period chips: the previous month has no payments, then this month again.
+                host.Run("tap chart_action_layout#6");
+                Assert.Contains("header_title TextView \"Spent (0 AMD)\"", host.Run("wait"));
+                host.Run("tap chart_action_layout#7");
+                Assert.Contains("header_title TextView \"Spent (750 AMD)\"", host.Run("wait"));
+
                 host.Run("tap list_item");
                 screen = host.Run("wait");
                 Assert.Contains("fragments: S_FragmentSpendingHistory", screen);
