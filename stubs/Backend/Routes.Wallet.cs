@@ -74,7 +74,7 @@ namespace MibeNix.Backend
 
             Get(PrefixManager.DetailInfo, (q, me) =>
             {
-                var t = s.Txns.FirstOrDefault(x => x.Id == Long(q["id"]) && (x.From == me.ClientId || x.To == me.ClientId));
+                var t = s.Txns.FirstOrDefault(x => x.Id == Long(q["id"]) && (x.From == me.ClientId || x.To == me.ClientId || Received(me).Any(c => c.Id == x.Id)));
                 if (t == null)
                 {
                     return Fail("Data not found");

@@ -110,20 +110,22 @@ namespace MibeNix.Tests.App
         }
 
         [Fact]
-        public async Task A_coupon_is_sent_from_the_balance_and_listed_as_sent()
+        public async Task A_coupon_is_sent_from_the_balance_and_listed_as_sent_and_received()
         {
             var user = await BackendFixture.Register();
+            var receiver = await BackendFixture.Register("Receiver");
             await BackendFixture.Fund(user, 5000);
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                // The transfers tab, to a wallet, the phone typed in, then the coupon.
-                foreach (var command in new[] { "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder", "type towallet_phone " + BackendFixture.Anna.Phone, "tap btnGift" })
+                // The transfers tab, to a wallet, the phone typed in, then the coupon; Back and again.
+                var phone = "type towallet_phone " + receiver.Phone;
+                foreach (var command in new[] { "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder", phone, "tap btnGift", "back", phone, "tap btnGift" })
                 {
-                    host.Run(command);
+                    Assert.False(host.Run(command).StartsWith("error:"), command);
                     host.Run("wait");
                 }
-                Assert.Contains("txtName TextView \"" + BackendFixture.Anna.Phone + "\"", host.Run("screen"));
+                Assert.Contains("txtName TextView \"" + receiver.Phone + "\"", host.Run("screen"));
                 host.Run("type txtTransAmount 1500");
                 host.Run("type txtComment For " + user.Phone);
                 host.Run("tap btnSend");
@@ -132,12 +134,23 @@ namespace MibeNix.Tests.App
 
                 var screen = Open(host, "nav_gifts");
                 Assert.Contains("fragments: S_FragmentCouponHistory", screen);
-                Assert.Contains("name TextView \"" + BackendFixture.Anna.Phone + "\"", screen);
+                Assert.Contains("name TextView \"" + receiver.Phone + "\"", screen);
                 Assert.Contains("id TextView \"For " + user.Phone + "\"", screen);
                 Assert.Contains("paymentDirection TextView \"Unused\"", screen);
             }
-            var received = await new ServiceWrapper().GetClientCoupon(new GetClientCouponRequest { ClientId = BackendFixture.Anna.ClientId, DeviceId = BackendFixture.Anna.Device, Phone = BackendFixture.Anna.Phone, AuthenticationToken = await BackendFixture.Token(BackendFixture.Anna) }, null);
-            Assert.Equal(1500, received.TrxnsNew.Single(c => c.SenderComment == "For " + user.Phone).Amount);
+
+            // The receiver, on a device of its own, opens the coupon's details.
+            using (var host = new AndroidHost.Host(Path.Combine(data, "receiver")))
+            {
+                SignIn(host, receiver);
+                Open(host, "nav_gifts");
+                host.Run("tab Received");
+                host.Run("wait");
+                host.Run("tap list_item");
+                var screen = host.Run("wait");
+                Assert.StartsWith("activity: ItemDitailActivity", screen);
+                Assert.Contains("valueTxt TextView \"For " + user.Phone + "\"", screen);
+            }
         }
 
         [Fact]
