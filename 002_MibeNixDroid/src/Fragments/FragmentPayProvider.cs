@@ -101,6 +101,7 @@ namespace MibeNix.Droid.Fragments
                         intent.PutExtra("GroupId", groupId);
                         intent.PutExtra("GroupName", groupName);
                         // An in-app step: neither screen asks for the PIN on the way.
+                        UserSettings.WriteClientData("FromFav", "", activity);
                         DitailScreenActivity.BackWithoutPin = true;
                         ProgramMainActivity.BackWithoutPin = true;
                         StartActivity(intent);

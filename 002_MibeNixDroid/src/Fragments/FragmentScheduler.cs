@@ -113,7 +113,7 @@ namespace MibeNix.Droid.Fragments
                         alerter.ShowAlert(new ShowAlertModel { Activity = activity, Message = response.Message, IsShowOk = true }, true);
                         return;
                     }
-                    ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgFavs.Value);
+                    ProgramMainActivity.Instance.OnBackPressed();
                 });
             });
         }

@@ -165,6 +165,7 @@ namespace MibeNix.Droid.Fragments
                     intent.PutExtra("ProviderId", favorite.ProviderId);
                     intent.PutExtra("ProviderName", favorite.Name);
                     intent.PutExtra("FromFav", "true");
+                    UserSettings.WriteClientData("FromFav", "", activity);
                     DitailScreenActivity.BackWithoutPin = true;
                     ProgramMainActivity.BackWithoutPin = true;
                     StartActivity(intent);

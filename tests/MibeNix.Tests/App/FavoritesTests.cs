@@ -103,6 +103,8 @@ namespace MibeNix.Tests.App
                 // The provider's debt now (the backend's accounts are shared across tests).
                 var check = await new ServiceWrapper().CheckProviderBalance(new CheckProviderBalanceRequest { ClientId = user.ClientId, ProviderId = "11", Input1 = "100200", AuthenticationToken = await BackendFixture.Token(user) }, null);
                 Assert.False(check.HasError, check.Message);
+                // As an earlier visit to a provider's details leaves it.
+                UserSettings.WriteClientData("FromFav", "false", Android.App.Application.Context);
                 screen = Step(host, "tap txtName", s => s.StartsWith("activity: DitailScreenActivity") && s.Contains("keyTxt TextView \"Debt\"\n  valueTxt TextView \"" + check.Debt?.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "\""));
                 Step(host, "back", s => s.Contains("fragments: S_FragmentFavorites") && s.Contains("txtName"));
 
@@ -219,6 +221,7 @@ namespace MibeNix.Tests.App
                 Assert.Contains("sched_amount EditText \"4500", screen);
                 Step(host, "tap sched_remove", s => s.Contains("fragments: S_FragmentFavorites") && s.Contains("txtName"));
                 await Eventually(schedule, x => x == null);
+                Step(host, "back", s => s.Contains("fragments: FragmentMain"));
             }
         }
     }
