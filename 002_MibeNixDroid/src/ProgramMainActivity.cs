@@ -132,7 +132,8 @@ namespace MibeNix.Droid
                 { Resource.Id.favs, FragmentNamesConstant.FrgFavs.Value },
                 { Resource.Id.nav_charts, FragmentNamesConstant.FrgPayCharts.Value },
                 { Resource.Id.nav_gifts, FragmentNamesConstant.FrgCoupHis.Value },
-                { Resource.Id.nav_history, FragmentNamesConstant.FrgInvoiceHistory.Value }
+                { Resource.Id.nav_history, FragmentNamesConstant.FrgInvoiceHistory.Value },
+                { Resource.Id.nav_notific, FragmentNamesConstant.FrgNotif.Value }
             };
             foreach (var entry in entries)
             {
@@ -166,7 +167,8 @@ namespace MibeNix.Droid
 
         /// <summary>
         /// The app's links (mibenix://open?page=...), which its notifications open: the page of a
-        /// linked notification (page Notif) opens in FragmentLinkedNotification on resume.
+        /// linked notification (page Notif) opens in FragmentLinkedNotification on resume, and
+        /// after the PIN that the resume asks for.
         /// </summary>
         private void OpenLink(Android.Net.Uri uri)
         {
@@ -180,6 +182,7 @@ namespace MibeNix.Droid
                 Bundle bundle = new Bundle();
                 bundle.PutString("linkNotification", link.Link);
                 EasyNavigationManager.Navigate(FragmentNamesConstant.ActProgMain.Key, FragmentNamesConstant.FrgLinkedNotification.Value, FragmentNamesConstant.ActProgMain.Key, bundle);
+                PinNavigationManager.Instance.SetNavigation(new NavigationData { BundleForNavigation = bundle, FragmentName = FragmentNamesConstant.FrgLinkedNotification, IsActivity = false });
             }
         }
 

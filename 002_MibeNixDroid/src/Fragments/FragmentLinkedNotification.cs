@@ -76,6 +76,7 @@ namespace MibeNix.Droid.Fragments
                 Utility.PinNavigationManager.Instance.SetNavigation(
                     new Utility.NavigationData
                     {
+                        BundleForNavigation = Arguments,
                         FragmentName = Utils.FragmentNamesConstant.FrgLinkedNotification,
                         IsActivity = false
                     });

@@ -65,6 +65,16 @@ namespace MibeNix.Tests.App
             Assert.True(FirebaseMessagingService.Deliver(new RemoteMessage.Builder("mibenix@fcm").AddData("message", message).Build()));
         }
 
+        // The tap of a notification opens the app at the PIN screen: the PIN (1234) on its keypad.
+        private static string TypePin(AndroidHost.Host host)
+        {
+            foreach (var key in new[] { "Butone", "Buttwo", "Butthree", "Butfour" })
+            {
+                host.Run("tap " + key);
+            }
+            return host.Run("wait");
+        }
+
         [Fact]
         public async Task Car_insurance_is_ordered_for_the_use_type_and_start_date_chosen()
         {
@@ -154,11 +164,17 @@ namespace MibeNix.Tests.App
                 var notification = host.Thread.Notifications.Select(n => n.Value).Single(n => n.ContentText == "Your balance changed");
                 Assert.Equal("CheckBalance", UserSettings.ReadClientData(UserSettingsMapping.Command, null));
 
-                // The PIN was entered a moment ago, so the app opens without asking again.
-                ProgramMainActivity.BackWithoutPin = true;
-                screen = OnUiThread(host, () => notification.ContentIntent.Send());
+                Assert.StartsWith("activity: S_PinActivationActivity", OnUiThread(host, () => notification.ContentIntent.Send()));
+                screen = TypePin(host);
                 Assert.StartsWith("activity: ProgramMainActivity\nfragments: FragmentMain\n", screen);
                 Assert.Contains("wallet_balance TextView \"700.00 AMD\"", screen);
+
+                // The menu lists the notifications.
+                host.Run("tap menu_button_main");
+                host.Run("tap nav_notific");
+                screen = host.Run("wait");
+                Assert.Contains("fragments: FragmentNotifications\n", screen);
+                Assert.Contains("  Anna Hakobyan sent you 700 AMD\"", screen);
             }
         }
 
@@ -176,12 +192,14 @@ namespace MibeNix.Tests.App
                 var notification = host.Thread.Notifications.Select(n => n.Value).Single(n => n.ContentTitle == "MibeNix");
                 Assert.Equal("News", notification.ContentText);
 
-                ProgramMainActivity.BackWithoutPin = true;
-                var screen = OnUiThread(host, () => notification.ContentIntent.Send());
+                Assert.StartsWith("activity: S_PinActivationActivity", OnUiThread(host, () => notification.ContentIntent.Send()));
+                var screen = TypePin(host);
                 Assert.Contains("fragments: FragmentLinkedNotification\n", screen);
                 var page = host.Thread.Top.FindViewById<WebView>(MibeNix.Droid.Resource.Id.webView);
                 Assert.Equal("wallet.payments.example/news/3", page.Url);
                 Assert.IsType<MibeNix.Droid.Fragments.Utils.CustomWebViewClientNotifications>(page.WebViewClient);
+                // Its PIN return, for the next time the app asks for the PIN, keeps the link.
+                Assert.Equal("wallet.payments.example/news/3", PinNavigationManager.Instance.GetNavigation().BundleForNavigation.GetString("linkNotification"));
             }
         }
     }
