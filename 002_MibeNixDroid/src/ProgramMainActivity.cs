@@ -133,7 +133,8 @@ namespace MibeNix.Droid
                 { Resource.Id.nav_charts, FragmentNamesConstant.FrgPayCharts.Value },
                 { Resource.Id.nav_gifts, FragmentNamesConstant.FrgCoupHis.Value },
                 { Resource.Id.nav_history, FragmentNamesConstant.FrgInvoiceHistory.Value },
-                { Resource.Id.nav_notific, FragmentNamesConstant.FrgNotif.Value }
+                { Resource.Id.nav_notific, FragmentNamesConstant.FrgNotif.Value },
+                { Resource.Id.nav_insurance, FragmentNamesConstant.FrgVehicleSearch.Value }
             };
             foreach (var entry in entries)
             {

@@ -8,12 +8,10 @@ using Android.OS;
 using Android.Webkit;
 using Firebase.Messaging;
 using MibeNix.Droid;
-using MibeNix.Droid.Fragments.Utils;
 using MibeNix.Droid.Utility;
 using MibeNix.Enums;
 using MibeNix.Models;
 using MibeNix.Wrappers;
-using Newtonsoft.Json;
 using Xunit;
 
 namespace MibeNix.Tests.App
@@ -80,19 +78,16 @@ namespace MibeNix.Tests.App
         {
             var user = await BackendFixture.Register();
             var token = await BackendFixture.Token(user);
-            var serviceWrapper = new ServiceWrapper();
-            // The screen that opens FragmentCarUseType (the insurer's payment) is not in the code:
-            // its two calls are made here and their answers handed on as it would.
-            var vehicle = await serviceWrapper.VehicleSearch(new VehicleSearchRequest { plateNumber = "35OS123", idNumber = "AN1234567", ClientId = user.ClientId, DeviceId = user.Device, AuthenticationToken = token });
-            var useTypes = await serviceWrapper.GetVehicleUseTypes(new GetVehicleUseTypesRequest { AuthenticationToken = token });
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                var args = new Bundle();
-                args.PutString("VehicleUseTypes", JsonConvert.SerializeObject(useTypes.VehicleUseTypes));
-                args.PutString("VehicleSearchResponse", JsonConvert.SerializeObject(vehicle));
-                args.PutString("PlateNumber", "35OS123");
-                var screen = OnUiThread(host, () => ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgCarUseType.Value, args));
+                host.Run("tap menu_button_main");
+                var screen = host.Run("tap nav_insurance");
+                Assert.Contains("fragments: FragmentVehicleSearch\n", screen);
+                host.Run("type vehicle_plate 35OS123");
+                host.Run("type vehicle_id_number AN1234567");
+                host.Run("tap btnNext");
+                screen = host.Run("wait");
                 Assert.Contains("fragments: FragmentCarUseType\n", screen);
                 Assert.Contains("use_type_name TextView \"Taxi\"", screen);
 

@@ -76,6 +76,7 @@ namespace MibeNix.Droid.Fragments.Utils
         public static KeyValuePair<string, string> FrgTerms = new KeyValuePair<string, string>("FrgTerms", "S_FragmentTerms");
         public static KeyValuePair<string, string> FrgCarUseType = new KeyValuePair<string, string>("FrgCarUseType", "FragmentCarUseType");
         public static KeyValuePair<string, string> FrgVehContractDate = new KeyValuePair<string, string>("FrgVehContractDate", "FragmentVehicleContractDate");
+        public static KeyValuePair<string, string> FrgVehicleSearch = new KeyValuePair<string, string>("FrgVehicleSearch", "FragmentVehicleSearch");
         public static KeyValuePair<string, string> FrgHistoryFilter = new KeyValuePair<string, string>("FrgHistoryFilter", "S_FragmentHistoryFilter");
         public static KeyValuePair<string, string> FrgPayCharts = new KeyValuePair<string, string>("FrgPayCharts", "S_FragmentPayCharts");
         public static KeyValuePair<string, string> FrgSpendingHistory = new KeyValuePair<string, string>("FrgSpendingHistory", "S_FragmentSpendingHistory");
