@@ -73,6 +73,17 @@ namespace MibeNix.Tests.App
             return host.Run("wait");
         }
 
+        // The order starts from the menu: the vehicle's plate and its owner's ID number.
+        private static string FindVehicle(AndroidHost.Host host, string plate, string idNumber)
+        {
+            host.Run("tap menu_button_main");
+            host.Run("tap nav_insurance");
+            host.Run("type vehicle_plate " + plate);
+            host.Run("type vehicle_id_number " + idNumber);
+            host.Run("tap btnNext");
+            return host.Run("wait");
+        }
+
         [Fact]
         public async Task Car_insurance_is_ordered_for_the_use_type_and_start_date_chosen()
         {
@@ -81,13 +92,7 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                host.Run("tap menu_button_main");
-                var screen = host.Run("tap nav_insurance");
-                Assert.Contains("fragments: FragmentVehicleSearch\n", screen);
-                host.Run("type vehicle_plate 35OS123");
-                host.Run("type vehicle_id_number AN1234567");
-                host.Run("tap btnNext");
-                screen = host.Run("wait");
+                var screen = FindVehicle(host, "35OS123", "AN1234567");
                 Assert.Contains("fragments: FragmentCarUseType\n", screen);
                 Assert.Contains("use_type_name TextView \"Taxi\"", screen);
 
@@ -109,6 +114,26 @@ namespace MibeNix.Tests.App
             }
             var again = await new AutorizationServiceWrapper().OrderRegistration(new OrderRegistrationRequest { ClientId = user.ClientId, Phone = user.Phone, FirstName = "Test", LastName = "Tester", AuthenticationToken = token });
             Assert.Equal(BackEndResponseEnum.AlreadyOrdered, again.Message);
+        }
+
+        [Fact]
+        public async Task A_legal_holder_chooses_the_bank_by_its_check_box()
+        {
+            var user = await BackendFixture.Register();
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, user);
+                FindVehicle(host, "77LL777", "02567890");
+                host.Run("tap use_type_card");
+                Assert.Contains("spareBank_txt TextView \"Demo Bank\"", host.Run("wait"));
+                host.Run("tap taldevexBankAccount_btn");
+                host.Run("tap provider_selector_check#2");
+                host.Run("dialog OK");
+                host.Run("type payDataFirstInput_txt 1234567890123456");
+                var screen = host.Run("tap proceedBottomBar_nextBtn");
+                Assert.Contains("fragments: S_FragmentLegalEntityDetails\n", screen);
+                Assert.Contains("Bank: Second Bank\n", screen);
+            }
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Android.App;
 using Android.Views;
@@ -7,8 +8,8 @@ using MibeNix.Droid.Utility;
 namespace MibeNix.Droid.Fragments.Adapters
 {
     /// <summary>
-    /// A list of choices with a check box each (ItemList). With isMultiSelect a tap toggles its
-    /// row; without it the tapped row becomes the only one chosen.
+    /// A list of choices with a check box each (ItemList). With isMultiSelect a tap on a row or
+    /// its check box toggles the row; without it the tapped row becomes the only one chosen.
     /// </summary>
     public class S_HistoryFilterProviderAdapter : BaseAdapter<HistoryFilterProviderModelViewModel>
     {
@@ -47,7 +48,8 @@ namespace MibeNix.Droid.Fragments.Adapters
             name.Text = item.ProviderName;
             check.Checked = item.IsSelected;
             FontSetter.Apply(name, FontFamily.ArialAMUBold);
-            row.Click += (s, e) =>
+            // A tap on the row or on its check box (which takes its own tap) chooses the item.
+            EventHandler choose = (s, e) =>
             {
                 if (!isMultiSelect)
                 {
@@ -62,6 +64,8 @@ namespace MibeNix.Droid.Fragments.Adapters
                 }
                 NotifyDataSetChanged();
             };
+            row.Click += choose;
+            check.Click += choose;
             return row;
         }
     }
