@@ -125,20 +125,21 @@ namespace MibeNix.Backend
             });
 
             // The document image is read for its machine-readable zone (text lines with "<<").
-            // Code 0: read; -1: no readable zone; -2: the document belongs to another client.
+            // Code 0: read; -1: no readable zone; -2: the document belongs to another client. A
+            // refusal is an answer with HasError and its Code, which the app's camera screen tells.
             Post<AccuraGetDataRequest>(PrefixManager.AccuraGetData, (m, me) =>
             {
                 var lines = Encoding.UTF8.GetString(m.Passport ?? new byte[0]).Split('\n').Select(l => l.Trim()).Where(l => l.Contains("<<")).ToList();
                 if (lines.Count < 2)
                 {
-                    return Ok(new CheckVerificationDataResponse { Code = -1, Message = "Nothing found" });
+                    return Ok(new CheckVerificationDataResponse { HasError = true, Code = -1, Message = "Nothing found" });
                 }
                 var idCard = lines[0].StartsWith("I");
                 var document = (idCard ? lines[0].Substring(5, 9) : lines[1].Substring(0, 9)).Trim('<');
                 var sex = idCard ? lines[1].Substring(7, 1) : lines[1].Substring(20, 1);
                 if (s.Users.Any(u => u != me && u.DocumentId == document))
                 {
-                    return Ok(new CheckVerificationDataResponse { Code = -2, DocumentId = document, Message = "Document belongs to another client" });
+                    return Ok(new CheckVerificationDataResponse { HasError = true, Code = -2, DocumentId = document, Message = "Document belongs to another client" });
                 }
                 me.DocumentId = document;
                 return Ok(new CheckVerificationDataResponse { Code = 0, DocumentId = document, Gender = sex, IsIdCard = idCard });

@@ -176,5 +176,30 @@ namespace MibeNix.Tests.App
 
             Assert.Equal(0, (await VerificationState(user)).Code);
         }
+
+        [Fact]
+        public async Task A_document_of_another_client_is_refused_with_its_number()
+        {
+            var owner = await BackendFixture.Register("Ani");
+            var passport = new[] { "P<ARMTESTER<<ANI<<<<<<<<<<<<<<<<<<<<<<<<<<<<<", "AP33333330ARM9001015F3001012<<<<<<<<<<<<<<02" };
+            await new ServiceWrapper().AccuraGetData(new AccuraGetDataRequest { ClientId = owner.ClientId, Passport = Photo(passport), AuthenticationToken = await BackendFixture.Token(owner) });
+            var user = await BackendFixture.Register("Gor");
+            CameraDevice.Picture = Photo(passport);
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, user);
+                host.Run("tap menu_action_homebtn");
+                host.Run("wait");
+                host.Run("tap approve_credentials_button");
+                host.Run("wait");
+                host.Run("dialog Allow");
+                host.Run("tap btn_passport");
+                host.Run("wait");
+                host.Run("tap btnTakeImage");
+                var screen = host.Run("wait");
+                Shows(screen, "fragments: S_FragmentCamera\n");
+                Shows(screen, "The document AP3333333 cannot be used for verification.");
+            }
+        }
     }
 }

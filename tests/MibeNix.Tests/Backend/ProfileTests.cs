@@ -73,7 +73,9 @@ namespace MibeNix.Tests.Backend
             var read = await service.AccuraGetData(new AccuraGetDataRequest { ClientId = user.ClientId, Passport = Encoding.UTF8.GetBytes(mrz), AuthenticationToken = token }, null);
             Assert.Equal("AK1234567", read.DocumentId);
             Assert.Equal("F", read.Gender);
-            Assert.Equal(-1, (await service.AccuraGetData(new AccuraGetDataRequest { ClientId = user.ClientId, Passport = new byte[] { 9 }, AuthenticationToken = token }, null)).Code);
+            var refused = await service.AccuraGetData(new AccuraGetDataRequest { ClientId = user.ClientId, Passport = new byte[] { 9 }, AuthenticationToken = token }, null);
+            Assert.True(refused.HasError);
+            Assert.Equal(-1, refused.Code);
 
             Assert.Equal(1, (await service.CompleteVerification(new CompleteVerificationRequest { ClientId = id, Type = 2, Image = new byte[] { 1 }, AuthenticationToken = token }, null)).Code);
             Assert.Equal(2, (await service.CompleteVerification(new CompleteVerificationRequest { ClientId = id, Type = 3, Image = new byte[] { 2 }, AuthenticationToken = token }, null)).Code);
