@@ -100,26 +100,21 @@ namespace AndroidHost
         }
 
         // What the Android runtime does once at start: the library resource ids take the app's
-        // values (Resource.UpdateIdValues), and each assembly on Mono.Android registers its types.
+        // values (Resource.UpdateIdValues), and each assembly of the app's package on Mono.Android
+        // registers its types. The package is every assembly the build put beside the app, also a
+        // binding that the compiled app keeps no reference to because no line calls it (004).
         static void StartRuntime(Assembly assembly)
         {
             if (runtimeStarted)
                 return;
             runtimeStarted = true;
             Android.Runtime.ResourceIdManager.UpdateIdValues();
-            var seen = new HashSet<string>();
-            var pending = new Stack<Assembly>(new[] { assembly });
-            while (pending.Count > 0)
+            var package = ((string)AppContext.GetData("TRUSTED_PLATFORM_ASSEMBLIES")).Split(Path.PathSeparator)
+                .Where(file => Path.GetDirectoryName(file) == Path.GetDirectoryName(assembly.Location));
+            foreach (var a in package.Select(file => Assembly.Load(Path.GetFileNameWithoutExtension(file))))
             {
-                var a = pending.Pop();
-                if (!seen.Add(a.FullName))
-                    continue;
                 if (a.GetName().Name == "Mono.Android" || a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android"))
-                {
                     Java.Interop.TypeManager.RegisterAssembly(a);
-                    foreach (var reference in a.GetReferencedAssemblies())
-                        pending.Push(Assembly.Load(reference));
-                }
             }
         }
 
