@@ -8,12 +8,10 @@ using Android.OS;
 using Android.Webkit;
 using Firebase.Messaging;
 using MibeNix.Droid;
-using MibeNix.Droid.Fragments.Utils;
 using MibeNix.Droid.Utility;
 using MibeNix.Enums;
 using MibeNix.Models;
 using MibeNix.Wrappers;
-using Newtonsoft.Json;
 using Xunit;
 
 namespace MibeNix.Tests.App
@@ -65,24 +63,36 @@ namespace MibeNix.Tests.App
             Assert.True(FirebaseMessagingService.Deliver(new RemoteMessage.Builder("mibenix@fcm").AddData("message", message).Build()));
         }
 
+        // The tap of a notification opens the app at the PIN screen: the PIN (1234) on its keypad.
+        private static string TypePin(AndroidHost.Host host)
+        {
+            foreach (var key in new[] { "Butone", "Buttwo", "Butthree", "Butfour" })
+            {
+                host.Run("tap " + key);
+            }
+            return host.Run("wait");
+        }
+
+        // The order starts from the menu: the vehicle's plate and its owner's ID number.
+        private static string FindVehicle(AndroidHost.Host host, string plate, string idNumber)
+        {
+            host.Run("tap menu_button_main");
+            host.Run("tap nav_insurance");
+            host.Run("type vehicle_plate " + plate);
+            host.Run("type vehicle_id_number " + idNumber);
+            host.Run("tap btnNext");
+            return host.Run("wait");
+        }
+
         [Fact]
         public async Task Car_insurance_is_ordered_for_the_use_type_and_start_date_chosen()
         {
             var user = await BackendFixture.Register();
             var token = await BackendFixture.Token(user);
-            var serviceWrapper = new ServiceWrapper();
-            // The screen that opens FragmentCarUseType (the insurer's payment) is not in the code:
-            // its two calls are made here and their answers handed on as it would.
-            var vehicle = await serviceWrapper.VehicleSearch(new VehicleSearchRequest { plateNumber = "35OS123", idNumber = "AN1234567", ClientId = user.ClientId, DeviceId = user.Device, AuthenticationToken = token });
-            var useTypes = await serviceWrapper.GetVehicleUseTypes(new GetVehicleUseTypesRequest { AuthenticationToken = token });
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                var args = new Bundle();
-                args.PutString("VehicleUseTypes", JsonConvert.SerializeObject(useTypes.VehicleUseTypes));
-                args.PutString("VehicleSearchResponse", JsonConvert.SerializeObject(vehicle));
-                args.PutString("PlateNumber", "35OS123");
-                var screen = OnUiThread(host, () => ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgCarUseType.Value, args));
+                var screen = FindVehicle(host, "35OS123", "AN1234567");
                 Assert.Contains("fragments: FragmentCarUseType\n", screen);
                 Assert.Contains("use_type_name TextView \"Taxi\"", screen);
 
@@ -104,6 +114,26 @@ namespace MibeNix.Tests.App
             }
             var again = await new AutorizationServiceWrapper().OrderRegistration(new OrderRegistrationRequest { ClientId = user.ClientId, Phone = user.Phone, FirstName = "Test", LastName = "Tester", AuthenticationToken = token });
             Assert.Equal(BackEndResponseEnum.AlreadyOrdered, again.Message);
+        }
+
+        [Fact]
+        public async Task A_legal_holder_chooses_the_bank_by_its_check_box()
+        {
+            var user = await BackendFixture.Register();
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, user);
+                FindVehicle(host, "77LL777", "02567890");
+                host.Run("tap use_type_card");
+                Assert.Contains("spareBank_txt TextView \"Demo Bank\"", host.Run("wait"));
+                host.Run("tap taldevexBankAccount_btn");
+                host.Run("tap provider_selector_check#2");
+                host.Run("dialog OK");
+                host.Run("type payDataFirstInput_txt 1234567890123456");
+                var screen = host.Run("tap proceedBottomBar_nextBtn");
+                Assert.Contains("fragments: S_FragmentLegalEntityDetails\n", screen);
+                Assert.Contains("Bank: Second Bank\n", screen);
+            }
         }
 
         [Fact]
@@ -154,11 +184,17 @@ namespace MibeNix.Tests.App
                 var notification = host.Thread.Notifications.Select(n => n.Value).Single(n => n.ContentText == "Your balance changed");
                 Assert.Equal("CheckBalance", UserSettings.ReadClientData(UserSettingsMapping.Command, null));
 
-                // The PIN was entered a moment ago, so the app opens without asking again.
-                ProgramMainActivity.BackWithoutPin = true;
-                screen = OnUiThread(host, () => notification.ContentIntent.Send());
+                Assert.StartsWith("activity: S_PinActivationActivity", OnUiThread(host, () => notification.ContentIntent.Send()));
+                screen = TypePin(host);
                 Assert.StartsWith("activity: ProgramMainActivity\nfragments: FragmentMain\n", screen);
                 Assert.Contains("wallet_balance TextView \"700.00 AMD\"", screen);
+
+                // The menu lists the notifications.
+                host.Run("tap menu_button_main");
+                host.Run("tap nav_notific");
+                screen = host.Run("wait");
+                Assert.Contains("fragments: FragmentNotifications\n", screen);
+                Assert.Contains("  Anna Hakobyan sent you 700 AMD\"", screen);
             }
         }
 
@@ -176,12 +212,14 @@ namespace MibeNix.Tests.App
                 var notification = host.Thread.Notifications.Select(n => n.Value).Single(n => n.ContentTitle == "MibeNix");
                 Assert.Equal("News", notification.ContentText);
 
-                ProgramMainActivity.BackWithoutPin = true;
-                var screen = OnUiThread(host, () => notification.ContentIntent.Send());
+                Assert.StartsWith("activity: S_PinActivationActivity", OnUiThread(host, () => notification.ContentIntent.Send()));
+                var screen = TypePin(host);
                 Assert.Contains("fragments: FragmentLinkedNotification\n", screen);
                 var page = host.Thread.Top.FindViewById<WebView>(MibeNix.Droid.Resource.Id.webView);
                 Assert.Equal("wallet.payments.example/news/3", page.Url);
                 Assert.IsType<MibeNix.Droid.Fragments.Utils.CustomWebViewClientNotifications>(page.WebViewClient);
+                // Its PIN return, for the next time the app asks for the PIN, keeps the link.
+                Assert.Equal("wallet.payments.example/news/3", PinNavigationManager.Instance.GetNavigation().BundleForNavigation.GetString("linkNotification"));
             }
         }
     }
