@@ -65,9 +65,9 @@ namespace MibeNix.Droid.Fragments
                     ItemId = long.Parse(g.GroupId),
                     IsGroup = true,
                     IconLink = g.IconLink,
-                    Name = g.Description,
-                    NameHy = g.DescriptionHy,
-                    NameRu = g.DescriptionRu
+                    Name = g.GroupName,
+                    NameHy = g.GroupNameHy,
+                    NameRu = g.GroupNameRu
                 }).ToList();
             }
             else

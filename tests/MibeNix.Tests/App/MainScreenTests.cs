@@ -90,7 +90,7 @@ namespace MibeNix.Tests.App
                 var screen = EnterAtPin(host, user.Pin);
                 Assert.StartsWith("activity: ProgramMainActivity\nfragments: FragmentMain\n", screen);
                 Assert.Contains("wallet_balance TextView \"1,500.00 AMD\"", screen);
-                Assert.Contains("s_main_groups_card_title TextView \"Electricity, gas, water\"", screen);
+                Assert.Contains("s_main_groups_card_title TextView \"Utilities\"", screen);
             }
         }
 
@@ -138,14 +138,14 @@ namespace MibeNix.Tests.App
             {
                 SignIn(host, user);
                 host.Run("tap s_main_groups_card_holder#2");
-                Assert.Contains("providers_title TextView \"Mobile operators\"", host.Run("wait"));
+                Assert.Contains("providers_title TextView \"Mobile\"", host.Run("wait"));
                 host.Run("tap group_main_holder");
                 Assert.Contains("fragments: FragmentPayProvider", host.Run("wait"));
 
                 host.Run("back");
                 var screen = host.Run("wait");
                 Assert.Contains("fragments: S_FragmentProviders", screen);
-                Assert.Contains("providers_title TextView \"Mobile operators\"", screen);
+                Assert.Contains("providers_title TextView \"Mobile\"", screen);
                 host.Run("back");
                 Assert.Contains("fragments: FragmentMain", host.Run("wait"));
             }

@@ -42,10 +42,10 @@ namespace MibeNix.Droid.Fragments.Redesign.Adapters.MainScreenAdapters
         public static string Name(GroupsDbModel group)
         {
             if (CurrentUser.User?.Lang == "hy")
-                return group.DescriptionHy;
+                return group.GroupNameHy;
             if (CurrentUser.User?.Lang == "ru")
-                return group.DescriptionRu;
-            return group.Description;
+                return group.GroupNameRu;
+            return group.GroupName;
         }
     }
 }
