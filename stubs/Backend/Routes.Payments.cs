@@ -85,7 +85,7 @@ namespace MibeNix.Backend
                     State = auth.State,
                     Amount = auth.Amount.ToString(CultureInfo.InvariantCulture),
                     ClientId = auth.ClientId.ToString(),
-                    MerchantDisplayName = auth.MerchantName,
+                    MerchantDisplayName = ByLang(auth.MerchantName?.Split('|').ToList(), null),
                     RevTrnxId = auth.RevTrnxId > 0 ? auth.RevTrnxId.ToString() : null
                 });
             });

@@ -22,7 +22,7 @@ namespace MibeNix.Backend
                     return Forbidden();
                 }
                 var list = new CheckBalanceResponse();
-                list.AddRange(me.Accounts.Select(a => new GetBalanceResponse { AccountNumber = a.AccountNumber, Balance = a.Balance, Currency = a.Currency, IsDefault = a == me.Wallet(), SourceType = 0 }));
+                list.AddRange(me.Accounts.Select(a => new GetBalanceResponse { AccountNumber = a.AccountNumber, Balance = a.Balance, Currency = a.Currency, IsDefault = a == me.Wallet() && !me.Cards.Any(c => c.IsDefault), SourceType = 0 }));
                 return Ok(list);
             });
 

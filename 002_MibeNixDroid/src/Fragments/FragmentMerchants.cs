@@ -8,13 +8,14 @@ using Android.Widget;
 using MibeNix.Droid.Fragments.Utils;
 using MibeNix.Droid.Utility;
 using MibeNix.Droid.Utility.DBManager;
+using MibeNix.Models;
 using Plugin.GoogleAnalytics;
 
 namespace MibeNix.Droid.Fragments
 {
     /// <summary>
-    /// The merchants where the app pays by QR code (the local database's list), each with its
-    /// address.
+    /// The merchants where the app pays by QR code (the local database's list), each with its name
+    /// in the user's language and its address.
     /// </summary>
     public class FragmentMerchants : Android.Support.V4.App.Fragment
     {
@@ -71,7 +72,7 @@ namespace MibeNix.Droid.Fragments
             public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
             {
                 var merchant = (MerchantHolder)holder;
-                merchant.Name.Text = items[position].Name;
+                merchant.Name.Text = new MerchantListItem().GetStringByLang(items[position].Name, '|', CurrentUser.User?.Lang);
                 merchant.Address.Text = items[position].Address;
             }
         }

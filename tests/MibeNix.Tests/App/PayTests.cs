@@ -49,19 +49,20 @@ namespace MibeNix.Tests.App
         }
 
         // Pumps the app until the screen shows what is asked (for screens that poll, which never
-        // fall idle for "wait"). A test that reaches the result screen waits for its hand-over to
-        // the main screen, so no screen's timer outlives the test.
+        // fall idle for "wait"); a crash meanwhile fails. A test that reaches the result screen waits
+        // for its hand-over to the main screen, so no screen's timer outlives the test.
         internal static string Until(AndroidHost.Host host, Func<string, bool> shown, int seconds = 20)
         {
             string screen = host.Run("screen");
             string crashes = "";
             for (int i = 0; i < seconds * 10 && !shown(screen); i++)
             {
+                crashes += string.Concat(screen.Split('\n').Where(l => l.StartsWith("crash:") || l.StartsWith("dialog:")).Select(l => l + "\n"));
                 Thread.Sleep(100);
                 screen = host.Run("screen");
-                crashes += string.Concat(screen.Split('\n').Where(l => l.StartsWith("crash:") || l.StartsWith("dialog:")).Select(l => l + "\n"));
             }
             Assert.True(shown(screen), screen + crashes);
+            Assert.DoesNotContain("crash:", screen + crashes);
             return screen;
         }
 
@@ -150,6 +151,7 @@ namespace MibeNix.Tests.App
 
                 screen = Do(host, "tap ValueQrButtonScanQrView");
                 Assert.Contains("fragments: ZXingScannerFragment, FragmentMerchants", screen);
+                Assert.Contains("merchant_name TextView \"Coffee House\"", screen);
                 Assert.Contains("merchant_address TextView \"Yerevan, Tumanyan 10\"", screen);
             }
         }
@@ -261,8 +263,9 @@ namespace MibeNix.Tests.App
         [Fact]
         public async Task Pay_by_QR_when_a_merchant_claims_the_code_shown()
         {
-            var user = await BackendFixture.Register();
-            await BackendFixture.Fund(user, 20000);
+            // A client whose default source is a card.
+            var user = BackendFixture.Aram;
+            var before = (await BackendFixture.Balance(user)).Balance;
             using (var host = new AndroidHost.Host(data))
             {
                 MainScreenTests.SignIn(host, user);
@@ -280,13 +283,14 @@ namespace MibeNix.Tests.App
                 }
                 var screen = Until(host, s => s.Contains("S_FragmentConfirmTrans") && s.Contains("txt_conf_amount"));
                 Assert.True(screen.Contains("txt_conf_amount TextView \"Amount: 1500\""), screen);
+                Assert.Contains("edit_conf_merchName TextView \"Coffee House\"", screen);
 
                 host.Run("tap buttonConfirm");
                 screen = Until(host, s => s.Contains("S_FragmentSend"));
                 Assert.Contains("transMessage TextView \"Successfully paid\"", screen);
                 Until(host, s => s.Contains("FragmentMain"));
             }
-            Assert.Equal(18500m, (await BackendFixture.Balance(user)).Balance);
+            Assert.Equal(before - 1500m, (await BackendFixture.Balance(user)).Balance);
         }
     }
 }

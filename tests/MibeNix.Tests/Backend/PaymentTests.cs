@@ -47,7 +47,7 @@ namespace MibeNix.Tests.Backend
             var claimed = await service.GetAuthStatusRequest(state, null);
             Assert.Equal(2, claimed.State);
             Assert.Equal("1200", claimed.Amount);
-            Assert.Equal("Սրճարան|Coffee House|Кофейня", claimed.MerchantDisplayName);
+            Assert.Equal("Coffee House", claimed.MerchantDisplayName);
             var confirm = new ConfirmAuthRequest { TrxnAuthID = qr.TrxnAuthID, ClientHash = "h1", ClientId = user.ClientId, DeviceId = user.Device, Currency = "AMD", AuthenticationToken = token };
             var paid = await service.ConfirmAuth(confirm, null);
             Assert.False(paid.HasError, paid.Message);
