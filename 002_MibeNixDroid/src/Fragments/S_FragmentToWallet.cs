@@ -91,6 +91,8 @@ namespace MibeNix.Droid.Fragments
             }
 
             btnCheck.Click += (s, e) => CheckWallet();
+            // Another phone is another receiver: it is checked again before a send.
+            txtPhone.TextChanged += (s, e) => SetReceiver(null, null, null);
             btnSend.Click += (s, e) => Send();
             // A coupon for the phone typed in, paid from the wallet's account (FragmentCoupons).
             var btnGift = view.FindViewById<Button>(Resource.Id.btnGift);
@@ -154,7 +156,12 @@ namespace MibeNix.Droid.Fragments
 
         private void Send()
         {
-            if (accounts == null || accounts.Count == 0 || !Validate())
+            if (accounts == null || accounts.Count == 0)
+            {
+                alerter.ShowAlert(new ShowAlertModel { Activity = Activity, IsShowOk = true, Message = GetString(Resource.String.towallet_check_first) }, true);
+                return;
+            }
+            if (!Validate())
             {
                 return;
             }

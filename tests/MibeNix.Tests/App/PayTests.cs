@@ -117,14 +117,20 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 MainScreenTests.SignIn(host, user);
-                // The transfers tab, its first entry (to a wallet).
-                var screen = Do(host, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder");
+                // The payment groups by their names, then the transfers tab, its first entry (to a wallet).
+                Assert.Contains("group_name_payment TextView \"Utilities\"", Do(host, "tap menu_action_settingsbtn"));
+                var screen = Do(host, "tap tab_transfers", "tap group_main_holder", "type towallet_amount 2500", "tap towallet_send");
                 Assert.Contains("fragments: S_FragmentToWallet", screen);
+                Assert.Contains("dialog: \"Check the receiver's phone first.\"", screen);
 
-                screen = Do(host, "type towallet_phone " + receiver.Phone, "tap towallet_check");
+                // A phone typed after another one's check is not the receiver checked.
+                screen = Do(host, "dialog OK", "type towallet_phone " + BackendFixture.Aram.Phone, "tap towallet_check", "type towallet_phone " + receiver.Phone, "tap towallet_send");
+                Assert.Contains("towallet_name TextView \"\"", screen);
+                Assert.Contains("dialog: \"Check the receiver's phone first.\"", screen);
+
+                screen = Do(host, "dialog OK", "tap towallet_check");
                 Assert.Contains("towallet_name TextView \"L*** T***\"", screen);
 
-                host.Run("type towallet_amount 2500");
                 host.Run("tap towallet_send");
                 screen = Until(host, s => s.Contains("S_FragmentSend"));
                 Assert.Contains("txt_amount TextView \"2500\"", screen);
