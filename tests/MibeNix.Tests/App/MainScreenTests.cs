@@ -36,10 +36,11 @@ namespace MibeNix.Tests.App
         // first PIN (the client's, else 1234) twice, the welcome screen.
         internal static string SignIn(AndroidHost.Host host, SeedUser user)
         {
-            // A new app process keeps no screen to return to from an earlier run.
+            // A new app process keeps no screen to return to, nor the BLE name, from an earlier run.
             PinNavigationManager.Instance.SetNavigation(null);
             EasyNavigationManager.ClearManager();
             ProgramMainActivity.ClearStack();
+            CurrentUser.BleName = null;
             AppSession.Landing(host);
             host.Run("type main_log_login " + user.Phone);
             host.Run("type main_log_password " + user.Password);

@@ -178,12 +178,12 @@ namespace MibeNix.Tests.App
                     host.Thread.Top.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.with_tab_list).GetChildAt(1).PerformClick();
                     var screen = Do(host, "wait", "tap airdram_receive", "type txtAmount 3000", "tap btn_start");
                     Assert.Contains("txtamount TextView \"3000\"", screen);
-                    Assert.Equal("MibeNixA40", Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.Advertising);
 
-                    // A payer nearby pays the request the app registered.
+                    // A payer nearby pays the request the app registered under the name it advertises.
                     var token = await BackendFixture.Token(BackendFixture.Anna);
                     var request = await new ServiceWrapper().GetBle(new CheckWalletRequest { Id = user.Phone, AuthenticationToken = token }, null);
                     Assert.Equal(3000m, request.Amount);
+                    Assert.Equal(request.Name, Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.Advertising);
                     var paid = await new ServiceWrapper().ToWalletNew(new ToWalletRequestNew
                     {
                         ClientId = BackendFixture.Anna.ClientId, DeviceId = BackendFixture.Anna.Device, SourceAccount = BackendFixture.Anna.Account,
@@ -205,35 +205,40 @@ namespace MibeNix.Tests.App
         }
 
         [Fact]
-        public async Task Send_nearby_over_BLE_to_a_wallet_asking_an_amount()
+        public async Task Send_nearby_over_BLE_to_the_receiver_another_app_advertises()
         {
             var receiver = await BackendFixture.Register("Ani");
             var payer = await BackendFixture.Register("Hayk");
             await BackendFixture.Fund(payer, 5000);
             var before = (await BackendFixture.Balance(receiver)).Balance;
-            // The receiver's phone asks 2000 nearby under its BLE name, and is in the payer's range.
             var token = await BackendFixture.Token(receiver);
             var ble = await new ServiceWrapper().GetBle(new CheckWalletRequest { Id = receiver.Phone, AuthenticationToken = token }, null);
-            var asked = await new ServiceWrapper().UpdateBle(new BleUpdateRequest { BleName = ble.Name, Amount = 2000, ClientId = receiver.ClientId, DeviceId = receiver.Device, AuthenticationToken = token }, null);
-            Assert.False(asked.HasError, asked.Message);
-            Plugin.BLE.Radio.InRange.Add(ble.Name);
+            Android.Bluetooth.BluetoothAdapter.HasRadio = true;
             try
             {
-                using (var host = new AndroidHost.Host(data))
+                // The receiver's app asks 2000 nearby and advertises; the payer's phone is in its range.
+                using (var receiverApp = new AndroidHost.Host(Path.Combine(data, "receiver")))
                 {
-                    MainScreenTests.SignIn(host, payer);
-                    Do(host, "tap menu_action_settingsbtn", "tap tab_transfers");
-                    host.Thread.Top.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.with_tab_list).GetChildAt(1).PerformClick();
-                    var screen = Do(host, "wait", "tap airdram_send", "tap imgBtnStartSearch", "tap ble_item");
-                    Assert.Contains("txtTransAmount EditText \"2000\"", screen);
-                    Assert.Contains("towallet_amount EditText \"2000\"", Do(host, "tap transferBtn"));
-                    Do(host, "tap towallet_send");
-                    Until(host, s => s.Contains("S_FragmentSend"));
-                    Until(host, s => s.Contains("FragmentMain"));
+                    MainScreenTests.SignIn(receiverApp, receiver);
+                    Do(receiverApp, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder#2", "tap airdram_receive", "type txtAmount 2000", "tap btn_start");
+                    Plugin.BLE.Radio.InRange.Add(Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.Advertising);
+                    using (var host = new AndroidHost.Host(data))
+                    {
+                        MainScreenTests.SignIn(host, payer);
+                        var screen = Do(host, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder#2", "tap airdram_send", "tap imgBtnStartSearch");
+                        Assert.Contains("TextView \"" + ble.Name + "\"", screen);
+                        Assert.Contains("txtTransAmount EditText \"2000\"", Do(host, "tap ble_item"));
+                        Assert.Contains("towallet_amount EditText \"2000\"", Do(host, "tap transferBtn"));
+                        Do(host, "tap towallet_send");
+                        Until(host, s => s.Contains("S_FragmentSend"));
+                        Until(host, s => s.Contains("FragmentMain"));
+                    }
                 }
             }
             finally
             {
+                Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.StopAdvertising(null);
+                Android.Bluetooth.BluetoothAdapter.HasRadio = false;
                 Plugin.BLE.Radio.InRange.Clear();
             }
             Assert.Equal(before + 2000m, (await BackendFixture.Balance(receiver)).Balance);

@@ -6,7 +6,9 @@ using Android.Content;
 namespace MibeNix.Droid.Utility.Ble
 {
     /// <summary>
-    /// Advertises this device over Bluetooth LE under the given name, so a payer nearby finds it.
+    /// Advertises this device over Bluetooth LE under the wallet's BLE name (CurrentUser.BleName, as
+    /// GetBle gives it), which a payer's scan looks up (GetBleByName); the name handed in is the
+    /// caller's name for its server and is not sent.
     /// The callback tells whether advertising started: false on a device without Bluetooth, with
     /// Bluetooth off, or when the radio refuses. Stop ends it.
     /// </summary>
@@ -24,7 +26,7 @@ namespace MibeNix.Droid.Utility.Ble
                 started(false);
                 return;
             }
-            adapter.SetName(name);
+            adapter.SetName(CurrentUser.BleName);
             advertiser = adapter.BluetoothLeAdvertiser;
 
             var settings = new AdvertiseSettings.Builder()
