@@ -36,10 +36,11 @@ namespace MibeNix.Tests.App
         // first PIN (the client's, else 1234) twice, the welcome screen.
         internal static string SignIn(AndroidHost.Host host, SeedUser user)
         {
-            // A new app process keeps no screen to return to from an earlier run.
+            // A new app process keeps no screen to return to, nor the BLE name, from an earlier run.
             PinNavigationManager.Instance.SetNavigation(null);
             EasyNavigationManager.ClearManager();
             ProgramMainActivity.ClearStack();
+            CurrentUser.BleName = null;
             AppSession.Landing(host);
             host.Run("type main_log_login " + user.Phone);
             host.Run("type main_log_password " + user.Password);
@@ -90,7 +91,7 @@ namespace MibeNix.Tests.App
                 var screen = EnterAtPin(host, user.Pin);
                 Assert.StartsWith("activity: ProgramMainActivity\nfragments: FragmentMain\n", screen);
                 Assert.Contains("wallet_balance TextView \"1,500.00 AMD\"", screen);
-                Assert.Contains("s_main_groups_card_title TextView \"Electricity, gas, water\"", screen);
+                Assert.Contains("s_main_groups_card_title TextView \"Utilities\"", screen);
             }
         }
 
@@ -138,14 +139,14 @@ namespace MibeNix.Tests.App
             {
                 SignIn(host, user);
                 host.Run("tap s_main_groups_card_holder#2");
-                Assert.Contains("providers_title TextView \"Mobile operators\"", host.Run("wait"));
+                Assert.Contains("providers_title TextView \"Mobile\"", host.Run("wait"));
                 host.Run("tap group_main_holder");
                 Assert.Contains("fragments: FragmentPayProvider", host.Run("wait"));
 
                 host.Run("back");
                 var screen = host.Run("wait");
                 Assert.Contains("fragments: S_FragmentProviders", screen);
-                Assert.Contains("providers_title TextView \"Mobile operators\"", screen);
+                Assert.Contains("providers_title TextView \"Mobile\"", screen);
                 host.Run("back");
                 Assert.Contains("fragments: FragmentMain", host.Run("wait"));
             }

@@ -49,19 +49,20 @@ namespace MibeNix.Tests.App
         }
 
         // Pumps the app until the screen shows what is asked (for screens that poll, which never
-        // fall idle for "wait"). A test that reaches the result screen waits for its hand-over to
-        // the main screen, so no screen's timer outlives the test.
+        // fall idle for "wait"); a crash meanwhile fails. A test that reaches the result screen waits
+        // for its hand-over to the main screen, so no screen's timer outlives the test.
         internal static string Until(AndroidHost.Host host, Func<string, bool> shown, int seconds = 20)
         {
             string screen = host.Run("screen");
             string crashes = "";
             for (int i = 0; i < seconds * 10 && !shown(screen); i++)
             {
+                crashes += string.Concat(screen.Split('\n').Where(l => l.StartsWith("crash:") || l.StartsWith("dialog:")).Select(l => l + "\n"));
                 Thread.Sleep(100);
                 screen = host.Run("screen");
-                crashes += string.Concat(screen.Split('\n').Where(l => l.StartsWith("crash:") || l.StartsWith("dialog:")).Select(l => l + "\n"));
             }
             Assert.True(shown(screen), screen + crashes);
+            Assert.DoesNotContain("crash:", screen + crashes);
             return screen;
         }
 
@@ -116,14 +117,20 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 MainScreenTests.SignIn(host, user);
-                // The transfers tab, its first entry (to a wallet).
-                var screen = Do(host, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder");
+                // The payment groups by their names, then the transfers tab, its first entry (to a wallet).
+                Assert.Contains("group_name_payment TextView \"Utilities\"", Do(host, "tap menu_action_settingsbtn"));
+                var screen = Do(host, "tap tab_transfers", "tap group_main_holder", "type towallet_amount 2500", "tap towallet_send");
                 Assert.Contains("fragments: S_FragmentToWallet", screen);
+                Assert.Contains("dialog: \"Check the receiver's phone first.\"", screen);
 
-                screen = Do(host, "type towallet_phone " + receiver.Phone, "tap towallet_check");
+                // A phone typed after another one's check is not the receiver checked.
+                screen = Do(host, "dialog OK", "type towallet_phone " + BackendFixture.Aram.Phone, "tap towallet_check", "type towallet_phone " + receiver.Phone, "tap towallet_send");
+                Assert.Contains("towallet_name TextView \"\"", screen);
+                Assert.Contains("dialog: \"Check the receiver's phone first.\"", screen);
+
+                screen = Do(host, "dialog OK", "tap towallet_check");
                 Assert.Contains("towallet_name TextView \"L*** T***\"", screen);
 
-                host.Run("type towallet_amount 2500");
                 host.Run("tap towallet_send");
                 screen = Until(host, s => s.Contains("S_FragmentSend"));
                 Assert.Contains("txt_amount TextView \"2500\"", screen);
@@ -150,6 +157,7 @@ namespace MibeNix.Tests.App
 
                 screen = Do(host, "tap ValueQrButtonScanQrView");
                 Assert.Contains("fragments: ZXingScannerFragment, FragmentMerchants", screen);
+                Assert.Contains("merchant_name TextView \"Coffee House\"", screen);
                 Assert.Contains("merchant_address TextView \"Yerevan, Tumanyan 10\"", screen);
             }
         }
@@ -170,12 +178,12 @@ namespace MibeNix.Tests.App
                     host.Thread.Top.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.with_tab_list).GetChildAt(1).PerformClick();
                     var screen = Do(host, "wait", "tap airdram_receive", "type txtAmount 3000", "tap btn_start");
                     Assert.Contains("txtamount TextView \"3000\"", screen);
-                    Assert.Equal("MibeNixA40", Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.Advertising);
 
-                    // A payer nearby pays the request the app registered.
+                    // A payer nearby pays the request the app registered under the name it advertises.
                     var token = await BackendFixture.Token(BackendFixture.Anna);
                     var request = await new ServiceWrapper().GetBle(new CheckWalletRequest { Id = user.Phone, AuthenticationToken = token }, null);
                     Assert.Equal(3000m, request.Amount);
+                    Assert.Equal(request.Name, Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.Advertising);
                     var paid = await new ServiceWrapper().ToWalletNew(new ToWalletRequestNew
                     {
                         ClientId = BackendFixture.Anna.ClientId, DeviceId = BackendFixture.Anna.Device, SourceAccount = BackendFixture.Anna.Account,
@@ -197,35 +205,40 @@ namespace MibeNix.Tests.App
         }
 
         [Fact]
-        public async Task Send_nearby_over_BLE_to_a_wallet_asking_an_amount()
+        public async Task Send_nearby_over_BLE_to_the_receiver_another_app_advertises()
         {
             var receiver = await BackendFixture.Register("Ani");
             var payer = await BackendFixture.Register("Hayk");
             await BackendFixture.Fund(payer, 5000);
             var before = (await BackendFixture.Balance(receiver)).Balance;
-            // The receiver's phone asks 2000 nearby under its BLE name, and is in the payer's range.
             var token = await BackendFixture.Token(receiver);
             var ble = await new ServiceWrapper().GetBle(new CheckWalletRequest { Id = receiver.Phone, AuthenticationToken = token }, null);
-            var asked = await new ServiceWrapper().UpdateBle(new BleUpdateRequest { BleName = ble.Name, Amount = 2000, ClientId = receiver.ClientId, DeviceId = receiver.Device, AuthenticationToken = token }, null);
-            Assert.False(asked.HasError, asked.Message);
-            Plugin.BLE.Radio.InRange.Add(ble.Name);
+            Android.Bluetooth.BluetoothAdapter.HasRadio = true;
             try
             {
-                using (var host = new AndroidHost.Host(data))
+                // The receiver's app asks 2000 nearby and advertises; the payer's phone is in its range.
+                using (var receiverApp = new AndroidHost.Host(Path.Combine(data, "receiver")))
                 {
-                    MainScreenTests.SignIn(host, payer);
-                    Do(host, "tap menu_action_settingsbtn", "tap tab_transfers");
-                    host.Thread.Top.FindViewById<Android.Support.V7.Widget.RecyclerView>(Resource.Id.with_tab_list).GetChildAt(1).PerformClick();
-                    var screen = Do(host, "wait", "tap airdram_send", "tap imgBtnStartSearch", "tap ble_item");
-                    Assert.Contains("txtTransAmount EditText \"2000\"", screen);
-                    Assert.Contains("towallet_amount EditText \"2000\"", Do(host, "tap transferBtn"));
-                    Do(host, "tap towallet_send");
-                    Until(host, s => s.Contains("S_FragmentSend"));
-                    Until(host, s => s.Contains("FragmentMain"));
+                    MainScreenTests.SignIn(receiverApp, receiver);
+                    Do(receiverApp, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder#2", "tap airdram_receive", "type txtAmount 2000", "tap btn_start");
+                    Plugin.BLE.Radio.InRange.Add(Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.Advertising);
+                    using (var host = new AndroidHost.Host(data))
+                    {
+                        MainScreenTests.SignIn(host, payer);
+                        var screen = Do(host, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder#2", "tap airdram_send", "tap imgBtnStartSearch");
+                        Assert.Contains("TextView \"" + ble.Name + "\"", screen);
+                        Assert.Contains("txtTransAmount EditText \"2000\"", Do(host, "tap ble_item"));
+                        Assert.Contains("towallet_amount EditText \"2000\"", Do(host, "tap transferBtn"));
+                        Do(host, "tap towallet_send");
+                        Until(host, s => s.Contains("S_FragmentSend"));
+                        Until(host, s => s.Contains("FragmentMain"));
+                    }
                 }
             }
             finally
             {
+                Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.StopAdvertising(null);
+                Android.Bluetooth.BluetoothAdapter.HasRadio = false;
                 Plugin.BLE.Radio.InRange.Clear();
             }
             Assert.Equal(before + 2000m, (await BackendFixture.Balance(receiver)).Balance);
@@ -261,8 +274,9 @@ namespace MibeNix.Tests.App
         [Fact]
         public async Task Pay_by_QR_when_a_merchant_claims_the_code_shown()
         {
-            var user = await BackendFixture.Register();
-            await BackendFixture.Fund(user, 20000);
+            // A client whose default source is a card.
+            var user = BackendFixture.Aram;
+            var before = (await BackendFixture.Balance(user)).Balance;
             using (var host = new AndroidHost.Host(data))
             {
                 MainScreenTests.SignIn(host, user);
@@ -280,13 +294,14 @@ namespace MibeNix.Tests.App
                 }
                 var screen = Until(host, s => s.Contains("S_FragmentConfirmTrans") && s.Contains("txt_conf_amount"));
                 Assert.True(screen.Contains("txt_conf_amount TextView \"Amount: 1500\""), screen);
+                Assert.Contains("edit_conf_merchName TextView \"Coffee House\"", screen);
 
                 host.Run("tap buttonConfirm");
                 screen = Until(host, s => s.Contains("S_FragmentSend"));
                 Assert.Contains("transMessage TextView \"Successfully paid\"", screen);
                 Until(host, s => s.Contains("FragmentMain"));
             }
-            Assert.Equal(18500m, (await BackendFixture.Balance(user)).Balance);
+            Assert.Equal(before - 1500m, (await BackendFixture.Balance(user)).Balance);
         }
     }
 }
