@@ -5,5 +5,6 @@ namespace MibeNix.Models
     /// </summary>
     public class ClientExtensions
     {
+        public int WalletMode { get; set; }
     }
 }

@@ -1,4 +1,7 @@
+using System.Threading.Tasks;
 using MibeNix.Enums;
+using MibeNix.Models;
+using MibeNix.Wrappers;
 using OxyPlot;
 
 namespace MibeNix.Droid
@@ -39,6 +42,20 @@ namespace MibeNix.Droid
         static AppColorMode()
         {
             LoadResources();
+        }
+
+        /// <summary>
+        /// Takes the theme the client saved on the server (GetClientExtensions' WalletMode); an
+        /// error keeps the one shown.
+        /// </summary>
+        public static async Task Read(string clientId, string token)
+        {
+            var extensions = await new ServiceWrapper().GetClientExtensions(new GetUserInfoRequest { ClientId = clientId, AuthenticationToken = token }, new Xamarin.Android.Net.AndroidClientHandler());
+            if (!extensions.HasError)
+            {
+                ColorMode = (ColorModeEnum)extensions.ClientExtension.WalletMode;
+                LoadResources();
+            }
         }
 
         public static void LoadResources()
