@@ -308,7 +308,7 @@ namespace MibeNix.Droid
                 ChangeFragment(FragmentNamesConstant.FrgMain.Value);
                 return;
             }
-            base.OnBackPressed();
+            FinishAffinity();
         }
 
         protected override void OnDestroy()

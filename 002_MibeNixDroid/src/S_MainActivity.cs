@@ -127,6 +127,10 @@ namespace MibeNix.Droid
                     user.ClientId = login.ClientId;
                     user.ServerDeviceId = deviceId;
                     user.UserLoginState = 1;
+                    var info = await serviceWrapper.GetUserInfo(new GetUserInfoRequest { ClientId = user.ClientId, AuthenticationToken = UserSettings.GetAuthenticationToken(this) });
+                    if (!info.HasError)
+                        CurrentUser.UpdateUserModelByClient(this, info.Client);
+                    await AppColorMode.Read(user.ClientId, UserSettings.GetAuthenticationToken(this));
                     using (var dbManager = new DbManager(this, this))
                     {
                         dbManager.AddUserSettings(user);

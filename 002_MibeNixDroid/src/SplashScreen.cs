@@ -40,6 +40,8 @@ namespace MibeNix.Droid
                 // LastLogin holds the phone of the signed-in user; empty when nobody is.
                 string lastLogin = UserSettings.ReadClientData(UserSettingsMapping.LastLogin, this);
                 CurrentUser.User = string.IsNullOrEmpty(lastLogin) ? null : dbManager.GetUserSettingsByPhone(lastLogin);
+                if (CurrentUser.User != null)
+                    CurrentUser.User.Lang = UserSettings.ReadClientData(UserSettingsMapping.Lang, this);
             }
 
             ShowIntro = isNotInstalled;

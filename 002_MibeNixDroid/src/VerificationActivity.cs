@@ -143,6 +143,10 @@ namespace MibeNix.Droid
                         user.ServerDeviceId = user.DeviceId;
                     }
                     user.UserLoginState = 1;
+                    await UserSettings.RefreshAuthenticationToken(autWrapper, this, mobile);
+                    var info = await new ServiceWrapper().GetUserInfo(new GetUserInfoRequest { ClientId = user.ClientId, AuthenticationToken = UserSettings.GetAuthenticationToken(this) });
+                    if (!info.HasError)
+                        CurrentUser.UpdateUserModelByClient(this, info.Client);
                     using (var dbManager = new DbManager(this, this))
                     {
                         dbManager.AddUserSettings(user);

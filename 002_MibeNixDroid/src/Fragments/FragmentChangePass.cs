@@ -113,6 +113,8 @@ namespace MibeNix.Droid.Fragments
                             var res = await autWrapper.ChangePassword(req, new AndroidClientHandler());
                             if (!res.HasError)
                             {
+                                CurrentUser.User.Secret = req.NewPassword;
+                                CurrentUser.UpdateUserModel(Activity);
                                 Bundle data = new Bundle();
                                 data.PutString("Message", GetString(Resource.String.password_successfully_changed));
                                 ProgramMainActivity.BackStep = "";

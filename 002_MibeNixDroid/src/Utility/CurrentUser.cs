@@ -47,10 +47,12 @@ namespace MibeNix.Droid.Utility
         }
 
         /// <summary>
-        /// Takes the client's name, e-mail and phone into User and saves it.
+        /// Takes the client's name, e-mail and phone, and the language stored on this device, into
+        /// User and saves it.
         /// </summary>
         public static void UpdateUserModelByClient(Context context, ClientModel client)
         {
+            User.Lang = UserSettings.ReadClientData(UserSettingsMapping.Lang, context);
             User.FirstName = client.FirstName;
             User.LastName = client.LastName;
             User.Email = client.Email;

@@ -43,11 +43,10 @@ namespace MibeNix.Tests.App
             }
         }
 
-        // Signed in as the PIN screen leaves it, with the language the user chose.
+        // Signed in as the PIN screen leaves it.
         private static void SignIn(AndroidHost.Host host, SeedUser user)
         {
             MainScreenTests.SignIn(host, user);
-            CurrentUser.User.Lang = "en";
         }
 
         // Taps the menu's entry and waits for its screen.

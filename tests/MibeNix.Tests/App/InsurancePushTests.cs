@@ -45,8 +45,6 @@ namespace MibeNix.Tests.App
         private static string SignIn(AndroidHost.Host host, SeedUser user)
         {
             var screen = MainScreenTests.SignIn(host, user);
-            CurrentUser.User.FirstName = "Test";
-            CurrentUser.User.LastName = "Tester";
             UserSettings.WriteClientData(UserSettingsMapping.LastLogin, user.Phone, null);
             // A fresh start's value: the static survives earlier runs of the app in this process
             // (the document photo screens turn it off).
@@ -84,13 +82,13 @@ namespace MibeNix.Tests.App
                 args.PutString("PlateNumber", "35OS123");
                 var screen = OnUiThread(host, () => ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgCarUseType.Value, args));
                 Assert.Contains("fragments: FragmentCarUseType\n", screen);
-                Assert.Contains("use_type_name TextView \"Taxi\"", screen);
+                Assert.Contains("use_type_name TextView \"Տաքսի\"", screen);
 
                 host.Run("tap use_type_card");
                 screen = host.Run("wait");
                 Assert.Contains("fragments: FragmentVehicleContractDate\n", screen);
                 Assert.Contains("vehicle_info TextView \"Toyota Corolla, 35OS123\"", screen);
-                Assert.Contains("vehicle_use_type TextView \"Personal\"", screen);
+                Assert.Contains("vehicle_use_type TextView \"Անձնական\"", screen);
 
                 host.Run("type vehicle_start_date 2027-01-15");
                 host.Run("tap btnNext");

@@ -56,7 +56,7 @@ namespace MibeNix.Tests.App
         // A later start of the signed-in user: the PIN screen (its permission requests denied),
         // the PIN typed on its keypad. Each start is a new app process, which keeps no screen to
         // return to.
-        private static string EnterAtPin(AndroidHost.Host host, string pin)
+        internal static string EnterAtPin(AndroidHost.Host host, string pin)
         {
             PinNavigationManager.Instance.SetNavigation(null);
             EasyNavigationManager.ClearManager();
@@ -90,7 +90,7 @@ namespace MibeNix.Tests.App
                 var screen = EnterAtPin(host, user.Pin);
                 Assert.StartsWith("activity: ProgramMainActivity\nfragments: FragmentMain\n", screen);
                 Assert.Contains("wallet_balance TextView \"1,500.00 AMD\"", screen);
-                Assert.Contains("s_main_groups_card_title TextView \"Electricity, gas, water\"", screen);
+                Assert.Contains("s_main_groups_card_title TextView \"Էլեկտրաէներգիա, գազ, ջուր\"", screen);
             }
         }
 
@@ -138,16 +138,18 @@ namespace MibeNix.Tests.App
             {
                 SignIn(host, user);
                 host.Run("tap s_main_groups_card_holder#2");
-                Assert.Contains("providers_title TextView \"Mobile operators\"", host.Run("wait"));
+                Assert.Contains("providers_title TextView \"Բջջային օպերատորներ\"", host.Run("wait"));
                 host.Run("tap group_main_holder");
                 Assert.Contains("fragments: FragmentPayProvider", host.Run("wait"));
 
                 host.Run("back");
                 var screen = host.Run("wait");
                 Assert.Contains("fragments: S_FragmentProviders", screen);
-                Assert.Contains("providers_title TextView \"Mobile operators\"", screen);
+                Assert.Contains("providers_title TextView \"Բջջային օպերատորներ\"", screen);
                 host.Run("back");
                 Assert.Contains("fragments: FragmentMain", host.Run("wait"));
+                // Back on the main screen leaves the app: no screen of the sign-in comes back.
+                Assert.StartsWith("activity: (none)", host.Run("back"));
             }
         }
     }

@@ -83,7 +83,7 @@ namespace MibeNix.Tests.App
                 // The first group (Utilities), its first provider (Electric Networks).
                 var screen = Do(host, "tap s_main_groups_card_holder", "tap group_main_holder");
                 Assert.Contains("fragments: FragmentPayProvider", screen);
-                Assert.Contains("payprov_name TextView \"Electric Networks\"", screen);
+                Assert.Contains("payprov_name TextView \"Էլեկտրացանց\"", screen);
 
                 screen = Do(host, "type payprov_input 100200", "tap payprov_check");
                 Assert.StartsWith("activity: DitailScreenActivity", screen);

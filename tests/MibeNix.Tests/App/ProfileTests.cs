@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Android.Content;
 using Android.Hardware;
 using MibeNix.Droid;
-using MibeNix.Droid.Utility;
 using MibeNix.Droid.Utility.DBManager;
 using MibeNix.Models;
 using MibeNix.Wrappers;
@@ -36,12 +35,10 @@ namespace MibeNix.Tests.App
             }
         }
 
-        // Signed in as a user would, typed from the launcher, with the language the user chose.
+        // Signed in as a user would, typed from the launcher.
         private static string SignIn(AndroidHost.Host host, SeedUser user)
         {
-            var screen = MainScreenTests.SignIn(host, user);
-            CurrentUser.User.Lang = "en";
-            return screen;
+            return MainScreenTests.SignIn(host, user);
         }
 
         // A photo as the camera takes it: a JPEG of 4000 x 3000 whose comment carries the

@@ -65,15 +65,22 @@ namespace MibeNix.Tests.App
         [Fact]
         public async Task Choosing_a_language_keeps_and_applies_it()
         {
+            SeedUser user;
             using (var host = new AndroidHost.Host(data))
             {
-                await OpenSettings(host);
+                user = await OpenSettings(host);
                 Assert.Contains("language_list", host.Run("tap txtMenuName#4"));
                 var screen = host.Run("tap txtItem#2");
                 Assert.Contains("fragments: S_FragmentLanguages\n", screen);
                 Assert.Equal("ru", UserSettings.ReadClientData(UserSettingsMapping.Lang, host.Thread.Top));
                 Assert.Equal("ru", CurrentUser.User.Lang);
                 Assert.Equal("ru", host.Thread.Top.BaseContext.Resources.Configuration.Locale.Language);
+            }
+            // The next start keeps it.
+            using (var host = new AndroidHost.Host(data))
+            {
+                MainScreenTests.EnterAtPin(host, user.Pin);
+                Assert.Equal("ru", CurrentUser.User.Lang);
             }
         }
 
@@ -94,6 +101,13 @@ namespace MibeNix.Tests.App
                     Assert.Contains("radioDark AppCompatCheckBox on", screen);
                 }
                 Assert.Equal((int)ColorModeEnum.Dark, fixture.Backend.State.ById(user.ClientId).WalletMode);
+                // The next start takes it back from the server.
+                AppColorMode.ColorMode = ColorModeEnum.Light;
+                using (var host = new AndroidHost.Host(data))
+                {
+                    MainScreenTests.EnterAtPin(host, user.Pin);
+                }
+                Assert.Equal(ColorModeEnum.Dark, AppColorMode.ColorMode);
             }
             finally
             {
@@ -139,6 +153,11 @@ namespace MibeNix.Tests.App
             }
             Assert.True(await SignsInWith(user, "new-password-1"));
             Assert.False(await SignsInWith(user, user.Password));
+            // The next start on this device goes on with the new password.
+            using (var host = new AndroidHost.Host(data))
+            {
+                Assert.StartsWith("activity: ProgramMainActivity", MainScreenTests.EnterAtPin(host, user.Pin));
+            }
         }
 
         [Fact]

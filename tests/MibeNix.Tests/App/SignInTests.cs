@@ -163,6 +163,7 @@ namespace MibeNix.Tests.App
                 var screen = host.Run("wait");
                 Assert.StartsWith("activity: CreatePinActivity", screen);
                 Assert.Contains("toast: \"Your password has been changed.\"", screen);
+                Assert.Equal("Karine", MibeNix.Droid.Utility.CurrentUser.User.FirstName);
             }
             var aut = new AutorizationServiceWrapper();
             Assert.True((await aut.GetAuthorizationTokenData(Helpers.Base64Encode(user.Phone + ":" + Md5(user.Password + user.Phone)), user.Phone, null)).HasError);
