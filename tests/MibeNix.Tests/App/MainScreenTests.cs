@@ -57,7 +57,7 @@ namespace MibeNix.Tests.App
         // A later start of the signed-in user: the PIN screen (its permission requests denied),
         // the PIN typed on its keypad. Each start is a new app process, which keeps no screen to
         // return to.
-        private static string EnterAtPin(AndroidHost.Host host, string pin)
+        internal static string EnterAtPin(AndroidHost.Host host, string pin)
         {
             PinNavigationManager.Instance.SetNavigation(null);
             EasyNavigationManager.ClearManager();
@@ -149,6 +149,8 @@ namespace MibeNix.Tests.App
                 Assert.Contains("providers_title TextView \"Mobile\"", screen);
                 host.Run("back");
                 Assert.Contains("fragments: FragmentMain", host.Run("wait"));
+                // Back on the main screen leaves the app: no screen of the sign-in comes back.
+                Assert.StartsWith("activity: (none)", host.Run("back"));
             }
         }
     }

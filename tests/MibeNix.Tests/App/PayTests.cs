@@ -84,7 +84,7 @@ namespace MibeNix.Tests.App
                 // The first group (Utilities), its first provider (Electric Networks).
                 var screen = Do(host, "tap s_main_groups_card_holder", "tap group_main_holder");
                 Assert.Contains("fragments: FragmentPayProvider", screen);
-                Assert.Contains("payprov_name TextView \"Electric Networks\"", screen);
+                Assert.Contains("payprov_name TextView \"Էլեկտրացանց\"", screen);
 
                 screen = Do(host, "type payprov_input 100200", "tap payprov_check");
                 Assert.StartsWith("activity: DitailScreenActivity", screen);
@@ -118,7 +118,7 @@ namespace MibeNix.Tests.App
             {
                 MainScreenTests.SignIn(host, user);
                 // The payment groups by their names, then the transfers tab, its first entry (to a wallet).
-                Assert.Contains("group_name_payment TextView \"Utilities\"", Do(host, "tap menu_action_settingsbtn"));
+                Assert.Contains("group_name_payment TextView \"Կոմունալ\"", Do(host, "tap menu_action_settingsbtn"));
                 var screen = Do(host, "tap tab_transfers", "tap group_main_holder", "type towallet_amount 2500", "tap towallet_send");
                 Assert.Contains("fragments: S_FragmentToWallet", screen);
                 Assert.Contains("dialog: \"Check the receiver's phone first.\"", screen);
@@ -157,7 +157,7 @@ namespace MibeNix.Tests.App
 
                 screen = Do(host, "tap ValueQrButtonScanQrView");
                 Assert.Contains("fragments: ZXingScannerFragment, FragmentMerchants", screen);
-                Assert.Contains("merchant_name TextView \"Coffee House\"", screen);
+                Assert.Contains("merchant_name TextView \"Սրճարան\"", screen);
                 Assert.Contains("merchant_address TextView \"Yerevan, Tumanyan 10\"", screen);
             }
         }
