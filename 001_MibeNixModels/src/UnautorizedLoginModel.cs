@@ -25,10 +25,10 @@ namespace MibeNix.Models
         }
 
         /// <summary>
-        /// Overrides the base IsValid, so a call through a UserLoginModel reference also checks
-        /// the device name and type.
+        /// Hides the base IsValid rather than overriding it. A call through a UserLoginModel
+        /// reference skips the device checks.
         /// </summary>
-        public override bool IsValid()
+        public bool IsValid()
         {
             return base.IsValid() && !string.IsNullOrWhiteSpace(DeviceName) && !string.IsNullOrWhiteSpace(DeviceType);
         }

@@ -32,7 +32,7 @@ namespace MibeNix.Models
             
         }
 
-        public virtual bool IsValid()
+        public bool IsValid()
         {
             // Whitespace-only values count as missing.
             return !(string.IsNullOrWhiteSpace(UserIdentifier) || string.IsNullOrWhiteSpace(PasswordHash) || string.IsNullOrWhiteSpace(DeviceId));

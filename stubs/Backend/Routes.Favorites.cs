@@ -124,7 +124,7 @@ namespace MibeNix.Backend
             Get(PrefixManager.GetFavoriteGroupTransaction, (q, me) =>
             {
                 var group = FavoriteGroup(me, Long(q["groupid"]));
-                return group == null ? Fail("Data not found") : Ok(new GetFavoriteTransactionsResponse { FavoriteTransactions = Favorites(me, s.GroupMembers[group.Id]) });
+                return group == null ? Fail("Data not found") : Ok(new GetFavoriteGroupResponse { FavoriteGroupItems = Favorites(me, s.GroupMembers[group.Id]).Select(f => new FavoriteGroupModel { Id = f.Id, Name = f.Name, TransactionSchedule = f.TransactionSchedule }).ToList() });
             });
 
             // The mapping request names the group (GroupId) and the favourite (FavoriteId).

@@ -116,12 +116,12 @@ namespace MibeNix.Droid.Fragments
                     var members = new LinearLayout(activity);
                     var builder = new Android.App.AlertDialog.Builder(activity)
                         .SetTitle(group.Name)
-                        .SetMessage(response.FavoriteTransactions.Count == 0 ? GetString(Resource.String.no_fav_trxn_toast) : "")
+                        .SetMessage(response.FavoriteGroupItems.Count == 0 ? GetString(Resource.String.no_fav_trxn_toast) : "")
                         .SetView(members)
                         .SetPositiveButton(GetString(Resource.String.fav_edit), (s, e) => Rename(group))
                         .SetNegativeButton(GetString(Resource.String.fav_remove), (s, e) => Remove(group));
                     var dialog = builder.Create();
-                    foreach (var favorite in response.FavoriteTransactions)
+                    foreach (var favorite in response.FavoriteGroupItems)
                     {
                         var row = activity.LayoutInflater.Inflate(Resource.Layout.group_list_item_trans, members, false);
                         row.FindViewById<TextView>(Resource.Id.txtName).Text = favorite.Name;
@@ -153,7 +153,7 @@ namespace MibeNix.Droid.Fragments
             dialog.Show();
         }
 
-        void RemoveFromGroup(FavoriteGroupModel group, FavoritePaymentModel favorite)
+        void RemoveFromGroup(FavoriteGroupModel group, FavoriteGroupModel favorite)
         {
             var dialog = new ConfirmationDialog(Activity, GetString(Resource.String.confirm_fav_pay_from_group_remove), favorite.Name, "");
             dialog.OnAnswer += (o, answer) =>

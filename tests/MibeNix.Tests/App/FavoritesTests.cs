@@ -172,7 +172,7 @@ namespace MibeNix.Tests.App
             var user = await BackendFixture.Register();
             var favourite = await AddFavourite(user, "Home power", "11", "100200");
             var created = await new ServiceWrapper().CreateGroup(new FavoriteGroupRequest { Group = new FavoriteGroupModel { Name = "Home" }, AuthenticationToken = await BackendFixture.Token(user) }, null);
-            Func<Task<string[]>> members = async () => (await new ServiceWrapper().GetFavoriteGroupTransaction(new GetFavoriteGroupTransactionsRequest { ClientID = user.ClientId, GroupId = created.Message, AuthenticationToken = await BackendFixture.Token(user) }, null)).FavoriteTransactions.Select(f => f.Name).ToArray();
+            Func<Task<string[]>> members = async () => (await new ServiceWrapper().GetFavoriteGroupTransaction(new GetFavoriteGroupTransactionsRequest { ClientID = user.ClientId, GroupId = created.Message, AuthenticationToken = await BackendFixture.Token(user) }, null)).FavoriteGroupItems.Select(f => f.Name).ToArray();
             using (var host = new AndroidHost.Host(data))
             {
                 MainScreenTests.SignIn(host, user);

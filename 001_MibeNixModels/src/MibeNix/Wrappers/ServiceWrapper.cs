@@ -598,14 +598,10 @@ namespace MibeNix.Wrappers
             }
             catch (Exception e)
             {
-                // The catch reads a PayWithCardResponse JSON body from the message. An exception
-                // from the network, a timeout or invalid input is not a JSON object, so it becomes
-                // a plain error response rather than a failed parse that would throw out of the
-                // method.
-                if (!e.Message.TrimStart().StartsWith("{"))
-                {
-                    return new PayWithCardResponse { Message = e.Message, HasError = true };
-                }
+                // The catch assumes the message is a PayWithCardResponse JSON body. An exception
+                // from the network, a timeout or invalid input is not JSON, so this deserialize
+                // throws out of the method instead of returning. A null result, such as from an
+                // empty body, also throws on the next line.
                 PayWithCardResponse resp = Newtonsoft.Json.JsonConvert.DeserializeObject<PayWithCardResponse>(e.Message);
                 resp.HasError = true;
                 return resp;
@@ -1098,12 +1094,9 @@ namespace MibeNix.Wrappers
             }
             catch (Exception e)
             {
-                // The message is parsed as a PaymentTransactionResponse when it is a JSON object.
-                // Network or timeout messages are not, and become a plain error response.
-                if (!e.Message.TrimStart().StartsWith("{"))
-                {
-                    return new PaymentTransactionResponse { Message = e.Message, HasError = true };
-                }
+                // The message must be JSON for a PaymentTransactionResponse. Network or timeout
+                // messages are not JSON and throw out of the catch, and a null parse throws on the
+                // next line.
                 var finalResult = Newtonsoft.Json.JsonConvert.DeserializeObject<PaymentTransactionResponse>(e.Message);
                 finalResult.HasError = true;
 
@@ -3298,14 +3291,16 @@ namespace MibeNix.Wrappers
                     await
                     client.PostAsync(string.Format("{0}{1}", Host, PrefixManager.AccuraGetData), content);
 
-                // On failure the server's reason, with its quotes stripped, becomes the message.
+                // On failure the parsed body is discarded and only the exception message is
+                // returned.
                 resp = await result.Content.ReadAsStringAsync();
 
+                CheckVerificationDataResponse response = Newtonsoft.Json.JsonConvert.DeserializeObject<CheckVerificationDataResponse>(resp);
                 if (result.StatusCode != HttpStatusCode.OK)
                 {
-                    throw new Exception(resp.Replace("\"", ""));
+                    // String.Replace returns a new string, and this result is not used.
+                    resp.Replace("\"", "");
                 }
-                CheckVerificationDataResponse response = Newtonsoft.Json.JsonConvert.DeserializeObject<CheckVerificationDataResponse>(resp);
                 result.EnsureSuccessStatusCode();
                 return response;
             }
@@ -3543,12 +3538,9 @@ namespace MibeNix.Wrappers
             }
             catch (Exception e)
             {
-                // As in PayWithCard, this catch reads the message as JSON. Messages that are not a
-                // JSON object, such as timeouts, become a plain error response.
-                if (!e.Message.TrimStart().StartsWith("{"))
-                {
-                    return new EasyCoinActionResponse { Message = e.Message, HasError = true };
-                }
+                // As in PayWithCard, this catch assumes the message is JSON. Messages that are not
+                // JSON, such as timeouts, throw out of the method, and a null parse throws on the
+                // next line.
                 var errorResp = Newtonsoft.Json.JsonConvert.DeserializeObject<EasyCoinActionResponse>(e.Message);
                 errorResp.HasError = true;
                 return errorResp;
@@ -4002,11 +3994,7 @@ namespace MibeNix.Wrappers
             }
             catch (Exception e)
             {
-                // This catch reads a JSON exception message as PayWithCard does.
-                if (!e.Message.TrimStart().StartsWith("{"))
-                {
-                    return new PayWithCardResponse { Message = e.Message, HasError = true };
-                }
+                // This catch has the same dependence on a JSON exception message as PayWithCard.
                 PayWithCardResponse resp = Newtonsoft.Json.JsonConvert.DeserializeObject<PayWithCardResponse>(e.Message);
                 resp.HasError = true;
                 return resp;
@@ -4159,13 +4147,13 @@ namespace MibeNix.Wrappers
         /// <summary>
         /// Get favorite group transactions
         /// </summary>
-        public async Task<GetFavoriteTransactionsResponse> GetFavoriteGroupTransaction(GetFavoriteGroupTransactionsRequest request, HttpClientHandler handler = null)
+        public async Task<GetFavoriteGroupResponse> GetFavoriteGroupTransaction(GetFavoriteGroupTransactionsRequest request, HttpClientHandler handler = null)
         {
             try
             {
                 if (!request.IsValid())
                 {
-                    return new GetFavoriteTransactionsResponse { Message = "invalid_model", HasError = true };
+                    return new GetFavoriteGroupResponse { Message = "invalid_model", HasError = true };
                 }
 
                 var client = GetSetupedClient(request.AuthenticationToken, handler);
@@ -4179,11 +4167,11 @@ namespace MibeNix.Wrappers
 
                 var content = await response.Content.ReadAsStringAsync();
 
-                return Newtonsoft.Json.JsonConvert.DeserializeObject<GetFavoriteTransactionsResponse>(content);
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<GetFavoriteGroupResponse>(content);
             }
             catch (Exception e)
             {
-                return new GetFavoriteTransactionsResponse { Message = e.Message, HasError = true };
+                return new GetFavoriteGroupResponse { Message = e.Message, HasError = true };
             }
         }
         
