@@ -23,6 +23,7 @@ using MibeNix.Wrappers;
 using Android.Graphics;
 using Android.Support.V7.App;
 using MibeNix.Droid.Common;
+using DeviceHelpers = MibeNix.Droid.Utility.DeviceHelpers;
 using Plugin.GoogleAnalytics;
 using Android.Support.V4.View;
 
@@ -192,7 +193,7 @@ namespace MibeNix.Droid
                 {
                     try
                     {
-                        string deviceId = Utility.DeviceHelpers.DeviceManager.GetDeviceId(this);
+                        string deviceId = DeviceHelpers.DeviceManager.GetDeviceId(this);
                         RegistrationRequest regModel = new RegistrationRequest()
                         {
                             FirstName = Intent.GetStringExtra("FirstName"),
@@ -201,8 +202,8 @@ namespace MibeNix.Droid
                             Phone = mse.Text,
                             PasswordHash = DroidHelpers.Md5Hash(pwd + mse.Text),
                             DeviceId = deviceId,
-                            DeviceName = Utility.DeviceHelpers.DeviceManager.GetDeviceName(),
-                            DeviceType = Utility.DeviceHelpers.DeviceManager.GetDeviceType(),
+                            DeviceName = DeviceHelpers.DeviceManager.GetDeviceName(),
+                            DeviceType = DeviceHelpers.DeviceManager.GetDeviceType(),
                             AcquisitionSourceId = "0",
                             RegistrationType = 1
                         };
@@ -309,15 +310,15 @@ namespace MibeNix.Droid
                         {
                             FacebookLoginModel FacebookLogInModel;
                             AutorizationServiceWrapper wrp = new AutorizationServiceWrapper();
-                            string deviceId = Utility.DeviceHelpers.DeviceManager.GetDeviceId(this);
+                            string deviceId = DeviceHelpers.DeviceManager.GetDeviceId(this);
 
                             FacebookLogInModel = new FacebookLoginModel()
                             {
                                 UserIdentifier = phone,
                                 AcquisitionSourceId = 0,
                                 DeviceId = deviceId,
-                                DeviceName = Utility.DeviceHelpers.DeviceManager.GetDeviceName(),
-                                DeviceType = Utility.DeviceHelpers.DeviceManager.GetDeviceType(),
+                                DeviceName = DeviceHelpers.DeviceManager.GetDeviceName(),
+                                DeviceType = DeviceHelpers.DeviceManager.GetDeviceType(),
                                 ClientId = clientId,
                                 FbId = facebookId
                             };
@@ -401,7 +402,7 @@ namespace MibeNix.Droid
                         id = Convert.ToInt64(clientId);
                     string content = mse.Text;
 
-                    string deviceId = Utility.DeviceHelpers.DeviceManager.GetDeviceId(this);
+                    string deviceId = DeviceHelpers.DeviceManager.GetDeviceId(this);
 
                     FacebookValidateUserModel contentObj = new FacebookValidateUserModel()
                     {

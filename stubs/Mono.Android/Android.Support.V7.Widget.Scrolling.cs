@@ -6,6 +6,8 @@ using Android.Views;
 
 namespace Android.Support.V7.Widget {
 
+	using View = Android.Views.View;
+
 	public partial class RecyclerView {
 		public void SmoothScrollBy (int dx, int dy)
 		{

@@ -15,6 +15,8 @@ using Android.Widget;
 
 namespace Android.Support.V7.Widget {
 
+	using View = Android.Views.View;
+
 	[Register ("android/support/v7/widget/RecyclerView", DoNotGenerateAcw = true)]
 	public partial class RecyclerView : ViewGroup {
 		Adapter adapter;

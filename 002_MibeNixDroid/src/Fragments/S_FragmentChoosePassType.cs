@@ -12,6 +12,7 @@ using Android.Support.V4.Content;
 using Android.Support.V7.App;
 using Android.Text;
 using Android.Text.Method;
+using Android.Text.Util;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;

@@ -7,6 +7,7 @@ using Android.Support.V4.App;
 using Android.Support.V4.Content;
 using Android.Support.V7.Content.Res;
 using Android.Support.V7.Widget;
+using Android.Support.V7.Widget.Helper;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;

@@ -14,6 +14,7 @@ using Android.Graphics;
 using System.Collections.Generic;
 using MibeNix.Wrappers;
 using Android.Graphics.Drawables;
+using Android.Support.V7.View.Menu;
 
 namespace MibeNix.Droid.Fragments.Adapters
 {
