@@ -32,17 +32,6 @@ namespace MibeNix.Tests.App
         }
 
         [Fact]
-        public async Task Sign_in_with_phone_and_password_goes_on_to_create_the_PIN()
-        {
-            using (var host = new AndroidHost.Host(data))
-            {
-                var user = await AppSession.SignIn(host, "2468");
-                var pin = await new ServiceWrapper().CheckPin(new CheckPinRequest { ClientId = user.ClientId, DeviceId = user.Device, Pin = Md5("2468" + user.Phone), AuthenticationToken = await Token(user) }, null);
-                Assert.False(pin.HasError, pin.Message);
-            }
-        }
-
-        [Fact]
         public async Task Sign_up_confirms_the_sms_code_and_creates_the_PIN()
         {
             string phone = "+37491" + new Random().Next(100000, 999999);

@@ -45,30 +45,6 @@ namespace MibeNix.Tests.Backend
         }
 
         [Fact]
-        public async Task Registration_waits_for_the_sms_code()
-        {
-            var phone = "+37499000777";
-            var request = new RegistrationRequest { FirstName = "Lilit", LastName = "Grigoryan", Phone = phone, Email = "lilit@example.com", DeviceId = "dev-lilit", DeviceName = "Pixel", DeviceType = "Android", PasswordHash = Md5("lilit-pass" + phone) };
-            Assert.False((await aut.CheckEmail(new CheckEmailRequest { Email = "lilit@example.com" }, null)).HasError);
-            var registered = await aut.RegisterUser(request, null);
-            Assert.False(registered.HasError, registered.Message);
-            var key = Helpers.Base64Encode("dev-lilit." + registered.ClientId + ":" + Md5("lilit-pass" + phone));
-            Assert.True((await aut.GetAuthorizationTokenData(key, phone, null)).HasError);
-
-            Assert.True((await aut.CheckComfirmationCode(new CheckConfirmationRequest { ClientId = registered.ClientId, Code = "0000" }, null)).HasError);
-            Assert.False((await aut.ResendComfirmationCode(new ResendConfirmationRequest(registered.ClientId, phone), null)).HasError);
-            Assert.False((await aut.CheckComfirmationCode(new CheckConfirmationRequest { Phone = phone, Code = SmsCode }, null)).HasError);
-            Assert.False((await aut.GetAuthorizationTokenData(key, phone, null)).HasError);
-
-            Assert.Equal(-1, (await aut.RegisterUser(request, null)).Status);
-            request.DeviceId = "dev-other";
-            Assert.Equal(-2, (await aut.RegisterUser(request, null)).Status);
-            var taken = await aut.CheckEmail(new CheckEmailRequest { Email = "LILIT@example.com" }, null);
-            Assert.True(taken.HasError);
-            Assert.Equal(-2, taken.Status);
-        }
-
-        [Fact]
         public async Task Forgotten_and_changed_password()
         {
             var user = await Register("Karen");

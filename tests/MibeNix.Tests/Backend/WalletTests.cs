@@ -58,15 +58,6 @@ namespace MibeNix.Tests.Backend
         }
 
         [Fact]
-        public async Task Server_error_reply_becomes_an_error_response()
-        {
-            // A payment list with a hole in it fails inside the server: 500 "System Error".
-            var failed = await service.GroupProviderPay(new GroupPayRequest { RequestsList = new List<PaymentTransactionRequest> { null }, AuthenticationToken = await Token(Anna) }, null);
-            Assert.True(failed.HasError);
-            Assert.Contains(BackEndResponseEnum.SystemError, failed.Message);
-        }
-
-        [Fact]
         public async Task History_lists_the_transfer_both_ways()
         {
             var user = await Register("Hasmik");

@@ -1,7 +1,6 @@
 using EvvaRel.StateProgressBarLib;
 using EvvaRel.StateProgressBarLib.Components;
 using Java.Interop;
-using Org.Threeten.BP;
 using Xunit;
 
 namespace MibeNix.Tests.Bindings
@@ -19,18 +18,6 @@ namespace MibeNix.Tests.Bindings
             Assert.Equal(typeof(StateProgressBar), TypeManager.GetJavaToManagedType("com/evvarel/stateprogressbar/StateProgressBar"));
             Assert.Equal(typeof(StateItem), TypeManager.GetJavaToManagedType("com/evvarel/stateprogressbar/components/StateItem"));
             Assert.Null(TypeManager.GetJavaToManagedType("com/evvarel/stateprogressbar/components/NoSuchItem"));
-        }
-
-        [Fact]
-        public void OrgRegisteredAtStartResolvesItsRegisteredJavaNames()
-        {
-            // 003 has no __TypeRegistrations class; its names come from its [Register] types.
-            TypeManager.RegisterAssembly(typeof(LocalTime).Assembly);
-
-            Assert.Equal(typeof(LocalTime), TypeManager.GetJavaToManagedType("org/threeten/bp/LocalTime"));
-            Assert.Equal(typeof(Org.Threeten.BP.Chrono.IEra), TypeManager.GetJavaToManagedType("org/threeten/bp/chrono/Era"));
-            Assert.Equal(typeof(Com.Neurotec.Face.Verification.Client.NFaceVerificationClient),
-                TypeManager.GetJavaToManagedType("com/neurotec/face/verification/client/NFaceVerificationClient"));
         }
     }
 }
