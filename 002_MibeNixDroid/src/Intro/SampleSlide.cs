@@ -9,8 +9,8 @@ using MibeNix.Droid.Utility;
 namespace MibeNix.Droid.Intro
 {
     /// <summary>
-    /// Intro slide whose layout id travels in the fragment arguments so it can be restored when the
-    /// system recreates the fragment.
+    /// Intro slide whose picture's resource id travels in the fragment arguments so it can be
+    /// restored when the system recreates the fragment.
     /// </summary>
     public class SampleSlide : Android.Support.V4.App.Fragment
     {
@@ -19,7 +19,7 @@ namespace MibeNix.Droid.Intro
         int layoutResId;
 
         /// <summary>
-        /// Use this factory instead of a constructor so the layout id survives recreation through
+        /// Use this factory instead of a constructor so the picture's id survives recreation through
         /// Arguments.
         /// </summary>
         public static SampleSlide NewInstance(int layoutResId)
@@ -51,8 +51,7 @@ namespace MibeNix.Droid.Intro
         {
             base.OnCreate(savedInstanceState);
 
-            // Without the argument, layoutResId stays 0 and inflation fails, which sends the catch
-            // in OnCreateView to the main activity.
+            // Without the argument, layoutResId stays 0 and the slide shows no picture.
             if (Arguments != null && Arguments.ContainsKey(ARG_LAYOUT_RES_ID))
             {
                 layoutResId = Arguments.GetInt(ARG_LAYOUT_RES_ID);

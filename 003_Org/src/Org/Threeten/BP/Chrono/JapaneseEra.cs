@@ -13,7 +13,7 @@ namespace Org.Threeten.BP.Chrono {
 		[Register ("HEISEI")]
 		public static  Org.Threeten.BP.Chrono.JapaneseEra Heisei {
 			// Each read fetches the Java static field anew and wraps the returned local reference;
-			// Transfer hands that reference to the wrapper, so it is not deleted here.
+			// TransferLocalRef hands that reference to the wrapper, so it is not deleted here.
 			get { return global::Java.Lang.Object.GetObject<Org.Threeten.BP.Chrono.JapaneseEra> (_members.StaticFields.GetObjectValue ("HEISEI.Lorg/threeten/bp/chrono/JapaneseEra;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef); }
 		}
 

@@ -107,7 +107,7 @@ namespace Org.Threeten.BP.Chrono {
 			__args [1] = new JniArgumentValue ((locale == null) ? IntPtr.Zero : ((global::Java.Lang.Object) locale).Handle);
 			var __rm = _members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, __args);
 			// GetString copies the Java string into a managed one and releases the returned
-			// reference because of Transfer.
+			// reference because of TransferLocalRef.
 			return JNIEnv.GetString (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
