@@ -17,7 +17,5 @@ namespace Android.Gms.Common.Apis {
 		}
 
 		public int StatusCode { get; }
-
-		public bool IsSuccess => StatusCode == CommonStatusCodes.Success;
 	}
 }

@@ -13,8 +13,6 @@ namespace Com.Tubb.Smrv {
 		public SwipeMenuLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
 		public Listener.ISwipeSwitchListener SwipeSwitchListener { get; set; }
-
-		public bool IsMenuOpen => false;
 	}
 }
 

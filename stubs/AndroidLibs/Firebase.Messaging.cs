@@ -22,8 +22,6 @@ namespace Firebase.Messaging {
 
 		public virtual void OnMessageReceived (RemoteMessage message) { }
 
-		public virtual void OnDeletedMessages () { }
-
 		public override IBinder OnBind (Intent intent) => null;
 
 		/// <summary>
@@ -58,7 +56,6 @@ namespace Firebase.Messaging {
 
 		public string To { get; }
 		public string From => "stand-in";
-		public string MessageId { get; } = Guid.NewGuid ().ToString ("N");
 		public IDictionary<string, string> Data => data;
 
 		[Register ("com/google/firebase/messaging/RemoteMessage$Builder", DoNotGenerateAcw = true)]

@@ -40,7 +40,6 @@ namespace ZXing.Mobile {
 	}
 
 	public class MobileBarcodeScanningOptions {
-		public System.Collections.Generic.List<BarcodeFormat> PossibleFormats { get; set; }
 	}
 
 	public class ZXingScannerFragment : Android.Support.V4.App.Fragment {
@@ -57,8 +56,6 @@ namespace ZXing.Mobile {
 
 		public void StartScanning (Action<Result> scanResultHandler, MobileBarcodeScanningOptions options = null)
 			=> callback = scanResultHandler;
-
-		public void StopScanning () => callback = null;
 
 		// Stand-in only: the camera sees the code text; while scanning, the callback gets it on the
 		// main looper. False when nothing is scanning.

@@ -11,6 +11,5 @@ namespace Android.App {
 		}
 
 		public bool IsKeyguardSecure => false;
-		public bool IsDeviceSecure => false;
 	}
 }

@@ -66,8 +66,6 @@ namespace Android.App {
 		public virtual void OnDestroy () { }
 
 		public void StartForeground (int id, Notification notification) => ForegroundNotification = notification;
-
-		public void StopSelf () => ActivityThread.Current.StopService (GetType ());
 	}
 
 	public enum NotificationImportance {

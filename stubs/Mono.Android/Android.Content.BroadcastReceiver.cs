@@ -1,8 +1,8 @@
 // Stand-in for Mono.Android: broadcast receivers and their delivery. A broadcast reaches, on the
 // UI thread's next turn: the receiver class an explicit intent names; else the app's receivers
 // declared for its action ([BroadcastReceiver] with [IntentFilter]) and those registered at run
-// time (Context.RegisterReceiver), highest priority first; an ordered broadcast stops at a
-// receiver that aborts it. Each receiver hears it in OnReceive with the application's context.
+// time (Context.RegisterReceiver), highest priority first. Each receiver hears it in OnReceive
+// with the application's context.
 // A broadcast sent by an app that is no longer the running one reaches nobody.
 using System;
 using System.Collections.Generic;
@@ -28,12 +28,6 @@ namespace Android.Content {
 
 		// Set while it hears an ordered broadcast.
 		public bool IsOrderedBroadcast { get; internal set; }
-
-		internal bool Aborted { get; set; }
-
-		public void AbortBroadcast () => Aborted = true;
-
-		public void ClearAbortBroadcast () => Aborted = false;
 	}
 
 	[Register ("android/content/IntentFilter", DoNotGenerateAcw = true)]
@@ -50,8 +44,6 @@ namespace Android.Content {
 		}
 
 		public int Priority { get; set; }
-
-		public void AddAction (string action) => actions.Add (action);
 
 		public bool HasAction (string action) => actions.Contains (action);
 	}
@@ -98,10 +90,7 @@ namespace Android.Content {
 			}
 			foreach (var (priority, receiver) in receivers.OrderByDescending (r => r.priority)) {
 				receiver.IsOrderedBroadcast = ordered;
-				receiver.Aborted = false;
 				receiver.OnReceive (thread.Application, intent);
-				if (ordered && receiver.Aborted)
-					break;
 			}
 		}
 	}

@@ -118,7 +118,6 @@ namespace Android.Content {
 		public const string ExtraEmail = "android.intent.extra.EMAIL";
 		public const string ExtraSubject = "android.intent.extra.SUBJECT";
 		public const string ExtraText = "android.intent.extra.TEXT";
-		public const string ExtraIntent = "android.intent.extra.INTENT";
 		public const string ExtraTitle = "android.intent.extra.TITLE";
 
 		readonly Bundle extras = new Bundle ();

@@ -109,7 +109,6 @@ namespace Android.Graphics {
 		public int Width () => Right - Left;
 		public int Height () => Bottom - Top;
 		public int CenterX () => (Left + Right) >> 1;
-		public int CenterY () => (Top + Bottom) >> 1;
 	}
 
 	public enum ImageFormatType {
@@ -148,7 +147,6 @@ namespace Android.Graphics {
 		public float Width () => Right - Left;
 		public float Height () => Bottom - Top;
 		public float CenterX () => (Left + Right) / 2;
-		public float CenterY () => (Top + Bottom) / 2;
 	}
 
 	// A 3x3 affine matrix; points map as column vectors, Post* multiplies from the left.
@@ -181,12 +179,6 @@ namespace Android.Graphics {
 
 		public bool PostScale (float sx, float sy, float px, float py) => Post (new float [] { sx, 0, px - sx * px, 0, sy, py - sy * py, 0, 0, 1 });
 
-		public bool PreScale (float sx, float sy)
-		{
-			v = Multiply (v, new float [] { sx, 0, 0, 0, sy, 0, 0, 0, 1 });
-			return true;
-		}
-
 		public bool PostRotate (float degrees) => PostRotate (degrees, 0, 0);
 
 		public bool PostRotate (float degrees, float px, float py)
@@ -195,8 +187,6 @@ namespace Android.Graphics {
 			float c = (float) Math.Round (Math.Cos (r), 6), s = (float) Math.Round (Math.Sin (r), 6);
 			return Post (new float [] { c, -s, px - c * px + s * py, s, c, py - s * px - c * py, 0, 0, 1 });
 		}
-
-		public bool PostConcat (Matrix other) => Post (other.v);
 
 		public bool MapRect (RectF rect)
 		{
@@ -423,7 +413,6 @@ namespace Android.Graphics {
 			public float Ascent;
 			public float Bottom;
 			public float Descent;
-			public float Leading;
 			public float Top;
 		}
 	}
@@ -456,8 +445,6 @@ namespace Android.Graphics {
 		public void DrawLine (float startX, float startY, float stopX, float stopY, Paint paint)
 		{
 		}
-
-		public void Restore () => saves = Math.Max (1, saves - 1);
 
 		public void RestoreToCount (int saveCount) => saves = Math.Max (1, saveCount);
 

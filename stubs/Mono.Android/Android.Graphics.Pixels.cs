@@ -31,9 +31,7 @@ namespace Android.Graphics {
 
 		[Register ("android/graphics/Bitmap$Config", DoNotGenerateAcw = true)]
 		public sealed class Config : Java.Lang.Object {
-			public static Config Alpha8 { get; } = new Config ();
 			public static Config Argb8888 { get; } = new Config ();
-			public static Config Rgb565 { get; } = new Config ();
 
 			Config ()
 			{

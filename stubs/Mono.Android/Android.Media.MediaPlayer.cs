@@ -18,7 +18,6 @@ namespace Android.Media {
 
 		public bool IsPlaying { get; private set; }
 		public int CurrentPosition { get; private set; }
-		public bool Looping { get; set; }
 
 		public void Start () => IsPlaying = true;
 		public void Pause () => IsPlaying = false;
@@ -26,6 +25,5 @@ namespace Android.Media {
 		public void SeekTo (int msec) => CurrentPosition = msec;
 		public void Reset () => IsPlaying = false;
 		public void Release () => IsPlaying = false;
-		public void SetVolume (float leftVolume, float rightVolume) { }
 	}
 }

@@ -74,7 +74,6 @@ namespace Android.Net {
 		}
 
 		public bool IsConnected => true;
-		public bool IsAvailable => true;
 	}
 }
 

@@ -12,8 +12,6 @@ namespace Android.OS {
 		public static Message Obtain () => new Message ();
 
 		public int What { get; set; }
-		public int Arg1 { get; set; }
-		public int Arg2 { get; set; }
 		public Java.Lang.Object Obj { get; set; }
 	}
 }

@@ -37,9 +37,6 @@ namespace Android.OS {
 			return v as Java.Lang.Object ?? (v is string s ? (Java.Lang.Object) s : null);
 		}
 
-		// Stand-in only: any value (a test puts a broadcast's extras with it).
-		public void PutObject (string key, Java.Lang.Object value) => values [key] = value;
-
 		public void PutInt (string key, int value) => values [key] = value;
 		public int GetInt (string key) => GetInt (key, 0);
 		public int GetInt (string key, int defaultValue) => values.TryGetValue (key, out var v) && v is int i ? i : defaultValue;

@@ -10,8 +10,6 @@ namespace Android.Support.Design.Widget {
 	// A short message at the bottom of the screen; the host prints it as a toast.
 	[Register ("android/support/design/widget/Snackbar", DoNotGenerateAcw = true)]
 	public sealed class Snackbar : Java.Lang.Object {
-		public const int LengthIndefinite = -2;
-		public const int LengthShort = -1;
 		public const int LengthLong = 0;
 
 		readonly string text;

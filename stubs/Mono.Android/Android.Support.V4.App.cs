@@ -30,7 +30,6 @@ namespace Android.Support.V4.App {
 		public FragmentManager FragmentManager { get; internal set; }
 		public Context Context => Activity;
 		public Android.Views.View View { get; internal set; }
-		public bool IsAdded => Activity != null;
 		public bool IsResumed { get; internal set; }
 		public bool IsDetached { get; internal set; }
 		public Resources Resources => Activity?.Resources ?? throw new Java.Lang.IllegalStateException ("Fragment " + GetType ().Name + " not attached to a context.");

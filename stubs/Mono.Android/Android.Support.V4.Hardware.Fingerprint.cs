@@ -50,7 +50,6 @@ namespace Android.Support.V4.Hardware.Fingerprint {
 		public abstract class AuthenticationCallback : Java.Lang.Object {
 			public virtual void OnAuthenticationError (int errMsgId, Java.Lang.ICharSequence errString) { }
 			public virtual void OnAuthenticationFailed () { }
-			public virtual void OnAuthenticationHelp (int helpMsgId, Java.Lang.ICharSequence helpString) { }
 			public virtual void OnAuthenticationSucceeded (AuthenticationResult result) { }
 		}
 	}

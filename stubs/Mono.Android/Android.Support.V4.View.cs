@@ -40,11 +40,6 @@ namespace Android.Support.V4.View {
 			}
 		}
 
-		public int CurrentItem {
-			get => current;
-			set => SetCurrentItem (value, false);
-		}
-
 		public event EventHandler<PageSelectedEventArgs> PageSelected;
 
 		public void SetCurrentItem (int item, bool smoothScroll)

@@ -27,8 +27,6 @@ namespace Android.Support.V7.Widget {
 
 		public const int NoPosition = -1;
 
-		public Adapter GetAdapter () => adapter;
-
 		public void SetAdapter (Adapter adapter)
 		{
 			if (this.adapter != null)
@@ -39,12 +37,9 @@ namespace Android.Support.V7.Widget {
 			Rebind ();
 		}
 
-		public LayoutManager GetLayoutManager () => layout;
-
 		public void SetLayoutManager (LayoutManager layout) => this.layout = layout;
 
 		// Decorations and the scroll position are held; nothing is laid out or drawn.
-		public int ItemDecorationCount => decorations.Count;
 		readonly System.Collections.Generic.List<ItemDecoration> decorations = new System.Collections.Generic.List<ItemDecoration> ();
 
 		public void AddItemDecoration (ItemDecoration decor) => decorations.Add (decor);
@@ -134,7 +129,6 @@ namespace Android.Support.V7.Widget {
 
 			// The item's position in the adapter when it was bound.
 			public int AdapterPosition { get; internal set; }
-			public int LayoutPosition => AdapterPosition;
 		}
 
 		[Register ("android/support/v7/widget/RecyclerView$LayoutManager", DoNotGenerateAcw = true)]

@@ -28,7 +28,6 @@ namespace Android.Views {
 		}
 
 		public float HorizontalMargin { get; set; }
-		public float VerticalMargin { get; set; }
 	}
 
 	[Register ("android/view/Display", DoNotGenerateAcw = true)]
@@ -93,10 +92,6 @@ namespace Android.Views {
 		public ISurfaceHolder Holder => holder;
 
 		public void SetZOrderMediaOverlay (bool isMediaOverlay)
-		{
-		}
-
-		public void SetZOrderOnTop (bool onTop)
 		{
 		}
 
@@ -181,8 +176,6 @@ namespace Android.Views {
 		}
 
 		public ISurfaceTextureListener SurfaceTextureListener { get; set; }
-
-		public bool IsAvailable => false;
 
 		public Canvas LockCanvas () => null;
 

@@ -24,8 +24,6 @@ namespace Android.Views {
 
 		public void AddOnGlobalLayoutListener (IOnGlobalLayoutListener listener) => globalLayoutListeners.Add (listener);
 
-		public void RemoveOnGlobalLayoutListener (IOnGlobalLayoutListener listener) => globalLayoutListeners.Remove (listener);
-
 		[Register ("android/view/ViewTreeObserver$OnGlobalLayoutListener", DoNotGenerateAcw = true)]
 		public interface IOnGlobalLayoutListener : IJavaObject {
 			void OnGlobalLayout ();

@@ -124,8 +124,6 @@ namespace Android.Views {
 		public virtual void Invalidate () { }
 
 		// Focus: the view asking for it gets it in its window (the activity's CurrentFocus).
-		public bool IsFocused => Context is Android.App.Activity a && a.CurrentFocus == this;
-
 		public bool RequestFocus ()
 		{
 			if (Visibility != ViewStates.Visible)
@@ -180,7 +178,6 @@ namespace Android.Views {
 		public int Width => LayoutParameters?.Width > 0 ? LayoutParameters.Width : 0;
 		public int Height => LayoutParameters?.Height > 0 ? LayoutParameters.Height : 0;
 		public int MeasuredWidth => Width;
-		public int MeasuredHeight => Height;
 
 		public int PaddingLeft { get; private set; }
 		public int PaddingTop { get; private set; }

@@ -26,8 +26,6 @@ namespace Android.Webkit {
 
 		public void SetWebViewClient (WebViewClient client) => WebViewClient = client;
 
-		public void SetWebChromeClient (WebChromeClient client) => WebChromeClient = client;
-
 		public void SetLayerType (LayerType layerType, Paint paint) { }
 
 		public void LoadUrl (string url)
@@ -91,6 +89,5 @@ namespace Android.Webkit {
 	[Register ("android/webkit/SslErrorHandler", DoNotGenerateAcw = true)]
 	public class SslErrorHandler : Java.Lang.Object {
 		public virtual void Cancel () { }
-		public virtual void Proceed () { }
 	}
 }

@@ -118,8 +118,6 @@ namespace Android.Widget {
 
 		public override long GetItemId (int position) => position;
 
-		public int GetPosition (T item) => objects.IndexOf (item);
-
 		public void Add (T item)
 		{
 			objects.Add (item);

@@ -91,11 +91,8 @@ namespace Java.Interop {
 			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
 			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
@@ -109,33 +106,19 @@ namespace Java.Interop {
 			public double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 
-			public void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
-			public bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
-			public double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 			public JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
 		}
 
 		public sealed class JniStaticMethods {
 			public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) { }
 			public bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => default;
-			public sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters) => default;
-			public char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) => default;
-			public short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) => default;
-			public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => default;
 			public long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => default;
-			public float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => default;
-			public double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => default;
 			public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => default;
 		}
 
 		public sealed class JniStaticFields {
-			public bool GetBooleanValue (string encodedMember) => default;
 			public int GetInt32Value (string encodedMember) => default;
 			public long GetInt64Value (string encodedMember) => default;
 			public JniObjectReference GetObjectValue (string encodedMember) => default;

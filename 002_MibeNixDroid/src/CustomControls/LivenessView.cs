@@ -19,9 +19,8 @@ namespace MibeNix.Droid.CustomControls
     public class LivenessView : FrameLayout
     {
         /// <summary>
-        /// Bits of mImageRotateFlipType.
+        /// A bit of mImageRotateFlipType.
         /// </summary>
-        public const int FlipX = 1;
         public const int FlipY = 2;
 
         public readonly object InstanceLockObject = new object();
