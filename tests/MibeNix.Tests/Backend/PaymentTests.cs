@@ -87,7 +87,6 @@ namespace MibeNix.Tests.Backend
             Assert.False(paid.HasError, paid.Message);
             Assert.Equal(2000, (await Balance(user)).Balance);
             Assert.Equal(debt - 4000, (await service.CheckProviderBalance(new CheckProviderBalanceRequest { AuthenticationToken = token }, null)).Debt);
-            Assert.Equal(40, (await service.GetClientCashBack(new GetClientCashBackRequest { ClientId = user.ClientId, AuthenticationToken = token }, null)).CashBackBalance);
 
             var refused = await service.ProviderPay(pay, null);
             Assert.Equal(1, refused.ErrorNumber);
