@@ -6,9 +6,8 @@ using MibeNix.Wrappers;
 namespace MibeNix.Droid
 {
     /// <summary>
-    /// The PIN screen that every caller starts (the redesign's name). The screen is
-    /// PinActivationActivity, which already holds all that the callers use (IsFromChangePin). The
-    /// signed-in app starts here, so it takes the client's theme from the server.
+    /// The PIN screen: PinActivationActivity. The signed-in app starts here, so it takes the
+    /// client's theme from the server.
     /// </summary>
     [Activity(Label = "", Theme = "@style/Theme.DesignDemo", WindowSoftInputMode = Android.Views.SoftInput.StateHidden, ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class S_PinActivationActivity : PinActivationActivity
