@@ -194,7 +194,7 @@ namespace MibeNix.Backend
 
             Get(PrefixManager.GetTaldevexBanks, (q, me) => Ok(new GetTaldevexBanksResponse
             {
-                BanksList = s.Data.Banks.Select(b => new TaldevexBank { id = b.ID, translations = new System.Collections.Generic.List<TaldevexBanksTranslation> { new TaldevexBanksTranslation { languageCode = "en", value = b.Name } } }).ToList()
+                BanksList = s.Data.Banks.Select(b => new TaldevexBank { id = b.ID, translations = new[] { "hy", "en", "ru" }.Select(l => new TaldevexBanksTranslation { languageCode = l, value = b.Name }).ToList() }).ToList()
             }));
 
             Post<VehicleSearchRequest>(PrefixManager.VehicleSearch, (m, me) =>

@@ -91,7 +91,7 @@ namespace MibeNix.Tests.App
                 var screen = EnterAtPin(host, user.Pin);
                 Assert.StartsWith("activity: ProgramMainActivity\nfragments: FragmentMain\n", screen);
                 Assert.Contains("wallet_balance TextView \"1,500.00 AMD\"", screen);
-                Assert.Contains("s_main_groups_card_title TextView \"Utilities\"", screen);
+                Assert.Contains("s_main_groups_card_title TextView \"Կոմունալ\"", screen);
             }
         }
 
@@ -139,14 +139,14 @@ namespace MibeNix.Tests.App
             {
                 SignIn(host, user);
                 host.Run("tap s_main_groups_card_holder#2");
-                Assert.Contains("providers_title TextView \"Mobile\"", host.Run("wait"));
+                Assert.Contains("providers_title TextView \"Բջջային\"", host.Run("wait"));
                 host.Run("tap group_main_holder");
                 Assert.Contains("fragments: FragmentPayProvider", host.Run("wait"));
 
                 host.Run("back");
                 var screen = host.Run("wait");
                 Assert.Contains("fragments: S_FragmentProviders", screen);
-                Assert.Contains("providers_title TextView \"Mobile\"", screen);
+                Assert.Contains("providers_title TextView \"Բջջային\"", screen);
                 host.Run("back");
                 Assert.Contains("fragments: FragmentMain", host.Run("wait"));
                 // Back on the main screen leaves the app: no screen of the sign-in comes back.
