@@ -55,6 +55,16 @@ namespace MibeNix.Tests.App
         }
 
         // The screen shows the text; when not, the failure shows the screen.
+        // The profile's "Get verified", the camera allowed, then the document's button.
+        private static string OpenCamera(AndroidHost.Host host, string documentButton)
+        {
+            foreach (var command in new[] { "tap menu_action_homebtn", "wait", "tap approve_credentials_button", "wait", "dialog Allow", "tap " + documentButton })
+            {
+                host.Run(command);
+            }
+            return host.Run("wait");
+        }
+
         private static void Shows(string screen, string text)
         {
             Assert.True(screen.Contains(text), "no " + text + " on\n" + screen);
@@ -100,13 +110,7 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                host.Run("tap menu_action_homebtn");
-                host.Run("wait");
-                host.Run("tap approve_credentials_button");
-                host.Run("wait");
-                host.Run("dialog Allow");
-                host.Run("tap btn_IdCard");
-                var screen = host.Run("wait");
+                var screen = OpenCamera(host, "btn_IdCard");
                 Shows(screen, "fragments: S_FragmentCamera\n");
                 Shows(screen, "textView TextView \"Place the front side of your ID card in the frame.\"");
 
@@ -130,13 +134,7 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                host.Run("tap menu_action_homebtn");
-                host.Run("wait");
-                host.Run("tap approve_credentials_button");
-                host.Run("wait");
-                host.Run("dialog Allow");
-                host.Run("tap btn_passport");
-                host.Run("wait");
+                OpenCamera(host, "btn_passport");
                 host.Run("tap btnTakeImage");
                 var screen = host.Run("wait");
                 Shows(screen, "fragments: FragmentPhotoVerification\n");
@@ -158,13 +156,7 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                host.Run("tap menu_action_homebtn");
-                host.Run("wait");
-                host.Run("tap approve_credentials_button");
-                host.Run("wait");
-                host.Run("dialog Allow");
-                host.Run("tap btn_IdCard");
-                host.Run("wait");
+                OpenCamera(host, "btn_IdCard");
                 host.Run("tap btnTakeImage");
                 var screen = host.Run("wait");
                 Shows(screen, "fragments: S_FragmentCamera\n");
@@ -185,13 +177,7 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                host.Run("tap menu_action_homebtn");
-                host.Run("wait");
-                host.Run("tap approve_credentials_button");
-                host.Run("wait");
-                host.Run("dialog Allow");
-                host.Run("tap btn_passport");
-                host.Run("wait");
+                OpenCamera(host, "btn_passport");
                 host.Run("tap btnTakeImage");
                 var screen = host.Run("wait");
                 Shows(screen, "fragments: S_FragmentCamera\n");
