@@ -94,6 +94,12 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 MainScreenTests.SignIn(host, user);
+                // A provider's details seen first: they store where their Back goes.
+                Step(host, "tap s_main_groups_card_holder", s => s.Contains("group_main_holder"));
+                Step(host, "tap group_main_holder", s => s.Contains("payprov_input"));
+                Step(host, "type payprov_input 100200", s => true);
+                Step(host, "tap payprov_check", s => s.StartsWith("activity: DitailScreenActivity"));
+                Step(host, "back", s => s.StartsWith("activity: ProgramMainActivity"));
                 Step(host, "tap menu_button_main", s => s.Contains("favs TextView"));
                 var screen = Step(host, "tap favs", s => s.Contains("txtName TextView"));
                 Assert.Contains("fragments: S_FragmentFavorites", screen);
@@ -103,8 +109,6 @@ namespace MibeNix.Tests.App
                 // The provider's debt now (the backend's accounts are shared across tests).
                 var check = await new ServiceWrapper().CheckProviderBalance(new CheckProviderBalanceRequest { ClientId = user.ClientId, ProviderId = "11", Input1 = "100200", AuthenticationToken = await BackendFixture.Token(user) }, null);
                 Assert.False(check.HasError, check.Message);
-                // As an earlier visit to a provider's details leaves it.
-                UserSettings.WriteClientData("FromFav", "false", Android.App.Application.Context);
                 screen = Step(host, "tap txtName", s => s.StartsWith("activity: DitailScreenActivity") && s.Contains("keyTxt TextView \"Debt\"\n  valueTxt TextView \"" + check.Debt?.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "\""));
                 Step(host, "back", s => s.Contains("fragments: S_FragmentFavorites") && s.Contains("txtName"));
 
