@@ -156,12 +156,10 @@ namespace MibeNix.Backend
 
         private void MapProviders()
         {
-            // The request may name ProviderId and Input1 (the subscriber); without them the
-            // client's first favourite payment is checked.
+            // The request names ProviderId and Input1 (the subscriber).
             Post<JObject>(PrefixManager.CheckPBalance, (m, me) =>
             {
-                var fav = s.Favorites.FirstOrDefault(f => f.OwnerID == me.ClientId && !string.IsNullOrEmpty(f.ProviderId));
-                var answer = ProviderBalance(me, (string)m?["ProviderId"] ?? fav?.ProviderId, (string)m?["Input1"] ?? fav?.Input1);
+                var answer = ProviderBalance(me, (string)m?["ProviderId"], (string)m?["Input1"]);
                 return Ok(answer, answer.HasError ? 206 : 200);
             });
 

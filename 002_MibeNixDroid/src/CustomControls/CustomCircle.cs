@@ -8,7 +8,7 @@ using Android.Views;
 namespace MibeNix.Droid.CustomControls
 {
     /// <summary>
-    /// One dot of the PIN screen: a white ring, filled while its digit is entered.
+    /// One dot of the PIN screen: a ring (white here), filled while its digit is entered.
     /// </summary>
     public class CustomCircle : View
     {
@@ -26,10 +26,12 @@ namespace MibeNix.Droid.CustomControls
             Invalidate();
         }
 
+        protected virtual Color RingColor => Color.White;
+
         protected override void OnDraw(Canvas canvas)
         {
             base.OnDraw(canvas);
-            var paint = new Paint { AntiAlias = true, Color = Color.White, StrokeWidth = 2 * Resources.DisplayMetrics.Density };
+            var paint = new Paint { AntiAlias = true, Color = RingColor, StrokeWidth = 2 * Resources.DisplayMetrics.Density };
             paint.SetStyle(isSelected ? Paint.Style.Fill : Paint.Style.Stroke);
             float radius = Math.Min(Width, Height) / 2f - paint.StrokeWidth;
             canvas.DrawCircle(Width / 2f, Height / 2f, radius, paint);

@@ -4,37 +4,20 @@ using Android.Graphics;
 using Android.Runtime;
 using Android.Support.V4.Content;
 using Android.Util;
-using Android.Views;
 
 namespace MibeNix.Droid.CustomControls
 {
     /// <summary>
-    /// One dot of the PIN creation screen: a ring in the PIN colour, filled while its digit is
-    /// entered.
+    /// One dot of the PIN creation screen: a CustomCircle whose ring is in the PIN colour.
     /// </summary>
-    public class CustomCircleViolet : View
+    public class CustomCircleViolet : CustomCircle
     {
-        private bool isSelected;
-
         public CustomCircleViolet(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public CustomCircleViolet(Context context) : base(context) { }
 
         public CustomCircleViolet(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public void ChangeSelection(bool selected)
-        {
-            isSelected = selected;
-            Invalidate();
-        }
-
-        protected override void OnDraw(Canvas canvas)
-        {
-            base.OnDraw(canvas);
-            var paint = new Paint { AntiAlias = true, Color = new Color(ContextCompat.GetColor(Context, Resource.Color.pincolor)), StrokeWidth = 2 * Resources.DisplayMetrics.Density };
-            paint.SetStyle(isSelected ? Paint.Style.Fill : Paint.Style.Stroke);
-            float radius = Math.Min(Width, Height) / 2f - paint.StrokeWidth;
-            canvas.DrawCircle(Width / 2f, Height / 2f, radius, paint);
-        }
+        protected override Color RingColor => new Color(ContextCompat.GetColor(Context, Resource.Color.pincolor));
     }
 }

@@ -78,7 +78,7 @@ namespace MibeNix.Tests.Backend
             await Fund(user, 6000);
             var token = await Token(user);
             var favorite = await service.AddFavoriteTransaction(new FavoriteTransactionRequest { Favorite = new FavoritePaymentModel { Name = "Home power", ProviderId = "11", Input1 = "100201" }, AuthenticationToken = token }, null);
-            var debt = (await service.CheckProviderBalance(new CheckProviderBalanceRequest { AuthenticationToken = token }, null)).Debt.Value;
+            var debt = (await service.CheckProviderBalance(new CheckProviderBalanceRequest { ProviderId = "11", Input1 = "100201", AuthenticationToken = token }, null)).Debt.Value;
             var group = await service.GroupCheckProviderBalance(new GroupCheckProviderBalanceRequest { ClientId = user.ClientId, RequestsList = new Dictionary<long, CheckProviderBalanceRequest> { { favorite.Favorite.Id, new CheckProviderBalanceRequest() } }, AuthenticationToken = token }, null);
             Assert.Equal(debt, group.Responses[favorite.Favorite.Id].Debt);
 
@@ -86,7 +86,7 @@ namespace MibeNix.Tests.Backend
             var paid = await service.ProviderPay(pay, null);
             Assert.False(paid.HasError, paid.Message);
             Assert.Equal(2000, (await Balance(user)).Balance);
-            Assert.Equal(debt - 4000, (await service.CheckProviderBalance(new CheckProviderBalanceRequest { AuthenticationToken = token }, null)).Debt);
+            Assert.Equal(debt - 4000, (await service.CheckProviderBalance(new CheckProviderBalanceRequest { ProviderId = "11", Input1 = "100201", AuthenticationToken = token }, null)).Debt);
 
             var refused = await service.ProviderPay(pay, null);
             Assert.Equal(1, refused.ErrorNumber);
