@@ -134,7 +134,7 @@ namespace MibeNix.Droid.Fragments
                         else
                         {
                             btnNextSec.Enabled = true;
-                            if (response.Message == "400 (Bad Request)")
+                            if (response.Message?.Contains("400 (Bad Request)") == true)
                             {
                                 warningText.Error = GetString(Resource.String.incorrect_password);
                             }

@@ -142,10 +142,10 @@ namespace MibeNix.Tests.App
                 host.Run("type pswc new-password-1");
                 host.Run("type pswcc new-password-1");
                 host.Run("tap btnNextSec");
-                Assert.Contains("dialog: \"The service is not available. Try again later.\" [OK]", host.Run("wait"));
+                Assert.DoesNotContain("dialog:", host.Run("wait"));
+                Assert.Equal("The old password is wrong.", host.Thread.Top.FindViewById<Android.Support.Design.Widget.TextInputLayout>(Resource.Id.warningText).Error);
                 Assert.True(await SignsInWith(user, user.Password));
 
-                host.Run("dialog OK");
                 host.Run("type pswo " + user.Password);
                 host.Run("tap btnNextSec");
                 var screen = PayTests.Until(host, x => x.Contains("fragments: S_FragmentSend"));
