@@ -62,7 +62,7 @@ namespace MibeNix.Droid.Fragments
                     ProgramMainActivity.Instance.HideLoading();
                     if (vehicle.HasError || useTypes.HasError)
                     {
-                        alerter.ShowAlert(new ShowAlertModel { Activity = activity, Message = vehicle.HasError ? vehicle.Message : useTypes.Message, IsShowOk = true });
+                        alerter.ShowAlert(new ShowAlertModel { Activity = activity, Message = activity.GetString(Resource.String.error_general), IsShowOk = true });
                         return;
                     }
                     Bundle bundle = new Bundle();

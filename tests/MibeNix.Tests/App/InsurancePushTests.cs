@@ -90,6 +90,8 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
+                Assert.Contains("dialog: \"Something went wrong. Please try again.\" [OK]", FindVehicle(host, "99XX999", "AN1234567"));
+                host.Run("dialog OK");
                 var screen = FindVehicle(host, "35OS123", "AN1234567");
                 Assert.Contains("fragments: FragmentCarUseType\n", screen);
                 Assert.Contains("use_type_name TextView \"Տաքսի\"", screen);
