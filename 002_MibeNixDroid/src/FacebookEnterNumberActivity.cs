@@ -367,7 +367,7 @@ namespace MibeNix.Droid
                                 RunOnUiThread(() =>
                                 {
                                     ShowLoading();
-                                    if (login.Message == "400 (Bad Request)")
+                                    if (login.Message?.Contains("400 (Bad Request)") == true)
                                         alerter.ShowAlert(new ShowAlertModel { Activity = this, Message = GetString(Resource.String.PhoneOrIdIsIncorrect), IsShowOk = true });
                                     else
                                         alerter.ShowAlert(new ShowAlertModel { Activity = this, Message = GetString(Resource.String.UnknownServerMessage), IsShowOk = true });
@@ -470,7 +470,7 @@ namespace MibeNix.Droid
                     {
                         RunOnUiThread(() =>
                         {
-                            if (login.Message == "400 (Bad Request)")
+                            if (login.Message?.Contains("400 (Bad Request)") == true)
                                 alerter.ShowAlert(new ShowAlertModel { Activity = this, Message = GetString(Resource.String.PhoneOrIdIsIncorrect), IsShowOk = true });
                             else
                                 alerter.ShowAlert(new ShowAlertModel { Activity = this, Message = GetString(Resource.String.UnknownServerMessage), IsShowOk = true });

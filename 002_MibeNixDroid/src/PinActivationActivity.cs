@@ -577,7 +577,7 @@ namespace MibeNix.Droid
                     }
                     RunOnUiThread(() => lay1.StartAnimation(_shakeAnimation));
                     txtResultPin.Text = "";
-                    if (!s.Equals("401 (Unauthorized)"))
+                    if (!s.Contains("401 (Unauthorized)"))
                     {
                         Toast.MakeText(this, s, ToastLength.Short).Show();
                         snakeProgressBar.SetSnakeValue(0, true);
