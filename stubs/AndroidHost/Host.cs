@@ -392,7 +392,7 @@ namespace AndroidHost
             return sb.ToString();
         }
 
-        // Each visible view: id name, type, and its text, image, state or page.
+        // Each visible view: id name, type, and its text (with a field's error), image, state or page.
         void PrintViews(StringBuilder sb, View root)
         {
             foreach (var view in Visible(root))
@@ -403,7 +403,9 @@ namespace AndroidHost
                 if (view is CompoundButton check)
                     sb.Append(check.Checked ? " on" : " off");
                 if (view is TextView text)
-                    sb.Append(" \"").Append(text.Text).Append('"');
+                    sb.Append(" \"").Append(text.Text).Append('"').Append(string.IsNullOrEmpty(text.Error) ? "" : " error: " + text.Error);
+                else if (view is Android.Support.Design.Widget.TextInputLayout field && !string.IsNullOrEmpty(field.Error))
+                    sb.Append(" error: ").Append(field.Error);
                 else if (view is ImageView image && image.ImageResource != 0)
                     sb.Append(" @drawable/").Append(IdName(image.ImageResource));
                 else if (view is Android.Webkit.WebView web && web.Url != null)
