@@ -98,6 +98,7 @@ namespace MibeNix.Droid
         private Android.Hardware.SensorManager sensorManager;
         private View progressBackfon;
         private TextView progressBarText;
+        private View navView;
         private string currentFragment;
 
         public static void ClearStack()
@@ -121,8 +122,8 @@ namespace MibeNix.Droid
             progressBarText = FindViewById<TextView>(Resource.Id.progressBarText);
 
             // The menu (the ids of the old drawer): its button shows or hides the list of the menu's
-            // screens, and an entry opens its screen.
-            View navView = FindViewById(Resource.Id.nav_view);
+            // screens, and an entry opens its screen, with no Back step an earlier screen left.
+            navView = FindViewById(Resource.Id.nav_view);
             FindViewById(Resource.Id.menu_button_main).Click += (s, e) =>
                 navView.Visibility = navView.Visibility == ViewStates.Visible ? ViewStates.Gone : ViewStates.Visible;
             var entries = new Dictionary<int, string>
@@ -141,6 +142,7 @@ namespace MibeNix.Droid
                 FindViewById(entry.Key).Click += (s, e) =>
                 {
                     navView.Visibility = ViewStates.Gone;
+                    BackStep = "";
                     ChangeFragment(entry.Value);
                 };
             }
@@ -227,8 +229,10 @@ namespace MibeNix.Droid
         /// <summary>
         /// Opens the fragment of the class named fragmentName (a FragmentNamesConstant value) with
         /// args as its arguments. The screen left goes on the back stack unless notToStack is set or
-        /// it is the one opened again; the main screen, or clearStack, empties the stack. A name
-        /// with no fragment class in the app changes nothing.
+        /// it is the one opened again; the main screen, or clearStack, empties the stack and the
+        /// Back step. Opening a screen on the stack (or a name of it: S_FragmentWallet is the wallet
+        /// transfer) goes back to it: it and the screens above it come off, and the screen left is
+        /// not kept. A name with no fragment class in the app changes nothing.
         /// </summary>
         public void ChangeFragment(string fragmentName, Bundle args = null, bool notToStack = false, bool clearStack = false)
         {
@@ -242,6 +246,13 @@ namespace MibeNix.Droid
             if (clearStack || fragmentName == FragmentNamesConstant.FrgMain.Value)
             {
                 ClearStack();
+                BackStep = "";
+            }
+            else if (_navigationStack.Any(e => FragmentType(e.Key)?.IsAssignableFrom(type) == true))
+            {
+                while (FragmentType(_navigationStack.Pop().Key)?.IsAssignableFrom(type) != true)
+                {
+                }
             }
             else if (!notToStack && currentFragment != null && currentFragment != fragmentName)
             {
@@ -274,12 +285,17 @@ namespace MibeNix.Droid
         }
 
         /// <summary>
-        /// Back goes, in this order, to the fragment that handles it, nowhere (IsBackWork
-        /// cleared), BackStep, the top of the back stack, the main screen; on the main screen it
-        /// leaves the app.
+        /// Back hides the menu's list while it shows; else it goes, in this order, to the fragment
+        /// that handles it, nowhere (IsBackWork cleared), BackStep, the top of the back stack, the
+        /// main screen; on the main screen it leaves the app.
         /// </summary>
         public override void OnBackPressed()
         {
+            if (navView.Visibility == ViewStates.Visible)
+            {
+                navView.Visibility = ViewStates.Gone;
+                return;
+            }
             OnBackPushEvent?.Invoke();
             if (listener != null)
             {
@@ -291,13 +307,9 @@ namespace MibeNix.Droid
                 return;
             }
             // BackStep naming the screen shown (the settings, after one of their entries set it)
-            // is no step back; going back to the screen below on the stack takes it off.
+            // is no step back; going back to a screen on the stack takes it off.
             if (IsMenuBackChanged && !string.IsNullOrEmpty(BackStep) && BackStep != currentFragment)
             {
-                if (_navigationStack.Count > 0 && _navigationStack.Peek().Key == BackStep)
-                {
-                    _navigationStack.Pop();
-                }
                 ChangeFragment(BackStep, BackStepBundle, true);
                 return;
             }

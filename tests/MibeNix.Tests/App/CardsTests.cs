@@ -144,6 +144,9 @@ namespace MibeNix.Tests.App
                 Assert.Contains("toast: \"The card is linked.\"", screen);
                 Assert.Contains("fragments: FragmentCardsRedesign", screen);
                 Assert.Contains("accountNumberTxt TextView \"* * * *  * * * *  * * * *  1111\"", screen);
+                // Back goes where the card list was opened from, not to the bank's page again.
+                host.Run("back");
+                Assert.Contains("fragments: FragmentMain", host.Run("wait"));
             }
             Assert.Equal(new[] { "4111********1111" }, (await Cards(user)).Select(c => c.Pan));
         }

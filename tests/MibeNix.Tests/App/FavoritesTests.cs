@@ -207,6 +207,11 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 MainScreenTests.SignIn(host, user);
+                // The bank list leaves its Back step (the card list); the favourites' Back does not follow it.
+                Step(host, "tap menu_action_historybtn", s => s.Contains("add_card"));
+                Step(host, "tap add_card", s => s.Contains("fragments: S_FragmentBanks"));
+                Step(host, "back", s => s.Contains("add_card"));
+                Step(host, "back", s => s.Contains("fragments: FragmentMain"));
                 Step(host, "tap menu_button_main", s => s.Contains("favs TextView"));
                 Step(host, "tap favs", s => s.Contains("txtName TextView"));
                 Step(host, "tap imgMenu", s => s.Contains("nav_set_schedule"));

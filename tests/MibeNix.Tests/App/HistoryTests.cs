@@ -117,9 +117,10 @@ namespace MibeNix.Tests.App
             using (var host = new AndroidHost.Host(data))
             {
                 SignIn(host, user);
-                // The transfers tab, to a wallet, the phone typed in, then the coupon; Back and again.
+                // The transfers tab, to a wallet, the phone typed in, then the coupon; Back to the
+                // transfer, Back to the tabs it was opened from, and again.
                 var phone = "type towallet_phone " + receiver.Phone;
-                foreach (var command in new[] { "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder", phone, "tap btnGift", "back", phone, "tap btnGift" })
+                foreach (var command in new[] { "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder", phone, "tap btnGift", "back", "back", "tap tab_transfers", "tap group_main_holder", phone, "tap btnGift" })
                 {
                     Assert.False(host.Run(command).StartsWith("error:"), command);
                     host.Run("wait");

@@ -149,6 +149,11 @@ namespace MibeNix.Tests.App
                 Assert.Contains("providers_title TextView \"Բջջային\"", screen);
                 host.Run("back");
                 Assert.Contains("fragments: FragmentMain", host.Run("wait"));
+                // With the menu's list shown, Back hides it.
+                host.Run("tap menu_button_main");
+                var menu = host.Run("back");
+                Assert.Contains("fragments: FragmentMain", menu);
+                Assert.DoesNotContain("nav_settings", menu);
                 // Back on the main screen leaves the app: no screen of the sign-in comes back.
                 Assert.StartsWith("activity: (none)", host.Run("back"));
             }
