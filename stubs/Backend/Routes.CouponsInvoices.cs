@@ -64,7 +64,7 @@ namespace MibeNix.Backend
 
             Get(PrefixManager.GetCoupHist, (q, me) =>
             {
-                var mine = s.Coupons.Where(c => BackendState.Digits(c.SenderPhone) == BackendState.Digits(me.Phone)).Concat(Received(me)).Distinct().ToList();
+                var mine = s.Coupons.Where(c => BackendState.Digits(c.SenderPhone) == BackendState.Digits(me.Phone)).ToList();
                 return Ok(new CouponHistoryResponse { TrxnsNew = Newer(mine, c => c.Id, q["firstId"]), TrxnsOld = Older(mine, c => c.Id, q["lastId"]) });
             });
 

@@ -138,11 +138,11 @@ namespace MibeNix.Tests.App
                 Assert.Contains("paymentDirection TextView \"Unused\"", screen);
             }
 
-            // The receiver, on a device of its own, opens the coupon's details.
+            // The receiver, on a device of its own, sent none, then opens the coupon's details.
             using (var host = new AndroidHost.Host(Path.Combine(data, "receiver")))
             {
                 SignIn(host, receiver);
-                Open(host, "nav_gifts");
+                Assert.DoesNotContain("For " + user.Phone, Open(host, "nav_gifts"));
                 host.Run("tab Received");
                 host.Run("wait");
                 host.Run("tap list_item");
