@@ -43,6 +43,7 @@ namespace MibeNix.Droid.Fragments
         private IBluetoothLE ble = CrossBluetoothLE.Current;
         private IAdapter adapter = CrossBluetoothLE.Current.Adapter;
         List<BleEntity> deviceList = new List<BleEntity>();
+        EventHandler<Plugin.BLE.Abstractions.EventArgs.DeviceEventArgs> deviceDiscovered;
         CheckWalletResponse responseCheckWallet;
 
         #region Nav
@@ -73,6 +74,13 @@ namespace MibeNix.Droid.Fragments
             base.OnResume();
             // Set on every resume so that coming back from another screen re-registers this one.
             SetPinNavigation();
+        }
+
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            adapter.DeviceDiscovered -= deviceDiscovered;
+            adapter.ScanTimeoutElapsed -= Adapter_ScanTimeoutElapsed;
         }
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -251,7 +259,7 @@ namespace MibeNix.Droid.Fragments
 
 
 
-            adapter.DeviceDiscovered += async (s, a) =>
+            adapter.DeviceDiscovered += deviceDiscovered = async (s, a) =>
             {
                 try
                 {

@@ -221,11 +221,15 @@ namespace MibeNix.Tests.App
                 {
                     MainScreenTests.SignIn(receiverApp, receiver);
                     Do(receiverApp, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder#2", "tap airdram_receive", "type txtAmount 2000", "tap btn_start");
-                    Plugin.BLE.Radio.InRange.Add(Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.Advertising);
                     using (var host = new AndroidHost.Host(data))
                     {
                         MainScreenTests.SignIn(host, payer);
-                        var screen = Do(host, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder#2", "tap airdram_send", "tap imgBtnStartSearch");
+                        // Opened a second time, out of range, its scan (cut short) ends in its toast.
+                        Do(host, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder#2", "tap airdram_send", "back", "tap airdram_send");
+                        Plugin.BLE.CrossBluetoothLE.Current.Adapter.ScanTimeout = 100;
+                        Assert.Contains("toast: \"Device: Not found!\"", Do(host, "tap imgBtnStartSearch"));
+                        Plugin.BLE.Radio.InRange.Add(Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.Advertising);
+                        var screen = Do(host, "tap imgBtnStartSearch");
                         Assert.Contains("TextView \"" + ble.Name + "\"", screen);
                         Assert.Contains("txtTransAmount EditText \"2000\"", Do(host, "tap ble_item"));
                         Assert.Contains("towallet_amount EditText \"2000\"", Do(host, "tap transferBtn"));
