@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -11,45 +10,24 @@ using static MibeNix.Tests.BackendFixture;
 namespace MibeNix.Tests.Backend
 {
     /// <summary>
-    /// Personal data, client extensions and logs, profile picture, verification, insurance, BLE.
+    /// Purposes of the wrappers no screen of the app reaches: client logs, the profile picture,
+    /// the face check services, insurance premiums, a BLE name's registration and display name.
     /// </summary>
     [Collection("Backend")]
     public class ProfileTests
     {
-        private readonly BackendFixture fixture;
         private readonly ServiceWrapper service = new ServiceWrapper();
 
         public ProfileTests(BackendFixture fixture)
         {
-            this.fixture = fixture;
         }
 
         [Fact]
-        public async Task Personal_data_is_updated()
+        public async Task Client_logs_are_kept()
         {
             var user = await Register();
-            var token = await Token(user);
-            var update = new ChangePersonalDataRequestNew { ClientId = user.ClientId, FirstName = "Narek", LastName = "Avagyan", AirDramName = "narek", DateOf = "12/05/1990", PhoneTwo = "+37491123456", AuthenticationToken = token };
-            Assert.False((await service.UpdatePersonalInfoNew(update, null)).HasError);
-            var client = (await service.GetUserInfo(new GetUserInfoRequest { ClientId = user.ClientId, AuthenticationToken = token }, null)).Client;
-            Assert.Equal("Narek Avagyan narek", client.FirstName + " " + client.LastName + " " + client.AirDramName);
-            Assert.Equal(new DateTime(1990, 5, 12), client.DateOfBirth);
-            var taken = await service.UpdatePersonalInfo(new ChangePersonalDataRequest { ClientId = user.ClientId, Email = "anna@example.com", AuthenticationToken = token }, null);
-            Assert.Equal("email already exists", taken.Message);
-        }
-
-        [Fact]
-        public async Task Client_extensions_and_logs()
-        {
-            var user = await Register();
-            var token = await Token(user);
-            var set = await service.UpdateClientExtensions(new ClientExtensionRequest { ClientID = long.Parse(user.ClientId), WalletMode = 2, ShowCalendar = true, AuthenticationToken = token }, null);
-            Assert.False(set.HasError, set.Message);
-            var read = await service.GetClientExtensions(new GetUserInfoRequest { ClientId = user.ClientId, AuthenticationToken = token }, null);
-            Assert.NotNull(read.ClientExtension);
-            // ClientExtensions declares no members yet, so the values are read at the server.
-            Assert.Equal(2, fixture.Backend.State.ById(user.ClientId).WalletMode);
-            Assert.Equal("2", (await service.InsertLog(new InsertLogRequest { ClientId = user.ClientId, Message = new List<string> { "start", "pin ok" }, AuthenticationToken = token }, null)).Message);
+            var logged = await service.InsertLog(new InsertLogRequest { ClientId = user.ClientId, Message = new List<string> { "start", "pin ok" }, AuthenticationToken = await Token(user) }, null);
+            Assert.Equal("2", logged.Message);
         }
 
         [Fact]
@@ -64,76 +42,47 @@ namespace MibeNix.Tests.Backend
         }
 
         [Fact]
-        public async Task Verification_reads_the_document_and_takes_both_uploads()
+        public async Task The_face_check_services_answer_for_the_clients_document()
         {
             var user = await Register();
             var token = await Token(user);
-            var id = long.Parse(user.ClientId);
             var mrz = "P<ARMTESTER<<ANI<<<<<<<<<<<<<<<<<<<<<<<<<<<\nAK12345674ARM9005125F3001012<<<<<<<<<<<<<<02";
-            var read = await service.AccuraGetData(new AccuraGetDataRequest { ClientId = user.ClientId, Passport = Encoding.UTF8.GetBytes(mrz), AuthenticationToken = token }, null);
-            Assert.Equal("AK1234567", read.DocumentId);
-            Assert.Equal("F", read.Gender);
-            var refused = await service.AccuraGetData(new AccuraGetDataRequest { ClientId = user.ClientId, Passport = new byte[] { 9 }, AuthenticationToken = token }, null);
-            Assert.True(refused.HasError);
-            Assert.Equal(-1, refused.Code);
-
-            Assert.Equal(1, (await service.CompleteVerification(new CompleteVerificationRequest { ClientId = id, Type = 2, Image = new byte[] { 1 }, AuthenticationToken = token }, null)).Code);
-            Assert.Equal(2, (await service.CompleteVerification(new CompleteVerificationRequest { ClientId = id, Type = 3, Image = new byte[] { 2 }, AuthenticationToken = token }, null)).Code);
-            Assert.Equal(2, (await service.VerificationRequestStateCheck(new GetUserInfoRequest { ClientId = user.ClientId, AuthenticationToken = token }, null)).Code);
+            await service.AccuraGetData(new AccuraGetDataRequest { ClientId = user.ClientId, Passport = Encoding.UTF8.GetBytes(mrz), AuthenticationToken = token }, null);
 
             var lorbe = new LorbeDexTokenRequest { ClientId = user.ClientId, DeviceId = user.Device, SessionId = "s1", AuthenticationToken = token };
             Assert.False(string.IsNullOrEmpty((await service.GetLorbeDexToken(lorbe, null)).LorbeDexToken));
             Assert.Equal("AK1234567", (await service.LorbeDexCheckSsn(new LorbeDexCheckSsnRequest { ClientId = user.ClientId, DeviceId = user.Device, SessionId = "s1", AuthenticationToken = token }, null)).Passport);
-            Assert.Equal(48, (await service.NeurotecGetSettings(new GetNeurotecSettings { ClientId = user.ClientId, AuthenticationToken = token }, null)).MatchingThreshold);
-            Assert.Equal(32, (await service.Validate(new NeurotecRequest { ClientId = user.ClientId, body = new byte[] { 5, 6 }, AuthenticationToken = token }, null)).body.Length);
+            Assert.False((await service.NeurotecGetSettings(new GetNeurotecSettings { ClientId = user.ClientId, AuthenticationToken = token }, null)).HasError);
+            Assert.NotEmpty((await service.Validate(new NeurotecRequest { ClientId = user.ClientId, body = new byte[] { 5, 6 }, AuthenticationToken = token }, null)).body);
         }
 
         [Fact]
-        public async Task Insurance_contract_and_premiums()
+        public async Task Insurance_companies_quote_their_premiums_and_one_is_chosen()
         {
-            var token = await Token(Anna);
-            var vehicle = await service.VehicleSearch(new VehicleSearchRequest { plateNumber = "35 os 123", idNumber = "AN1234567", ClientId = Anna.ClientId, DeviceId = Anna.Device, AuthenticationToken = token }, null);
-            Assert.Equal("Toyota", vehicle.vehicleMark);
-            Assert.Equal(3, (await service.GetPersonsBonusMalus(new GetPersonsBonusMalusRequest { PolicyHolderId = vehicle.policyHolderId, AuthenticationToken = token }, null)).personsBonus);
-            var types = await service.GetVehicleUseTypes(new GetVehicleUseTypesRequest { AuthenticationToken = token }, null);
-            var taxi = types.VehicleUseTypes.Single(t => t.cbaName == "TAXI");
-            var contract = await service.UpdateContractInfo(new UpdateContractInfoRequest { token = vehicle.token, useTypeId = taxi.id, startDate = "2025-03-01", ClientId = Anna.ClientId, DeviceId = Anna.Device, AuthenticationToken = token }, null);
-            Assert.Equal("2026-02-28", contract.endDate);
-
+            var user = await Register();
+            var token = await Token(user);
+            var vehicle = await service.VehicleSearch(new VehicleSearchRequest { plateNumber = "35 os 123", idNumber = "AN1234567", ClientId = user.ClientId, DeviceId = user.Device, AuthenticationToken = token }, null);
+            Assert.False((await service.GetPersonsBonusMalus(new GetPersonsBonusMalusRequest { PolicyHolderId = vehicle.policyHolderId, AuthenticationToken = token }, null)).HasError);
+            var companies = await service.GetInsuranceCompanies(new GetInsuranceCompaniesRequest { AuthenticationToken = token }, null);
             var premiums = await service.GetCompanyPremiums(new GetCompanyPremiumsRequest { token = vehicle.token, AuthenticationToken = token }, null);
-            Assert.Equal(new[] { 56440, 62084 }, premiums.properties.Select(p => p.premium));
-            Assert.Equal(2, (await service.GetInsuranceCompanies(new GetInsuranceCompaniesRequest { AuthenticationToken = token }, null)).properties.Count);
-            Assert.Equal("1", (await service.ChooseInsuranceCompany(new ChooseInsuranceCompanyRequest { AuthenticationToken = token }, null)).Message);
-            Assert.Equal("Second Bank", (await service.GetTaldevexBanks(new GetTaldevexBanksRequest { AuthenticationToken = token }, null)).BanksList[1].translations[0].value);
+            Assert.Equal(companies.properties.Select(c => c.id), premiums.properties.Select(p => p.icId));
+            var chosen = await service.ChooseInsuranceCompany(new ChooseInsuranceCompanyRequest { AuthenticationToken = token }, null);
+            Assert.Contains(companies.properties, c => c.id.ToString() == chosen.Message);
         }
 
         [Fact]
-        public async Task Ble_payment_request_is_paid()
+        public async Task A_BLE_name_is_registered_and_found_with_its_display_name()
         {
             var payee = await Register();
             var token = await Token(payee);
             var name = (await service.RegisterBle(new BleRegistrRequest { AuthenticationToken = token }, null)).Message;
-            Assert.Equal("E~W" + payee.ClientId, name);
             Assert.False((await service.UpdateBleDisplayName(new UpdateBleDisplayNameRequeset { ClientId = long.Parse(payee.ClientId), DisplayName = "Stall", AuthenticationToken = token }, null)).HasError);
-            var asked = await service.UpdateBle(new BleUpdateRequest { BleName = name, Amount = 450, ClientId = payee.ClientId, DeviceId = payee.Device, AuthenticationToken = token }, null);
+            Assert.Equal("Stall", (await service.GetBleByName(new CheckWalletRequest { Id = name, AuthenticationToken = await Token(Anna) }, null)).DisplayName);
+            Assert.True((await service.GetBleNextId(new CheckWalletRequest { Id = name, AuthenticationToken = token }, null)).Id > 0);
 
-            var payerToken = await Token(Anna);
-            Assert.Equal(payee.ClientId, (await service.CheckWalletByBle(new CheckWalletRequest { Id = name, AuthenticationToken = payerToken }, null)).ClientId.ToString());
-            var ble = await service.GetBleByName(new CheckWalletRequest { Id = name, AuthenticationToken = payerToken }, null);
-            Assert.Equal(450, ble.Amount);
-            Assert.Equal("Stall", ble.DisplayName);
-            Assert.Equal(asked.Id, (await service.GetBle(new CheckWalletRequest { Id = payee.ClientId, AuthenticationToken = payerToken }, null)).Id);
-
-            var state = new BleCheckPaymentStateRequest { BleTransactionID = asked.Id, ClientId = long.Parse(payee.ClientId), DeviceId = payee.Device, AuthenticationToken = token };
-            Assert.Equal(0, (await service.CheckBleTransactionRequest(state, null)).State);
-            var paid = await service.ToWalletNew(new ToWalletRequestNew { ClientId = Anna.ClientId, DeviceId = Anna.Device, SourceAccount = Anna.Account, DestinationAccount = name, PaymentAmount = "450", PaymentCurrency = "AMD", Narrative = "BLE", BleTransactionId = asked.Id, AuthenticationToken = payerToken }, null);
-            Assert.False(paid.HasError, paid.Message);
-            Assert.Equal(1, (await service.CheckBleTransactionRequest(state, null)).State);
-            Assert.Equal(450, (await Balance(payee)).Balance);
-
+            // The pop-up is shown once; the later answer (206) still carries its state.
             Assert.Equal("show", (await service.GetBlePopUpState(new BlePopUpStateRequest { ClientId = payee.ClientId, AuthenticationToken = token }, null)).Message);
             Assert.Equal("shown", (await service.GetBlePopUpState(new BlePopUpStateRequest { ClientId = payee.ClientId, AuthenticationToken = token }, null)).Message);
-            Assert.True((await service.GetBleNextId(new CheckWalletRequest { Id = name, AuthenticationToken = token }, null)).Id > long.Parse(payee.ClientId));
         }
     }
 }

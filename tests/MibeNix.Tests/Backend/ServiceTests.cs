@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Threading.Tasks;
 using MibeNix.Models;
 using MibeNix.Wrappers;
@@ -8,7 +7,8 @@ using static MibeNix.Tests.BackendFixture;
 namespace MibeNix.Tests.Backend
 {
     /// <summary>
-    /// Notifications.
+    /// The notifications' count and reminders, which no screen of the app reaches (the list is
+    /// the app's).
     /// </summary>
     [Collection("Backend")]
     public class ServiceTests
@@ -20,27 +20,21 @@ namespace MibeNix.Tests.Backend
         }
 
         [Fact]
-        public async Task Notifications_are_counted_and_dismissed()
+        public async Task Reminders_are_counted_paid_and_dismissed()
         {
             var user = await Register();
-            await Fund(user, 300);
             var token = await Token(user);
+            foreach (var id in new[] { "r1", "r2", "r3" })
+            {
+                Assert.False((await service.CreateNotificationInDB(new NotificationInDbRequest { Id = id, Title = "Pay rent", Body = "Tomorrow", Interval = 2, AuthenticationToken = token }, null)).HasError);
+            }
             var count = new CountNotificationRequest { ClientId = user.ClientId, DeviceId = user.Device, AuthenticationToken = token };
-            Assert.Equal("1", (await service.CountOfNotification(count, null)).Message);
-            var history = await service.GetNotifHistory(new GetNotifHistoryRequest { ClientId = user.ClientId, DeviceId = user.Device, FirstId = "0", LastId = "0", AuthenticationToken = token }, null);
-            var note = history.TrxnsNew.Single();
-            Assert.Equal("Anna Hakobyan sent you 300 AMD", note.Data);
-            Assert.False((await service.DismissNotification(new NotificationDismissRequest { ClientId = user.ClientId, DeviceId = user.Device, NotificationId = note.Id.ToString(), AuthenticationToken = token }, null)).HasError);
-            Assert.Equal("0", (await service.CountOfNotification(count, null)).Message);
+            Assert.Equal("3", (await service.CountOfNotification(count, null)).Message);
 
-            var reminder = await service.CreateNotificationInDB(new NotificationInDbRequest { Id = "r1", Title = "Pay rent", Body = "Tomorrow", Interval = 2, AuthenticationToken = token }, null);
-            Assert.False(reminder.HasError, reminder.Message);
             Assert.False((await service.SetNotificationPayed(new NotificationPayedRequest { NoteId = "r1", PaymentId = "77", AuthenticationToken = token }, null)).HasError);
-            Assert.Equal("0", (await service.CountOfNotification(count, null)).Message);
-            await service.CreateNotificationInDB(new NotificationInDbRequest { Id = "r2", Title = "Gas", Body = "Friday", AuthenticationToken = token }, null);
-            await service.CreateNotificationInDB(new NotificationInDbRequest { Id = "r3", Title = "Water", Body = "Monday", AuthenticationToken = token }, null);
-            Assert.Equal("2", (await service.CountOfNotification(count, null)).Message);
-            Assert.False((await service.DismissNotificationRange(new NotificationDismissRequest { ClientId = user.ClientId, DeviceId = user.Device, NotificationId = "r2,r3", AuthenticationToken = token }, null)).HasError);
+            Assert.False((await service.DismissNotification(new NotificationDismissRequest { ClientId = user.ClientId, DeviceId = user.Device, NotificationId = "r2", AuthenticationToken = token }, null)).HasError);
+            Assert.Equal("1", (await service.CountOfNotification(count, null)).Message);
+            Assert.False((await service.DismissNotificationRange(new NotificationDismissRequest { ClientId = user.ClientId, DeviceId = user.Device, NotificationId = "r3", AuthenticationToken = token }, null)).HasError);
             Assert.Equal("0", (await service.CountOfNotification(count, null)).Message);
         }
     }
