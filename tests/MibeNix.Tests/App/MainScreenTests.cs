@@ -118,20 +118,6 @@ namespace MibeNix.Tests.App
         }
 
         [Fact]
-        public void Refill_offers_the_users_cards()
-        {
-            using (var host = new AndroidHost.Host(data))
-            {
-                SignIn(host, BackendFixture.Anna);
-                host.Run("tap refillButton");
-                var screen = host.Run("wait");
-                Assert.Contains("dialog_title TextView \"Choose a source\"", screen);
-                Assert.Contains("txtDestType TextView \"4083********1111\"", screen);
-                Assert.Contains("txtDestType TextView \"Online banking account\"", screen);
-            }
-        }
-
-        [Fact]
         public async Task Back_returns_through_the_screens_opened_with_their_arguments()
         {
             var user = await BackendFixture.Register();

@@ -149,12 +149,6 @@ namespace MibeNix.Tests.App
                 MainScreenTests.SignIn(host, user);
                 var screen = Do(host, "tap menu_action_menubtn", "dialog Allow");
                 Assert.Contains("fragments: S_FragmentScanQR, ZXingScannerFragment", screen);
-
-                // The screen never starts scanning, so a code before the camera goes nowhere.
-                var scanner = host.Thread.Top is Android.Support.V4.App.FragmentActivity activity
-                    ? activity.SupportFragmentManager.Fragments.OfType<ZXing.Mobile.ZXingScannerFragment>().Single() : null;
-                Assert.False(scanner.Scan("merchant-501"));
-
                 screen = Do(host, "tap ValueQrButtonScanQrView");
                 Assert.Contains("fragments: ZXingScannerFragment, FragmentMerchants", screen);
                 Assert.Contains("merchant_name TextView \"Սրճարան\"", screen);

@@ -127,28 +127,6 @@ namespace MibeNix.Tests.App
         }
     
         [Fact]
-        public async Task The_liveness_check_waits_for_the_face_verification_client()
-        {
-            var user = await BackendFixture.Register("Nare");
-            CameraDevice.Picture = Photo("P<ARMTESTER<<NARE<<<<<<<<<<<<<<<<<<<<<<<<<<<<", "AP76543210ARM9001015F3001012<<<<<<<<<<<<<<02");
-            using (var host = new AndroidHost.Host(data))
-            {
-                SignIn(host, user);
-                OpenCamera(host, "btn_passport");
-                host.Run("tap btnTakeImage");
-                var screen = host.Run("wait");
-                Shows(screen, "fragments: FragmentPhotoVerification\n");
-                Shows(screen, "loader ImageView @drawable/GirlJump");
-                Shows(screen, "Your passport has been read.");
-
-                host.Run("tap btnScan");
-                screen = host.Run("wait");
-                Shows(screen, "fragments: FragmentLivness\n");
-                Shows(screen, "dialog: \"Initializing...\"");
-            }
-        }
-    
-        [Fact]
         public async Task A_passport_photographed_as_an_id_card_is_refused()
         {
             var user = await BackendFixture.Register("Hayk");

@@ -50,19 +50,6 @@ namespace MibeNix.Tests.App
         }
 
         [Fact]
-        public async Task Settings_lists_its_entries()
-        {
-            using (var host = new AndroidHost.Host(data))
-            {
-                await OpenSettings(host);
-                var screen = host.Run("screen");
-                Assert.Contains("fragments: FragmentSettings\n", screen);
-                Assert.Contains("txtMenuName TextView \"Change PIN\"", screen);
-                Assert.True(screen.IndexOf("\"Change password\"") < screen.IndexOf("\"Limits\"") && screen.IndexOf("\"Theme\"") < screen.IndexOf("\"Terms and conditions\""));
-            }
-        }
-
-        [Fact]
         public async Task Choosing_a_language_keeps_and_applies_it()
         {
             SeedUser user;

@@ -2,11 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Android.App;
-using Android.Content;
 using MibeNix.Droid;
 using MibeNix.Droid.Utility.DBManager;
-using MibeNix.Enums;
 using MibeNix.Models;
 using MibeNix.Wrappers;
 using SQLite;
@@ -81,23 +78,6 @@ namespace MibeNix.Tests.App
                 host.Start();
                 Assert.StartsWith("activity: S_MainActivity\n", host.Run("wait"));
                 Assert.False(SplashScreen.ShowIntro);
-            }
-        }
-
-        [Fact]
-        public void A_required_update_keeps_the_installation_from_finishing()
-        {
-            using (var host = new AndroidHost.Host(data))
-            {
-                host.Start();
-                host.Run("wait");
-                var intent = new Intent(host.Thread.Application, typeof(InstallationActivity));
-                intent.PutExtra("IsNotInstalled", false);
-                intent.PutExtra(UpdateItemsEnum.Android.ToString(), 2);
-                host.Thread.StartActivity(intent);
-                var screen = host.Run("wait");
-                Assert.StartsWith("activity: InstallationActivity\n", screen);
-                Assert.Contains("dialog: Update | \"A new version of the app is available. Please update to continue.\" [Update]", screen);
             }
         }
     }

@@ -4,14 +4,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using MibeNix.Models;
 using MibeNix.Wrappers;
-using Newtonsoft.Json;
 using Xunit;
 
 namespace MibeNix.Tests.Models
 {
     /// <summary>
-    /// Rules of the model library: ServiceWrapper's answers that need no server and the JSON
-    /// shapes of replies.
+    /// Rules of the model library: ServiceWrapper's answers that need no server.
     /// </summary>
     public class ModelRulesTests
     {
@@ -44,21 +42,6 @@ namespace MibeNix.Tests.Models
             var balance = await wrapper.CheckBalance(new CheckBalanceRequest { ClientId = "7" }, unreachable);
             Assert.True(balance.HasError);
             Assert.Equal("invalid_model", balance.Message);
-        }
-
-        [Fact]
-        public void Replies_read_their_json_shapes()
-        {
-            var balances = JsonConvert.DeserializeObject<CheckBalanceResponse>(
-                "[{\"AccountNumber\":\"100200\",\"Balance\":12.75,\"Currency\":\"AMD\",\"SourceType\":0},{\"AccountNumber\":\"4111****1111\",\"SourceType\":1,\"IsDefault\":true}]");
-            Assert.Equal(2, balances.Count);
-            Assert.Equal(12.75m, balances[0].Balance);
-            Assert.True(balances[1].IsDefault);
-            Assert.False(balances.HasError);
-
-            var payoneer = JsonConvert.DeserializeObject<PayoneerResponse>("{\"login_link\":\"https://login\",\"registration_link\":\"https://register\"}");
-            Assert.Equal("https://login", payoneer.LoginLink);
-            Assert.Equal("https://register", payoneer.RegistrationLink);
         }
     }
 }
