@@ -82,6 +82,23 @@ namespace MibeNix.Tests.App
             return web;
         }
 
+        // The client signs in, opens the cards, adds a card and chooses Demo Bank: the bank's page.
+        private static WebView OpenBankPage(AndroidHost.Host host, SeedUser user)
+        {
+            MainScreenTests.SignIn(host, user);
+            host.Run("tap menu_action_historybtn");
+            host.Run("wait");
+            host.Run("tap add_card");
+            var screen = host.Run("wait");
+            Assert.Contains("fragments: S_FragmentBanks", screen);
+            Assert.Contains("bank_name TextView \"Demo Bank\"", screen);
+            host.Run("tap bank_name");
+            Assert.Contains("\"Do you want to link a card of Demo Bank?\" [Add] [Cancel]", host.Run("screen"));
+            host.Run("dialog Add");
+            Assert.Contains("fragments: FragmentCardRegistration", host.Run("wait"));
+            return ShownWebView(host, Resource.Id.webview);
+        }
+
         [Fact]
         public async Task Cards_lists_the_wallet_and_cards_sets_the_default_and_unlinks_a_card()
         {
@@ -126,21 +143,9 @@ namespace MibeNix.Tests.App
             var user = await BackendFixture.Register();
             using (var host = new AndroidHost.Host(data))
             {
-                MainScreenTests.SignIn(host, user);
-                host.Run("tap menu_action_historybtn");
-                host.Run("wait");
-                host.Run("tap add_card");
-                var screen = host.Run("wait");
-                Assert.Contains("fragments: S_FragmentBanks", screen);
-                Assert.Contains("bank_name TextView \"Demo Bank\"", screen);
-                host.Run("tap bank_name");
-                Assert.Contains("\"Do you want to link a card of Demo Bank?\" [Add] [Cancel]", host.Run("screen"));
-                host.Run("dialog Add");
-                Assert.Contains("fragments: FragmentCardRegistration", host.Run("wait"));
-
-                var web = ShownWebView(host, Resource.Id.webview);
+                var web = OpenBankPage(host, user);
                 Assert.Equal(HttpStatusCode.Redirect, FillBankPage(web.Url, Visa));
-                screen = FinishBankPage(host, web);
+                var screen = FinishBankPage(host, web);
                 Assert.Contains("toast: \"The card is linked.\"", screen);
                 Assert.Contains("fragments: FragmentCardsRedesign", screen);
                 Assert.Contains("accountNumberTxt TextView \"* * * *  * * * *  * * * *  1111\"", screen);
@@ -154,16 +159,7 @@ namespace MibeNix.Tests.App
             var user = await BackendFixture.Register();
             using (var host = new AndroidHost.Host(data))
             {
-                MainScreenTests.SignIn(host, user);
-                host.Run("tap menu_action_historybtn");
-                host.Run("wait");
-                host.Run("tap add_card");
-                host.Run("wait");
-                host.Run("tap bank_name");
-                host.Run("dialog Add");
-                host.Run("wait");
-
-                var web = ShownWebView(host, Resource.Id.webview);
+                var web = OpenBankPage(host, user);
                 Assert.Equal(HttpStatusCode.BadRequest, FillBankPage(web.Url, "4111111111111112"));
                 var screen = FinishBankPage(host, web);
                 Assert.Contains("toast: \"The payment is declined.\"", screen);

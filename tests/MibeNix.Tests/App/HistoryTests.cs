@@ -12,6 +12,7 @@ using MibeNix.Wrappers;
 using OxyPlot.Series;
 using OxyPlot.Xamarin.Android;
 using Xunit;
+using static MibeNix.Tests.App.MainScreenTests;
 
 namespace MibeNix.Tests.App
 {
@@ -41,12 +42,6 @@ namespace MibeNix.Tests.App
             {
                 Directory.Delete(data, true);
             }
-        }
-
-        // Signed in as the PIN screen leaves it.
-        private static void SignIn(AndroidHost.Host host, SeedUser user)
-        {
-            MainScreenTests.SignIn(host, user);
         }
 
         // Taps the menu's entry and waits for its screen.

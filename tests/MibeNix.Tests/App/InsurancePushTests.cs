@@ -43,7 +43,6 @@ namespace MibeNix.Tests.App
         private static string SignIn(AndroidHost.Host host, SeedUser user)
         {
             var screen = MainScreenTests.SignIn(host, user);
-            UserSettings.WriteClientData(UserSettingsMapping.LastLogin, user.Phone, null);
             // A fresh start's value: the static survives earlier runs of the app in this process
             // (the document photo screens turn it off).
             ProgramMainActivity.ShakeAllowed = true;
@@ -59,16 +58,6 @@ namespace MibeNix.Tests.App
         private static void Push(string message)
         {
             Assert.True(FirebaseMessagingService.Deliver(new RemoteMessage.Builder("mibenix@fcm").AddData("message", message).Build()));
-        }
-
-        // The tap of a notification opens the app at the PIN screen: the PIN (1234) on its keypad.
-        private static string TypePin(AndroidHost.Host host)
-        {
-            foreach (var key in new[] { "Butone", "Buttwo", "Butthree", "Butfour" })
-            {
-                host.Run("tap " + key);
-            }
-            return host.Run("wait");
         }
 
         // The order starts from the menu: the vehicle's plate and its owner's ID number.
@@ -183,7 +172,7 @@ namespace MibeNix.Tests.App
                 Assert.Equal("CheckBalance", UserSettings.ReadClientData(UserSettingsMapping.Command, null));
 
                 Assert.StartsWith("activity: S_PinActivationActivity", OnUiThread(host, () => notification.ContentIntent.Send()));
-                screen = TypePin(host);
+                screen = MainScreenTests.EnterAtPin(host, user.Pin, false);
                 Assert.StartsWith("activity: ProgramMainActivity\nfragments: FragmentMain\n", screen);
                 Assert.Contains("wallet_balance TextView \"700.00 AMD\"", screen);
 
@@ -211,7 +200,7 @@ namespace MibeNix.Tests.App
                 Assert.Equal("News", notification.ContentText);
 
                 Assert.StartsWith("activity: S_PinActivationActivity", OnUiThread(host, () => notification.ContentIntent.Send()));
-                var screen = TypePin(host);
+                var screen = MainScreenTests.EnterAtPin(host, user.Pin, false);
                 Assert.Contains("fragments: FragmentLinkedNotification\n", screen);
                 var page = host.Thread.Top.FindViewById<WebView>(MibeNix.Droid.Resource.Id.webView);
                 Assert.Equal("wallet.payments.example/news/3", page.Url);

@@ -31,9 +31,9 @@ namespace MibeNix.Tests.App
             }
         }
 
-        // The way to the main screen for a given client (a seed user, or one funded before), typed
+        // The way to the main screen for a given client (a seed user, or one registered before), typed
         // from the launcher on a fresh data folder: the landing screen, phone and password, the
-        // first PIN (the client's, else 1234) twice, the welcome screen.
+        // first PIN (the client's, else 1234, which becomes its PIN) twice, the welcome screen.
         internal static string SignIn(AndroidHost.Host host, SeedUser user)
         {
             // A new app process keeps no screen to return to, nor the BLE name, from an earlier run.
@@ -46,27 +46,33 @@ namespace MibeNix.Tests.App
             host.Run("type main_log_password " + user.Password);
             host.Run("tap btnLogin");
             Assert.StartsWith("activity: CreatePinActivity", host.Run("wait"));
-            host.Run("type txtResultPin " + (user.Pin ?? "1234"));
+            user.Pin = user.Pin ?? "1234";
+            host.Run("type txtResultPin " + user.Pin);
             host.Run("wait");
-            host.Run("type txtResultPin " + (user.Pin ?? "1234"));
+            host.Run("type txtResultPin " + user.Pin);
             Assert.StartsWith("activity: WelcomeVerActivity", host.Run("wait"));
             host.Run("tap btnNext");
-            return host.Run("wait");
+            var screen = host.Run("wait");
+            Assert.StartsWith("activity: ProgramMainActivity", screen);
+            return screen;
         }
 
         // A later start of the signed-in user: the PIN screen (its permission requests denied),
-        // the PIN typed on its keypad. Each start is a new app process, which keeps no screen to
-        // return to.
-        internal static string EnterAtPin(AndroidHost.Host host, string pin)
+        // the PIN typed on its keypad; without start, the PIN screen the app shows now. Each start
+        // is a new app process, which keeps no screen to return to.
+        internal static string EnterAtPin(AndroidHost.Host host, string pin, bool start = true)
         {
-            PinNavigationManager.Instance.SetNavigation(null);
-            EasyNavigationManager.ClearManager();
-            host.Start();
-            var screen = host.Run("wait");
-            Assert.StartsWith("activity: S_PinActivationActivity", screen);
-            while (screen.Contains("[Allow]"))
+            if (start)
             {
-                screen = host.Run("dialog Deny");
+                PinNavigationManager.Instance.SetNavigation(null);
+                EasyNavigationManager.ClearManager();
+                host.Start();
+                var screen = host.Run("wait");
+                Assert.StartsWith("activity: S_PinActivationActivity", screen);
+                while (screen.Contains("[Allow]"))
+                {
+                    screen = host.Run("dialog Deny");
+                }
             }
             string[] keys = { "Butzero", "Butone", "Buttwo", "Butthree", "Butfour", "Butfive", "Butsix", "Butseven", "Buteight", "Butnine" };
             foreach (char digit in pin)
@@ -82,7 +88,7 @@ namespace MibeNix.Tests.App
             SeedUser user;
             using (var host = new AndroidHost.Host(data))
             {
-                user = await AppSession.SignIn(host);
+                SignIn(host, user = await BackendFixture.Register());
                 Assert.Contains("wallet_balance TextView \"0.00 AMD\"", host.Screen());
             }
             await BackendFixture.Fund(user, 1500);
@@ -100,7 +106,8 @@ namespace MibeNix.Tests.App
         {
             using (var host = new AndroidHost.Host(data))
             {
-                var user = await AppSession.SignIn(host);
+                var user = await BackendFixture.Register();
+                SignIn(host, user);
                 Assert.DoesNotContain("ProgramMainActivity", host.Run("back"));
                 await BackendFixture.Fund(user, 700);
 

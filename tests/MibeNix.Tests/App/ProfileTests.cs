@@ -9,6 +9,7 @@ using MibeNix.Droid.Utility.DBManager;
 using MibeNix.Models;
 using MibeNix.Wrappers;
 using Xunit;
+using static MibeNix.Tests.App.MainScreenTests;
 
 namespace MibeNix.Tests.App
 {
@@ -33,12 +34,6 @@ namespace MibeNix.Tests.App
             {
                 Directory.Delete(data, true);
             }
-        }
-
-        // Signed in as a user would, typed from the launcher.
-        private static string SignIn(AndroidHost.Host host, SeedUser user)
-        {
-            return MainScreenTests.SignIn(host, user);
         }
 
         // A photo as the camera takes it: a JPEG of 4000 x 3000 whose comment carries the

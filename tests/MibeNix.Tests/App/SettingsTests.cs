@@ -36,7 +36,8 @@ namespace MibeNix.Tests.App
         // A new client signs in; the app's menu opens the settings.
         private static async Task<SeedUser> OpenSettings(AndroidHost.Host host)
         {
-            var user = await AppSession.SignIn(host);
+            var user = await BackendFixture.Register();
+            MainScreenTests.SignIn(host, user);
             host.Run("tap menu_button_main");
             host.Run("tap nav_settings");
             return user;
@@ -190,7 +191,7 @@ namespace MibeNix.Tests.App
         {
             using (var host = new AndroidHost.Host(data))
             {
-                await AppSession.SignIn(host);
+                MainScreenTests.SignIn(host, await BackendFixture.Register());
                 host.Run("tap menu_button_main");
                 Assert.Contains("fragments: S_FragmentContactUs\n", host.Run("tap nav_contact_us"));
                 Assert.Contains("other app: android.intent.action.VIEW https://m.me/samplesupportpage", host.Run("tap messenger_card"));

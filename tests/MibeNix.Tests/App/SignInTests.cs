@@ -68,48 +68,22 @@ namespace MibeNix.Tests.App
             Assert.False(pin.HasError, pin.Message);
         }
 
-        // A later start of a signed-in user opens the PIN screen; each test's start is a new app
-        // process, which keeps no PIN-return target.
-        private static string StartAtPin(AndroidHost.Host host)
-        {
-            MibeNix.Droid.Utility.PinNavigationManager.Instance.SetNavigation(null);
-            host.Start();
-            var screen = host.Run("wait");
-            Assert.StartsWith("activity: S_PinActivationActivity", screen);
-            while (screen.Contains("[Allow]"))
-            {
-                screen = host.Run("dialog Deny");
-            }
-            return screen;
-        }
-
-        private static string EnterPin(AndroidHost.Host host, string pin)
-        {
-            string[] names = { "Butzero", "Butone", "Buttwo", "Butthree", "Butfour", "Butfive", "Butsix", "Butseven", "Buteight", "Butnine" };
-            foreach (char digit in pin)
-            {
-                host.Run("tap " + names[digit - '0']);
-            }
-            return host.Run("wait");
-        }
-
         [Fact]
         public async Task The_PIN_screen_refuses_a_wrong_PIN_and_opens_the_main_screen_on_the_right_one()
         {
             SeedUser user;
             using (var host = new AndroidHost.Host(data))
             {
-                user = await AppSession.SignIn(host);
+                MainScreenTests.SignIn(host, user = await Register());
             }
             using (var host = new AndroidHost.Host(data))
             {
-                StartAtPin(host);
-                var screen = EnterPin(host, "9999");
+                var screen = MainScreenTests.EnterAtPin(host, "9999");
                 Assert.StartsWith("activity: S_PinActivationActivity", screen);
                 Assert.Contains("toast: \"Wrong PIN.\"", screen);
                 // No fingerprint reader on this device: its key is hidden.
                 Assert.DoesNotContain("Butfig", screen);
-                Assert.StartsWith("activity: ProgramMainActivity", EnterPin(host, user.Pin));
+                Assert.StartsWith("activity: ProgramMainActivity", MainScreenTests.EnterAtPin(host, user.Pin, false));
             }
         }
 
@@ -118,11 +92,11 @@ namespace MibeNix.Tests.App
         {
             using (var host = new AndroidHost.Host(data))
             {
-                await AppSession.SignIn(host);
+                MainScreenTests.SignIn(host, await Register());
             }
             using (var host = new AndroidHost.Host(data))
             {
-                StartAtPin(host);
+                MainScreenTests.EnterAtPin(host, "");
                 host.Run("tap txtForgetPin");
                 Assert.StartsWith("activity: S_MainActivity", host.Run("wait"));
             }
