@@ -1,7 +1,6 @@
 // Stand-in for ZXing.Net.Mobile (Android): BarcodeWriter, which draws a code into an Android
-// Bitmap with ZXing.Net's real encoder, and the scanner fragment ZXingScannerFragment. The scanner
-// is a camera device: without a test handing it a code (Scan) it reads none, as a device whose
-// camera sees no code; a handed code goes to the StartScanning callback while scanning.
+// Bitmap with ZXing.Net's real encoder, and the scanner fragment ZXingScannerFragment: a camera
+// view that reads no code (the app never starts its scanning).
 using System;
 using Android.Graphics;
 using Android.OS;
@@ -39,33 +38,12 @@ namespace ZXing.Mobile {
 		}
 	}
 
-	public class MobileBarcodeScanningOptions {
-	}
-
 	public class ZXingScannerFragment : Android.Support.V4.App.Fragment {
-		Action<Result> callback;
-
 		public ZXingScannerFragment ()
 		{
 		}
 
 		public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 			=> new FrameLayout (Activity);
-
-		public bool IsScanning => callback != null;
-
-		public void StartScanning (Action<Result> scanResultHandler, MobileBarcodeScanningOptions options = null)
-			=> callback = scanResultHandler;
-
-		// Stand-in only: the camera sees the code text; while scanning, the callback gets it on the
-		// main looper. False when nothing is scanning.
-		public bool Scan (string text)
-		{
-			var handler = callback;
-			if (handler == null)
-				return false;
-			new Handler (Looper.MainLooper).Post (() => handler (new Result (text, null, null, BarcodeFormat.QR_CODE)));
-			return true;
-		}
 	}
 }

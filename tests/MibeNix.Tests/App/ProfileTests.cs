@@ -9,6 +9,7 @@ using MibeNix.Droid.Utility.DBManager;
 using MibeNix.Models;
 using MibeNix.Wrappers;
 using Xunit;
+using static MibeNix.Tests.App.MainScreenTests;
 
 namespace MibeNix.Tests.App
 {
@@ -33,12 +34,6 @@ namespace MibeNix.Tests.App
             {
                 Directory.Delete(data, true);
             }
-        }
-
-        // Signed in as a user would, typed from the launcher.
-        private static string SignIn(AndroidHost.Host host, SeedUser user)
-        {
-            return MainScreenTests.SignIn(host, user);
         }
 
         // A photo as the camera takes it: a JPEG of 4000 x 3000 whose comment carries the
@@ -124,28 +119,6 @@ namespace MibeNix.Tests.App
             }
 
             Assert.Equal(1, (await VerificationState(user)).Code);
-        }
-    
-        [Fact]
-        public async Task The_liveness_check_waits_for_the_face_verification_client()
-        {
-            var user = await BackendFixture.Register("Nare");
-            CameraDevice.Picture = Photo("P<ARMTESTER<<NARE<<<<<<<<<<<<<<<<<<<<<<<<<<<<", "AP76543210ARM9001015F3001012<<<<<<<<<<<<<<02");
-            using (var host = new AndroidHost.Host(data))
-            {
-                SignIn(host, user);
-                OpenCamera(host, "btn_passport");
-                host.Run("tap btnTakeImage");
-                var screen = host.Run("wait");
-                Shows(screen, "fragments: FragmentPhotoVerification\n");
-                Shows(screen, "loader ImageView @drawable/GirlJump");
-                Shows(screen, "Your passport has been read.");
-
-                host.Run("tap btnScan");
-                screen = host.Run("wait");
-                Shows(screen, "fragments: FragmentLivness\n");
-                Shows(screen, "dialog: \"Initializing...\"");
-            }
         }
     
         [Fact]

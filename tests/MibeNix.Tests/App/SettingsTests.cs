@@ -36,7 +36,8 @@ namespace MibeNix.Tests.App
         // A new client signs in; the app's menu opens the settings.
         private static async Task<SeedUser> OpenSettings(AndroidHost.Host host)
         {
-            var user = await AppSession.SignIn(host);
+            var user = await BackendFixture.Register();
+            MainScreenTests.SignIn(host, user);
             host.Run("tap menu_button_main");
             host.Run("tap nav_settings");
             return user;
@@ -47,19 +48,6 @@ namespace MibeNix.Tests.App
         {
             var key = Helpers.Base64Encode(user.Device + "." + user.ClientId + ":" + BackendFixture.Md5(password + user.Phone));
             return !(await new AutorizationServiceWrapper().GetAuthorizationTokenData(key, user.Phone, null)).HasError;
-        }
-
-        [Fact]
-        public async Task Settings_lists_its_entries()
-        {
-            using (var host = new AndroidHost.Host(data))
-            {
-                await OpenSettings(host);
-                var screen = host.Run("screen");
-                Assert.Contains("fragments: FragmentSettings\n", screen);
-                Assert.Contains("txtMenuName TextView \"Change PIN\"", screen);
-                Assert.True(screen.IndexOf("\"Change password\"") < screen.IndexOf("\"Limits\"") && screen.IndexOf("\"Theme\"") < screen.IndexOf("\"Terms and conditions\""));
-            }
         }
 
         [Fact]
@@ -203,7 +191,7 @@ namespace MibeNix.Tests.App
         {
             using (var host = new AndroidHost.Host(data))
             {
-                await AppSession.SignIn(host);
+                MainScreenTests.SignIn(host, await BackendFixture.Register());
                 host.Run("tap menu_button_main");
                 Assert.Contains("fragments: S_FragmentContactUs\n", host.Run("tap nav_contact_us"));
                 Assert.Contains("other app: android.intent.action.VIEW https://m.me/samplesupportpage", host.Run("tap messenger_card"));

@@ -9,8 +9,7 @@ using Xunit;
 namespace MibeNix.Tests.Models
 {
     /// <summary>
-    /// Rules of the model library: ServiceWrapper's answers that need no server and the JSON
-    /// shapes of replies.
+    /// Rules of the model library: ServiceWrapper's answers that need no server.
     /// </summary>
     public class ModelRulesTests
     {
