@@ -1,7 +1,6 @@
 // Stand-in for ZXing.Net.Mobile (Android): BarcodeWriter, which draws a code into an Android
 // Bitmap with ZXing.Net's real encoder, and the scanner fragment ZXingScannerFragment: a camera
 // view that reads no code (the app never starts its scanning).
-using System;
 using Android.Graphics;
 using Android.OS;
 using Android.Views;
