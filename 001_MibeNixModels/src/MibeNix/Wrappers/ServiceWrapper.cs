@@ -62,14 +62,14 @@ namespace MibeNix.Wrappers
         {
             try
             {
-                // A caller-supplied handler is reused but its decompression setting is
-                // overwritten, so gzip and deflate bodies are always decoded before
+                // A caller-supplied handler is reused and its decompression setting is
+                // overwritten when it differs, so gzip and deflate bodies are always decoded before
                 // ReadAsStringAsync.
                 if (handler == null)
                 {
                     handler = new HttpClientHandler { AutomaticDecompression = System.Net.DecompressionMethods.Deflate | System.Net.DecompressionMethods.GZip };
                 }
-                else
+                else if (handler.AutomaticDecompression != (System.Net.DecompressionMethods.Deflate | System.Net.DecompressionMethods.GZip))
                 {
                     handler.AutomaticDecompression = System.Net.DecompressionMethods.Deflate | System.Net.DecompressionMethods.GZip;
                 }
@@ -89,6 +89,21 @@ namespace MibeNix.Wrappers
 
                 result.DefaultRequestHeaders.TryAddWithoutValidation(ASID_HEADER, 0.ToString());
                 return result;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Parses text as T, returning null when the text is not valid JSON for T.
+        /// </summary>
+        private static T TryParse<T>(string text) where T : class
+        {
+            try
+            {
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(text);
             }
             catch (Exception)
             {
@@ -481,11 +496,11 @@ namespace MibeNix.Wrappers
 
                 var client = GetSetupedClient(request.AuthenticationToken, handler);
 
-                // Id and Name go into the query unencoded; a "+" or "&" in either changes the
-                // request.
+                // Id and Name are URL-encoded so a "+" or "&" in either reaches the server as
+                // written.
                 var response =
                     await
-                    client.GetAsync(string.Format("{0}{1}?id={2}&Name={3}", Host, PrefixManager.Invite, request.Id, request.Name));
+                    client.GetAsync(string.Format("{0}{1}?id={2}&Name={3}", Host, PrefixManager.Invite, WebUtility.UrlEncode(request.Id), WebUtility.UrlEncode(request.Name)));
 
                 response.EnsureSuccessStatusCode();
 
@@ -598,11 +613,10 @@ namespace MibeNix.Wrappers
             }
             catch (Exception e)
             {
-                // The catch assumes the message is a PayWithCardResponse JSON body. An exception
-                // from the network, a timeout or invalid input is not JSON, so this deserialize
-                // throws out of the method instead of returning. A null result, such as from an
-                // empty body, also throws on the next line.
-                PayWithCardResponse resp = Newtonsoft.Json.JsonConvert.DeserializeObject<PayWithCardResponse>(e.Message);
+                // The catch reads the message as a PayWithCardResponse JSON body. When it is not
+                // JSON or parses to null, such as for a network error, a timeout or an empty
+                // body, a plain error carrying the message text is returned instead.
+                PayWithCardResponse resp = TryParse<PayWithCardResponse>(e.Message) ?? new PayWithCardResponse { Message = e.Message };
                 resp.HasError = true;
                 return resp;
             }
@@ -1094,10 +1108,10 @@ namespace MibeNix.Wrappers
             }
             catch (Exception e)
             {
-                // The message must be JSON for a PaymentTransactionResponse. Network or timeout
-                // messages are not JSON and throw out of the catch, and a null parse throws on the
-                // next line.
-                var finalResult = Newtonsoft.Json.JsonConvert.DeserializeObject<PaymentTransactionResponse>(e.Message);
+                // The message is read as JSON for a PaymentTransactionResponse. Network or timeout
+                // messages that are not JSON, and a null parse, give an empty response that then
+                // carries the message text.
+                var finalResult = TryParse<PaymentTransactionResponse>(e.Message) ?? new PaymentTransactionResponse();
                 finalResult.HasError = true;
 
                 // For ErrorNumber 1, 2 or 3 the server's own Message is kept. Every other number
@@ -2366,8 +2380,8 @@ namespace MibeNix.Wrappers
 
                 var resp = await result.Content.ReadAsStringAsync();
                 // Parsed before the status check, so on failure the catch marks the server's own
-                // response object. A null parse makes the catch line below throw.
-                response = Newtonsoft.Json.JsonConvert.DeserializeObject<SkrillPaymentResponse>(resp);
+                // response object. A null parse leaves an empty one for the catch to mark.
+                response = Newtonsoft.Json.JsonConvert.DeserializeObject<SkrillPaymentResponse>(resp) ?? new SkrillPaymentResponse();
 
                 result.EnsureSuccessStatusCode();
             }
@@ -2398,7 +2412,7 @@ namespace MibeNix.Wrappers
                             PrefixManager.SkrillExchange, request.Amount));
                 var resp = await result.Content.ReadAsStringAsync();
 
-                response = Newtonsoft.Json.JsonConvert.DeserializeObject<SkrillExchangeResponse>(resp);
+                response = Newtonsoft.Json.JsonConvert.DeserializeObject<SkrillExchangeResponse>(resp) ?? new SkrillExchangeResponse();
 
                 result.EnsureSuccessStatusCode();
 
@@ -2502,9 +2516,11 @@ namespace MibeNix.Wrappers
                 var content = new StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(request),
                                                Encoding.UTF8, "application/json");
                 // These headers are already set by GetSetupedClient. TryAddWithoutValidation
-                // appends a second value instead of replacing, so both headers go out with two
-                // values.
+                // appends a second value instead of replacing, so each header is removed first
+                // and goes out with one value.
+                client.DefaultRequestHeaders.Remove("Authorization");
                 client.DefaultRequestHeaders.TryAddWithoutValidation("Authorization", "Bearer " + request.AuthenticationToken);
+                client.DefaultRequestHeaders.Remove(ASID_HEADER);
                 client.DefaultRequestHeaders.TryAddWithoutValidation(ASID_HEADER, 0.ToString());
                 var result =
                     await client.PostAsync(string.Format("{0}{1}", Host, PrefixManager.SendFeedback), content);
@@ -2669,7 +2685,7 @@ namespace MibeNix.Wrappers
                 var resp = await result.Content.ReadAsStringAsync();
                 // The server reply is parsed before the status check so the catch can read its
                 // Message and Description.
-                response = Newtonsoft.Json.JsonConvert.DeserializeObject<PayoneerResponse>(resp);
+                response = Newtonsoft.Json.JsonConvert.DeserializeObject<PayoneerResponse>(resp) ?? new PayoneerResponse();
 
                 result.EnsureSuccessStatusCode();
             }
@@ -2701,7 +2717,7 @@ namespace MibeNix.Wrappers
                     await client.PostAsync(Host + PrefixManager.PayoneerBindApprove, content);
 
                 var resp = await result.Content.ReadAsStringAsync();
-                response = Newtonsoft.Json.JsonConvert.DeserializeObject<PayoneerResponse>(resp);
+                response = Newtonsoft.Json.JsonConvert.DeserializeObject<PayoneerResponse>(resp) ?? new PayoneerResponse();
 
                 result.EnsureSuccessStatusCode();
             }
@@ -2735,7 +2751,7 @@ namespace MibeNix.Wrappers
                     await client.PostAsync(Host + PrefixManager.PayoneerCharge, content);
 
                 var resp = await result.Content.ReadAsStringAsync();
-                response = Newtonsoft.Json.JsonConvert.DeserializeObject<PayoneerResponse>(resp);
+                response = Newtonsoft.Json.JsonConvert.DeserializeObject<PayoneerResponse>(resp) ?? new PayoneerResponse();
 
                 result.EnsureSuccessStatusCode();
             }
@@ -2744,8 +2760,8 @@ namespace MibeNix.Wrappers
                 response.HasError = true;
                 // The server's Message or Description is matched case-insensitively and mapped to
                 // a fixed key: "insufficient", then "wrong_amount", then "max limit", in that
-                // order. If none match, the exception text is used. When the parse gave null, the
-                // first line of this catch throws.
+                // order. If none match, the exception text is used. When the parse gave null, an
+                // empty response is marked instead.
                 if( (response.Message != null && response.Message.ToLower().Contains("insufficient")) || 
                     (response.Description != null && response.Description.ToLower().Contains("insufficient")))
                 {
@@ -2785,7 +2801,7 @@ namespace MibeNix.Wrappers
                     await client.PostAsync(Host + PrefixManager.PayoneerUnbind, content);
 
                 var resp = await result.Content.ReadAsStringAsync();
-                response = Newtonsoft.Json.JsonConvert.DeserializeObject<PayoneerResponse>(resp);
+                response = Newtonsoft.Json.JsonConvert.DeserializeObject<PayoneerResponse>(resp) ?? new PayoneerResponse();
 
                 result.EnsureSuccessStatusCode();
             }
@@ -3538,10 +3554,10 @@ namespace MibeNix.Wrappers
             }
             catch (Exception e)
             {
-                // As in PayWithCard, this catch assumes the message is JSON. Messages that are not
-                // JSON, such as timeouts, throw out of the method, and a null parse throws on the
-                // next line.
-                var errorResp = Newtonsoft.Json.JsonConvert.DeserializeObject<EasyCoinActionResponse>(e.Message);
+                // As in PayWithCard, this catch reads the message as JSON. Messages that are not
+                // JSON, such as timeouts, and a null parse give a plain error carrying the
+                // message text.
+                var errorResp = TryParse<EasyCoinActionResponse>(e.Message) ?? new EasyCoinActionResponse { Message = e.Message };
                 errorResp.HasError = true;
                 return errorResp;
             }
@@ -3995,7 +4011,7 @@ namespace MibeNix.Wrappers
             catch (Exception e)
             {
                 // This catch has the same dependence on a JSON exception message as PayWithCard.
-                PayWithCardResponse resp = Newtonsoft.Json.JsonConvert.DeserializeObject<PayWithCardResponse>(e.Message);
+                PayWithCardResponse resp = TryParse<PayWithCardResponse>(e.Message) ?? new PayWithCardResponse { Message = e.Message };
                 resp.HasError = true;
                 return resp;
             }
