@@ -164,7 +164,7 @@ namespace MibeNix.Models
 
                 // This runs after every part. The first replacement removes "{0}", so later runs
                 // change nothing. Provider names use ',' between languages, not '|'.
-                if (!string.IsNullOrEmpty(ProviderName))
+                if (!string.IsNullOrEmpty(ProviderName) && Body != null)
                     Body = Body.Replace("{0}", GetStringByLang(ProviderName, ','));
             }
 
