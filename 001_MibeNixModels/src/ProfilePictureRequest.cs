@@ -15,7 +15,7 @@ namespace MibeNix.Models
         public bool IsValid()
         {
             // ClientId must be positive and Image must be non-empty.
-            return ClientId > 0 && !String.IsNullOrEmpty(AuthenticationToken) && Image.Length > 0;
+            return ClientId > 0 && !String.IsNullOrEmpty(AuthenticationToken) && Image != null && Image.Length > 0;
         }
     }
 }
