@@ -47,8 +47,9 @@ namespace MibeNix.Droid.Common
                 if (customMargin != 0)
                 {
                     // The view is inflated without a parent, so these layout params may be absent.
-                    // A null here throws, and the catch then returns null.
-                    var param = fab.LayoutParameters as FrameLayout.LayoutParams;
+                    // When absent, wrap-content params are created instead.
+                    var param = fab.LayoutParameters as FrameLayout.LayoutParams
+                        ?? new FrameLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
 
                     // Sets only the top margin and the fab_margin end margin. Left and bottom are
@@ -83,7 +84,8 @@ namespace MibeNix.Droid.Common
 
                 if (customMargin != 0)
                 {
-                    var param = fab.LayoutParameters as FrameLayout.LayoutParams;
+                    var param = fab.LayoutParameters as FrameLayout.LayoutParams
+                        ?? new FrameLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 
 
                     param.SetMargins(0, customMargin, (int)context.Resources.GetDimension(Resource.Dimension.fab_margin), 0);
