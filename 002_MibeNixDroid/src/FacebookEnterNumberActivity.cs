@@ -378,6 +378,8 @@ namespace MibeNix.Droid
                         {
                             RunOnUiThread(() =>
                             {
+                                if (loadingIsShown)
+                                    ShowLoading();
                                 alerter.ShowAlert(new ShowAlertModel { Activity = this, Message = GetString(Resource.String.GoogleApiConnectionFailed), IsShowOk = true });
 
                             });
