@@ -78,6 +78,7 @@ namespace MibeNix.Droid
         private TextView _no_data;
         private S_FragmentPayCharts.Period _selectedPeriod;
         private List<ChartsDataModel> adapterItems = new List<ChartsDataModel>();
+        private int _loadVersion;
 
         public class ExpenseHistoryItem
         {
@@ -178,8 +179,9 @@ namespace MibeNix.Droid
         void LoadData(S_FragmentPayCharts.Period period)
         {
             // Loading runs off the UI thread; every view change goes through RunOnUiThread.
-            // Picking another period while a load is running starts a second task, and whichever
-            // finishes last sets the chart.
+            // Picking another period while a load is running starts a second task, and only the
+            // most recently started one sets the chart.
+            int version = ++_loadVersion;
             Task.Run(async () =>
             {
                 try
@@ -199,7 +201,6 @@ namespace MibeNix.Droid
                     DateTime dateFrom;
                     DateTime dateTo;
                     DateTime now = DateTime.Now;
-                    _selectedPeriod = period;
                     // Every period starts on the first day of a month and ends on the last day of
                     // a month. Example, with now in May 2024: Past3Months gives 1 Feb 2024 to 30
                     // Apr 2024, and CurrentMonth gives 1 May to 31 May.
@@ -261,6 +262,9 @@ namespace MibeNix.Droid
                     request.FirstId = "1";
                     request.LastId = "0";
                     var history = await serviceWrapper.GetHistory(request, new Xamarin.Android.Net.AndroidClientHandler());
+                    if (version != _loadVersion)
+                        return;
+                    _selectedPeriod = period;
                     // Only entries whose Type is "out", compared case-insensitively, are kept; a
                     // null list becomes empty so the click handler can always filter it.
                     _historyItems = history.TrxnsNew?.Where(t => t.Type.ToLower() == "out").ToList() ?? new List<TransactionHistoryItem>();
@@ -270,6 +274,8 @@ namespace MibeNix.Droid
                     {
                         mainActivity.RunOnUiThread(() =>
                         {
+                            if (version != _loadVersion)
+                                return;
                             _progress_load.Visibility = ViewStates.Gone;
                             // Payments are grouped by the Info text, so two recipients with
                             // identical Info merge into one slice, and the same key is used later
@@ -317,6 +323,8 @@ namespace MibeNix.Droid
                             // ActualFillColor to each slice; reading colours earlier can give the
                             // legend colours that differ from the pie.
                             new Handler().PostDelayed(() => {
+                                if (version != _loadVersion)
+                                    return;
 
                                 adapterItems = new List<ChartsDataModel>();
                                 // Iterating _series.Slices keeps the legend in the same order as
@@ -360,6 +368,8 @@ namespace MibeNix.Droid
                     {
                         mainActivity.RunOnUiThread(() =>
                         {
+                            if (version != _loadVersion)
+                                return;
                             _progress_load.Visibility = ViewStates.Gone;
                             _series = new PieSeries
                             {
