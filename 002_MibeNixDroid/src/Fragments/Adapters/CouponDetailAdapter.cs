@@ -179,6 +179,10 @@ namespace MibeNix.Droid.Fragments.Adapters
                 }
                 catch (Exception)
                 {
+                    Activity.RunOnUiThread(() =>
+                    {
+                        UnSuccessDitailEvent(Activity.GetString(Resource.String.txt_stat_error));
+                    });
                 }
             });
         }
