@@ -24,6 +24,8 @@ namespace MibeNix.Droid.Fragments.Adapters
 
         public event Fragments.Utils.OkHandler<int, CardModel> ItemClick;
 
+        private readonly Dictionary<SwitchCompat, EventHandler<CompoundButton.CheckedChangeEventArgs>> switchHandlers = new Dictionary<SwitchCompat, EventHandler<CompoundButton.CheckedChangeEventArgs>>();
+
         public DefaultPaySourceAdapter(Android.App.Activity activity, int resource, List<CardModel> items, int itemChecked) : base(activity, resource, items)
         {
             this.activity = activity;
@@ -66,8 +68,12 @@ namespace MibeNix.Droid.Fragments.Adapters
             var imgViewVisa = view.FindViewById<ImageView>(Resource.Id.imgViewVisa);
             var switchDefSource = view.FindViewById<SwitchCompat>(Resource.Id.switchDefSource);
 
-            // The switch state is set before this call's handler is attached. Handlers attached to
-            // this view earlier, when it was recycled, are still subscribed and will fire.
+            // The switch state is set before this call's handler is attached. The handler attached to
+            // this view earlier, when it was recycled, is removed first so it does not fire.
+            if (switchHandlers.TryGetValue(switchDefSource, out var oldHandler))
+            {
+                switchDefSource.CheckedChange -= oldHandler;
+            }
             if (itemChecked == position)
             {
                 switchDefSource.Checked = true;
@@ -78,7 +84,7 @@ namespace MibeNix.Droid.Fragments.Adapters
             }
 
             // A new handler is added on every GetView, and it captures this call's position.
-            switchDefSource.CheckedChange += (sender, args) =>
+            EventHandler<CompoundButton.CheckedChangeEventArgs> handler = (sender, args) =>
             {
                 if (switchDefSource.Checked)
                 {
@@ -92,6 +98,8 @@ namespace MibeNix.Droid.Fragments.Adapters
                     switchDefSource.Checked = true;
                 }
             };
+            switchDefSource.CheckedChange += handler;
+            switchHandlers[switchDefSource] = handler;
 
             // The account number is the default label. The MibeNix source type replaces it with
             // a fixed name.
