@@ -53,6 +53,7 @@ namespace MibeNix.Droid.Fragments.Adapters
 
         private long firstId = 0;
         private long lastId = 0;
+        private bool _updatesForwarded = false;
 
         public InvoiceAdapter()
         {
@@ -98,6 +99,7 @@ namespace MibeNix.Droid.Fragments.Adapters
                 // The list passed in is kept by reference, not copied. Clearing it later in
                 // GetView also clears the caller's list.
                 _historyListUpdated = updatedList;
+                _updatesForwarded = false;
             }
 
             if (historyType == HistoryType.HistoryAll)
@@ -175,9 +177,13 @@ namespace MibeNix.Droid.Fragments.Adapters
                 {
                     if (isNew)
                     {
-                        // This clears the shared backing list off the UI thread. The adapter's
-                        // Count falls to 0 before any notify call.
-                        HistoryList.Clear();
+                        // This clears the shared backing list on the UI thread and notifies the
+                        // list view.
+                        Activity.RunOnUiThread(() =>
+                        {
+                            HistoryList.Clear();
+                            NotifyDataSetChanged();
+                        });
                         firstId = 0;
                         lastId = 0;
                     }
@@ -279,7 +285,12 @@ namespace MibeNix.Droid.Fragments.Adapters
                     CurrentPageValue = HistoryList.Count;
                     IsBusy = false;
 
-                });
+                }).ContinueWith(t =>
+                {
+                    IsBusy = false;
+                    string message = t.Exception?.GetBaseException().Message;
+                    Activity.RunOnUiThread(() => UnSuccessHistoryEvent.Invoke(message));
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (System.Exception)
             {
@@ -491,7 +502,7 @@ namespace MibeNix.Droid.Fragments.Adapters
                 updateHasSuccess = true;
             }
 
-            if (updateHasSuccess)
+            if (updateHasSuccess && !_updatesForwarded)
             {
                 // Updates are passed to the other list adapters through static fields on
                 // FragmentInvoiceHistory. HistoryAll passes them to the In and Out adapters, and
@@ -500,21 +511,25 @@ namespace MibeNix.Droid.Fragments.Adapters
                 if (historyType == HistoryType.HistoryAll)
                 {
                     FragmentInvoiceHistory.historyListAdapterIn._historyListUpdated.AddRange(_historyListUpdated);
+                    FragmentInvoiceHistory.historyListAdapterIn._updatesForwarded = true;
                     FragmentInvoiceHistory.historyListAdapterIn.LoadMoreItems();
 
                     FragmentInvoiceHistory.historyListAdapterOut._historyListUpdated.AddRange(_historyListUpdated);
+                    FragmentInvoiceHistory.historyListAdapterOut._updatesForwarded = true;
                     FragmentInvoiceHistory.historyListAdapterOut.LoadMoreItems();
                 }
 
                 if (historyType == HistoryType.HistoryIn)
                 {
                     FragmentInvoiceHistory.historyListAdapter._historyListUpdated.AddRange(_historyListUpdated);
+                    FragmentInvoiceHistory.historyListAdapter._updatesForwarded = true;
                     FragmentInvoiceHistory.historyListAdapter.LoadMoreItems();
                 }
 
                 if (historyType == HistoryType.HistoryOut)
                 {
                     FragmentInvoiceHistory.historyListAdapter._historyListUpdated.AddRange(_historyListUpdated);
+                    FragmentInvoiceHistory.historyListAdapter._updatesForwarded = true;
                     FragmentInvoiceHistory.historyListAdapter.LoadMoreItems();
                 }
             }
@@ -522,6 +537,7 @@ namespace MibeNix.Droid.Fragments.Adapters
             // Updates are used up by the first row bound after they arrive. Later rows don't see
             // them, and the lists passed to other adapters have already been copied by AddRange.
             _historyListUpdated.Clear();
+            _updatesForwarded = false;
 
             // Fonts are applied after the bold and normal styles are set above. FontSetter gets
             // TypefaceStyle.Normal, so the result may depend on how FontSetter treats the existing
