@@ -105,42 +105,43 @@ namespace MibeNix.Droid.Fragments.Adapters
 
         /// <summary>
         /// Builds the rows from the passed item on a worker thread. id and type are not read. With
-        /// a null item, Items is left empty and no event fires.
+        /// a null item, Items is left as it was and no event fires.
         /// </summary>
         public void LoadData(string id, string type, InvoiceHistoryItem invoiceItem)
         {
             Task.Run(() => {
                 try
                 {
-                    // A new list replaces Items before it is filled, so GetView and Count can see
-                    // a partly built list until DitailEvent fires.
-                    Items = new List<KeyValuePair<String, String>>();
+                    // The rows are built in a local list and handed to Items on the UI thread,
+                    // so GetView and Count never see a partly built list.
+                    var items = new List<KeyValuePair<String, String>>();
                    
                     if(invoiceItem != null)
                     {
-                        Items.Add(new KeyValuePair<String, String>(fieldMappingList["CreateDate"],invoiceItem.CreateDate.ToString()));
-                        Items.Add(new KeyValuePair<String, String>(fieldMappingList["From"], invoiceItem.MaskedSenderName));
+                        items.Add(new KeyValuePair<String, String>(fieldMappingList["CreateDate"],invoiceItem.CreateDate.ToString()));
+                        items.Add(new KeyValuePair<String, String>(fieldMappingList["From"], invoiceItem.MaskedSenderName));
 
                         // When the current user is the receiver, the sender's phone is shown;
                         // otherwise the receiver's phone is shown.
                         if (invoiceItem.ReceiverPhone == Utility.CurrentUser.User.Phone)
                         {
-                            Items.Add(new KeyValuePair<String, String>(fieldMappingList["Sender"], invoiceItem.SenderPhone));
-                            Items.Add(new KeyValuePair<String, String>(fieldMappingList["To"], invoiceItem.MaskedReceiverName));
+                            items.Add(new KeyValuePair<String, String>(fieldMappingList["Sender"], invoiceItem.SenderPhone));
+                            items.Add(new KeyValuePair<String, String>(fieldMappingList["To"], invoiceItem.MaskedReceiverName));
                         }
                         else
                         {
-                            Items.Add(new KeyValuePair<string, string>(fieldMappingList["To"], invoiceItem.MaskedReceiverName));
-                            Items.Add(new KeyValuePair<String, String>(fieldMappingList["Geter"], invoiceItem.ReceiverPhone));
+                            items.Add(new KeyValuePair<string, string>(fieldMappingList["To"], invoiceItem.MaskedReceiverName));
+                            items.Add(new KeyValuePair<String, String>(fieldMappingList["Geter"], invoiceItem.ReceiverPhone));
                         }
 
-                        Items.Add(new KeyValuePair<String, String>(fieldMappingList["Amount"],invoiceItem.Amount.ToString()));
-                        Items.Add(new KeyValuePair<String, String>(fieldMappingList["Details"], invoiceItem.SenderComment));
+                        items.Add(new KeyValuePair<String, String>(fieldMappingList["Amount"],invoiceItem.Amount.ToString()));
+                        items.Add(new KeyValuePair<String, String>(fieldMappingList["Details"], invoiceItem.SenderComment));
 
-                        // List views must be touched only on the UI thread, so the event is raised
-                        // there.
+                        // List views must be touched only on the UI thread, so Items is set and
+                        // the event is raised there.
                         Activity.RunOnUiThread(() =>
                         {
+                            Items = items;
                             DitailEvent.Invoke();
                         });
                     }
