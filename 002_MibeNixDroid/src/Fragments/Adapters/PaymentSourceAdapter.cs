@@ -145,13 +145,16 @@ namespace MibeNix.Droid.Fragments.Adapters
             var card = Items[position];
             PaySourceCardAdapterViewHolder holder = viewHolder as PaySourceCardAdapterViewHolder;
 
-            // A new handler is added on every bind. When a holder is recycled, its earlier
-            // handlers stay attached, so one tap can raise CardSelected once for each card the
-            // view has shown.
-            holder.ItemView.Click += (s, e) =>
+            // The handler is added once per holder and reports the card most recently bound to it.
+            holder.boundCard = card;
+            if (!holder.clickAttached)
             {
-                CardSelected(card);
-            };
+                holder.clickAttached = true;
+                holder.ItemView.Click += (s, e) =>
+                {
+                    CardSelected(holder.boundCard);
+                };
+            }
 
             // This is the default masked prefix for card types. The last segment of the stored
             // number is appended to it. For example, "4111********1234" is split on '*', giving
@@ -312,8 +315,7 @@ namespace MibeNix.Droid.Fragments.Adapters
         }
         /// <summary>
         /// The view type is the SourceType number itself, so OnCreateViewHolder can cast it back to
-        /// TransferSourceType. Types not listed here, including DinersClube, map to 0, which is the
-        /// account layout.
+        /// TransferSourceType. Types not listed here map to 0, which is the account layout.
         /// </summary>
         public override int GetItemViewType(int position)
         {
@@ -329,6 +331,9 @@ namespace MibeNix.Droid.Fragments.Adapters
                     break;
                 case TransferSourceType.Master:
                     Ret = 2;
+                    break;
+                case TransferSourceType.DinersClube:
+                    Ret = 3;
                     break;
                 case TransferSourceType.Amex:
                     Ret = 4;
@@ -436,6 +441,8 @@ namespace MibeNix.Droid.Fragments.Adapters
             public ImageView cardWaterMark { get; private set; }
             public RelativeLayout BaseLayout { get; private set; }
             public ImageView bottom_border { get; private set; }
+            public CardModel boundCard;
+            public bool clickAttached;
 
             /// <summary>
             /// Views that a layout does not contain are left null. bankName and bottom_border are
