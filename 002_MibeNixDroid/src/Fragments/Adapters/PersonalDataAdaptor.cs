@@ -263,14 +263,14 @@ namespace MibeNix.Droid.Fragments.Adapters
             {
                 try
                 {
-                    // This early return leaves IsBusy true, so later LoadData calls return
-                    // immediately.
+                    // This early return clears IsBusy, so later LoadData calls can load again.
                     if (CurrentUser.User == null)
                     {
                         Activity.RunOnUiThread(() =>
                         {
                             UnSuccessDitailEvent(Activity.GetString(Resource.String.UnknownError));
                         });
+                        IsBusy = false;
                         return;
 
                     }
@@ -292,16 +292,19 @@ namespace MibeNix.Droid.Fragments.Adapters
                     {
                         // Items is appended to, not cleared, so calling LoadData again after a
                         // success duplicates every row.
-                        Items.Add(new KeyValuePair<string, string>(fieldMappingList["FirstName"], response.Client.FirstName));
-                        Items.Add(new KeyValuePair<string, string>(fieldMappingList["LastName"], response.Client.LastName));
-                        Items.Add(new KeyValuePair<string, string>(fieldMappingList["AirDramName"], response.Client.AirDramName));
-                        Items.Add(new KeyValuePair<string, string>(fieldMappingList["Address"], response.Client.Address));
-                        Items.Add(new KeyValuePair<string, string>(fieldMappingList["Email"], response.Client.Email));
-                        Items.Add(new KeyValuePair<string, string>(fieldMappingList["Phone"], response.Client.Phone));
-                        Items.Add(new KeyValuePair<string, string>(fieldMappingList["PhoneTwo"], response.Client.Phone2));
-                        // A null DateOfBirth gives a null value for the birthday row.
-                        Items.Add(new KeyValuePair<string, string>(fieldMappingList["DateOf"], response.Client.DateOfBirth?.Date.ToString("dd/MM/yyyy")));
-                        Items.Add(new KeyValuePair<string, string>(fieldMappingList["DisplayName"], response.Client.DisplayName));
+                        Activity.RunOnUiThread(() =>
+                        {
+                            Items.Add(new KeyValuePair<string, string>(fieldMappingList["FirstName"], response.Client.FirstName));
+                            Items.Add(new KeyValuePair<string, string>(fieldMappingList["LastName"], response.Client.LastName));
+                            Items.Add(new KeyValuePair<string, string>(fieldMappingList["AirDramName"], response.Client.AirDramName));
+                            Items.Add(new KeyValuePair<string, string>(fieldMappingList["Address"], response.Client.Address));
+                            Items.Add(new KeyValuePair<string, string>(fieldMappingList["Email"], response.Client.Email));
+                            Items.Add(new KeyValuePair<string, string>(fieldMappingList["Phone"], response.Client.Phone));
+                            Items.Add(new KeyValuePair<string, string>(fieldMappingList["PhoneTwo"], response.Client.Phone2));
+                            // A null DateOfBirth gives a null value for the birthday row.
+                            Items.Add(new KeyValuePair<string, string>(fieldMappingList["DateOf"], response.Client.DateOfBirth?.Date.ToString("dd/MM/yyyy")));
+                            Items.Add(new KeyValuePair<string, string>(fieldMappingList["DisplayName"], response.Client.DisplayName));
+                        });
 
                         Activity.RunOnUiThread(() =>
                         {
@@ -325,6 +328,10 @@ namespace MibeNix.Droid.Fragments.Adapters
                 }
                 catch (Exception)
                 {
+                    Activity.RunOnUiThread(() =>
+                    {
+                        UnSuccessDitailEvent(Activity.GetString(Resource.String.UnknownError));
+                    });
                     IsBusy = false;
                 }
             });
