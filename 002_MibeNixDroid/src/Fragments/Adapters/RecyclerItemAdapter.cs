@@ -91,8 +91,8 @@ namespace MibeNix.Droid.Fragments.Adapters
 
         /// <summary>
         /// Runs off the UI thread. Items is replaced at once, so ItemCount reads zero until
-        /// DitailEvent fires and the view refreshes. Any exception, including network failure, is
-        /// swallowed and neither event is raised.
+        /// DitailEvent fires and the view refreshes. Any exception, including network failure,
+        /// raises UnSuccessDitailEvent with the service message.
         /// </summary>
         public void LoadData(string id, string type)
         {
@@ -208,6 +208,10 @@ namespace MibeNix.Droid.Fragments.Adapters
                 }
                 catch (Exception)
                 {
+                    activity.RunOnUiThread(() =>
+                    {
+                        UnSuccessDitailEvent(activity.GetString(Resource.String.error_service_not_found));
+                    });
                 }
             });
         }
