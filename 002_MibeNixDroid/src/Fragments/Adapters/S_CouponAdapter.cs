@@ -215,7 +215,7 @@ namespace MibeNix.Droid.Fragments.Adapters
         /// existing [5,4] with old [3] and new [7,6] gives [7,6,5,4,3]. The caller's newList is
         /// modified and becomes the stored list. A null newList keeps the previous ordering. The
         /// received list is replaced outright by newList and oldList is ignored, so a null newList
-        /// leaves it null, and Count would then throw.
+        /// leaves it empty.
         /// </summary>
         public void LoadNewData(bool isSentList, List<CouponHistoryItem> oldList, List<CouponHistoryItem> newList)
         {
@@ -232,7 +232,7 @@ namespace MibeNix.Droid.Fragments.Adapters
             }
             else
             {
-                _historyListReceived = newList;
+                _historyListReceived = newList ?? new List<CouponHistoryItem>();
             }
 
             HistoryList = isSentList ? _historyListSent : _historyListReceived;
@@ -268,10 +268,10 @@ namespace MibeNix.Droid.Fragments.Adapters
                        
                         if (!response.HasError)
                         {
-                            // This runs on the worker thread, unlike the sent branch, so
-                            // HistoryList changes off the UI thread before HistoryEvent fires.
-                            LoadNewData(false, response.TrxnsOld, response.TrxnsNew);
+                            // This runs on the UI thread, like the sent branch, so
+                            // HistoryList changes on the UI thread before HistoryEvent fires.
                             Activity.RunOnUiThread(() =>{
+                                LoadNewData(false, response.TrxnsOld, response.TrxnsNew);
                                 HistoryEvent();
                             });
                         }
@@ -326,10 +326,10 @@ namespace MibeNix.Droid.Fragments.Adapters
                                 if (mode == 2)
                                 {
                                     LoadNewData(true, history.TrxnsOld, history.TrxnsNew);
-                                    firstId[type] = history.TrxnsNew.Any() ? history.TrxnsNew[0].Id : firstId[type];
-                                    // TrxnsOld is read without a null check here, unlike in mode
+                                    firstId[type] = history.TrxnsNew != null && history.TrxnsNew.Any() ? history.TrxnsNew[0].Id : firstId[type];
+                                    // TrxnsOld is null-checked here, as in mode
                                     // 0.
-                                    lastId[type] = history.TrxnsOld.Any() ? history.TrxnsOld[history.TrxnsOld.Count - 1].Id : lastId[type];
+                                    lastId[type] = history.TrxnsOld != null && history.TrxnsOld.Any() ? history.TrxnsOld[history.TrxnsOld.Count - 1].Id : lastId[type];
                                     HistoryEvent();
                                 }
                                 else if (mode == 1)
@@ -341,7 +341,7 @@ namespace MibeNix.Droid.Fragments.Adapters
                                 else
                                 {
                                     LoadNewData(true, history.TrxnsOld, history.TrxnsNew);
-                                    firstId[type] = history.TrxnsNew.Any() ? history.TrxnsNew[0].Id : firstId[type];
+                                    firstId[type] = history.TrxnsNew != null && history.TrxnsNew.Any() ? history.TrxnsNew[0].Id : firstId[type];
                                     // If there are no older items, the oldest of the new items
                                     // becomes the cursor. Otherwise a first page holding only new
                                     // items would leave lastId at 0.
