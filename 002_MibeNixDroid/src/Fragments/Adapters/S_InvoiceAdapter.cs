@@ -55,6 +55,8 @@ namespace MibeNix.Droid.Fragments.Adapters
 
         private List<InvoiceHistoryItem> _historyListUpdated { get; set; } = new List<InvoiceHistoryItem>();
 
+        private bool updatesFromOtherList;
+
         public string Currency { get; set; }
 
         public bool IsBusy { get; set; }
@@ -98,6 +100,7 @@ namespace MibeNix.Droid.Fragments.Adapters
             if (updatedList != null && updatedList.Count != 0)
             {
                 this._historyListUpdated = updatedList;
+                updatesFromOtherList = false;
             }
 
             if (historyType == HistoryType.HistoryAll)
@@ -157,16 +160,20 @@ namespace MibeNix.Droid.Fragments.Adapters
             try
             {
                 // The work runs on a pool thread and this call returns at once; errors inside the
-                // task are not caught by the surrounding try, and IsBusy stays true until the task
-                // finishes.
+                // task are not caught by the surrounding try; a continuation reports them and
+                // clears IsBusy.
                 Task.Run(async () =>
                 {
                     if (isNew)
                     {
-                        // Clearing here runs off the UI thread while the list may still be bound
-                        // to the view; resetting both cursors to 0 asks the server for a fresh
-                        // first page.
-                        HistoryList.Clear();
+                        // The clear is posted to the UI thread, where the list is bound to the
+                        // view, and the view is told at once; resetting both cursors to 0 asks
+                        // the server for a fresh first page.
+                        Activity.RunOnUiThread(() =>
+                        {
+                            HistoryList.Clear();
+                            NotifyDataSetChanged();
+                        });
                         firstId = 0;
                         lastId = 0;
                     }
@@ -278,7 +285,11 @@ namespace MibeNix.Droid.Fragments.Adapters
                     CanLoadMoreItems = true;
                     CurrentPageValue = HistoryList.Count;
                     IsBusy = false;
-                });
+                }).ContinueWith(t =>
+                {
+                    IsBusy = false;
+                    Activity.RunOnUiThread(() => UnSuccessHistoryEvent(t.Exception.GetBaseException().Message));
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception)
             {
@@ -492,32 +503,36 @@ namespace MibeNix.Droid.Fragments.Adapters
                 }
 
                 // This is set for any pending update, even one matching no item in this list, so
-                // any update is passed on to the other lists.
+                // any update from this list's own load is passed on to the other lists.
                 isUpdated = true;
             }
 
-            if (isUpdated)
+            if (isUpdated && !updatesFromOtherList)
             {
                 // The all list passes updates to the incoming and outgoing lists, and they pass
-                // them back to the all list; each hand-off also starts a new load with the default
-                // mode.
+                // their own back to the all list; updates taken from another list are not passed
+                // on again. Each hand-off also starts a new load with the default mode.
                 if (historyType == HistoryType.HistoryAll)
                 {
+                    S_FragmentInvoiceHistory.historyListAdapterIn.updatesFromOtherList = true;
                     S_FragmentInvoiceHistory.historyListAdapterIn._historyListUpdated.AddRange(_historyListUpdated);
                     S_FragmentInvoiceHistory.historyListAdapterIn.LoadMoreItems();
 
+                    S_FragmentInvoiceHistory.historyListAdapterOut.updatesFromOtherList = true;
                     S_FragmentInvoiceHistory.historyListAdapterOut._historyListUpdated.AddRange(_historyListUpdated);
                     S_FragmentInvoiceHistory.historyListAdapterOut.LoadMoreItems();
                 }
 
                 if (historyType == HistoryType.HistoryIn)
                 {
+                    S_FragmentInvoiceHistory.historyListAdapter.updatesFromOtherList = true;
                     S_FragmentInvoiceHistory.historyListAdapter._historyListUpdated.AddRange(_historyListUpdated);
                     S_FragmentInvoiceHistory.historyListAdapter.LoadMoreItems();
                 }
 
                 if (historyType == HistoryType.HistoryOut)
                 {
+                    S_FragmentInvoiceHistory.historyListAdapter.updatesFromOtherList = true;
                     S_FragmentInvoiceHistory.historyListAdapter._historyListUpdated.AddRange(_historyListUpdated);
                     S_FragmentInvoiceHistory.historyListAdapter.LoadMoreItems();
                 }
@@ -526,6 +541,7 @@ namespace MibeNix.Droid.Fragments.Adapters
             // Pending updates are cleared after one row is drawn, so only the first row drawn
             // after a load applies them.
             _historyListUpdated.Clear();
+            updatesFromOtherList = false;
 
             ApplyFonts(row);
 
