@@ -172,39 +172,50 @@ namespace MibeNix.Droid.Fragments
             {
                 Task.Run(async () =>
                 {
-                    // Runs off the UI thread; all view changes are marshalled through
-                    // RunOnUiThread. Activity may be null if the fragment detached meanwhile.
-                    var Result = await autWrapper.GetBanks(new AndroidClientHandler());
-                    if (!Result.HasError)
+                    try
                     {
-                        BanksList = Result.Banks;
-                        Activity.RunOnUiThread(() =>
+                        // Runs off the UI thread; all view changes are marshalled through
+                        // RunOnUiThread. Activity may be null if the fragment detached meanwhile.
+                        var Result = await autWrapper.GetBanks(new AndroidClientHandler());
+                        if (!Result.HasError)
                         {
-                            _btnReload.Visibility = ViewStates.Invisible;
-                            banksListAdapter = new BankListAdapter(Activity, Resource.Layout.item_bank, BanksList);
-                            if (lstBanks != null)
+                            BanksList = Result.Banks;
+                            Activity.RunOnUiThread(() =>
                             {
-                                lstBanks.Adapter = banksListAdapter;
-                                lstBanks.ItemClick += OnListItemClick;
-                            }
+                                _btnReload.Visibility = ViewStates.Invisible;
+                                banksListAdapter = new BankListAdapter(Activity, Resource.Layout.item_bank, BanksList);
+                                if (lstBanks != null)
+                                {
+                                    lstBanks.Adapter = banksListAdapter;
+                                    lstBanks.ItemClick += OnListItemClick;
+                                }
+                                ShowLoading();
+                            });
+                        }
+                        else
+                        {
                             ShowLoading();
-                        });
+                            Activity.RunOnUiThread(() =>
+                            {
+                                _btnReload.Visibility = ViewStates.Visible;
+                            });
+                            // Called from the background task with Activity passed in; whether the
+                            // alert marshals to the UI thread depends on S_AlertManager.
+                            alerter.ShowAlert(new ShowAlertModel
+                            {
+                                Activity = Activity,
+                                Message = GetString(Resource.String.internet_anavailable),
+                                IsShowOk = true
+                            }, true);
+                        }
                     }
-                    else
+                    catch (Exception)
                     {
                         ShowLoading();
-                        Activity.RunOnUiThread(() =>
+                        Activity?.RunOnUiThread(() =>
                         {
                             _btnReload.Visibility = ViewStates.Visible;
                         });
-                        // Called from the background task with Activity passed in; whether the
-                        // alert marshals to the UI thread depends on S_AlertManager.
-                        alerter.ShowAlert(new ShowAlertModel
-                        {
-                            Activity = Activity,
-                            Message = GetString(Resource.String.internet_anavailable),
-                            IsShowOk = true
-                        }, true);
                     }
                 });
             }
