@@ -187,7 +187,7 @@ namespace MibeNix.Droid.Fragments
 
                 // Only a policy holder type of LEGAL, after trimming, goes to bank details; any
                 // other value, or a null response, goes to contract dates.
-                if (vehicleSearchResponse?.policyHolderType.Trim() == "LEGAL")
+                if (vehicleSearchResponse?.policyHolderType?.Trim() == "LEGAL")
                 {
                     ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgTaldevexBankData.Value, bundle, false, false);
                 }
