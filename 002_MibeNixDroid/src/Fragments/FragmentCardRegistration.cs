@@ -231,7 +231,7 @@ namespace MibeNix.Droid.Fragments
                             if (response.Status == "11")
                             {
                                 Android.Widget.Toast.MakeText(this.Context, Resource.String.processed_successfully, ToastLength.Long).Show();
-                                ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgCards.Value, null, false, false);
+                                // Status 11 goes on to the else below, which opens the cards once.
                             }
                             if (response.Status == "12")
                             {
