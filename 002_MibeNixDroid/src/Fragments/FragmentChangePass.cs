@@ -123,6 +123,7 @@ namespace MibeNix.Droid.Fragments
                             }
                             else
                             {
+                                btnNextSec.Enabled = true;
                                 alerter.ShowAlert(new ShowAlertModel()
                                 {
                                     Activity = Activity,
