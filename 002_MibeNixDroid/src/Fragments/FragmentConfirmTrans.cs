@@ -27,6 +27,7 @@ namespace MibeNix.Droid.Fragments
         Android.Media.MediaPlayer _player;
 
         bool IsAlertWasShown;
+        bool stateHandlersAdded;
 
         string hash;
         string trxn;
@@ -607,7 +608,8 @@ namespace MibeNix.Droid.Fragments
         private void OnTimedEventForState(object sender, ElapsedEventArgs e)
         {
             // The timer is stopped before the request goes out, so one slow status call cannot
-            // overlap the next tick. Polling resumes only from the response handlers below.
+            // overlap the next tick. Polling resumes from the response handlers below, or after a
+            // failed request.
             timerState.Stop();
             CheckState();
         }
@@ -647,12 +649,17 @@ namespace MibeNix.Droid.Fragments
                 }
                 catch (Exception)
                 {
+                    timerState?.Start();
                 }
             });
 
-            // Each CheckState call adds these two handlers again, so after several polls every
-            // state response runs them more than once. The IsAlertWasShown flag is what keeps the
-            // completion alert from stacking up.
+            // These two handlers are added only on the first CheckState call. The IsAlertWasShown
+            // flag keeps the completion alert from stacking up.
+            if (stateHandlersAdded)
+            {
+                return;
+            }
+            stateHandlersAdded = true;
             ChackStateEvent += (CheckStateResponse response) =>
             {
                 // The poll only ends when the server reports the payment done. Any other state
