@@ -278,16 +278,16 @@ namespace MibeNix.Droid.Fragments
         }
         /// <summary>
         /// Rejects amounts that fail to parse or reach Constants.maxInputAmount; for wallet-funded
-        /// sends the amount must also not exceed the first balance entry.
+        /// sends the amount must also not exceed the selected account's balance.
         /// </summary>
         bool Validate()
         {
             bool isValid = true;
             decimal d;
 
-            // Parsed with the current culture here but with en-US below, so a decimal separator
-            // can be read differently between the two checks.
-            if (decimal.TryParse(txtTransAmount.Text, out d))
+            // Parsed with the current culture, else with a dot as the decimal separator; the
+            // balance check below reuses the same value.
+            if (decimal.TryParse(txtTransAmount.Text, out d) || decimal.TryParse(txtTransAmount.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
             {
                 if (d >= Constants.maxInputAmount)
                 {
@@ -305,7 +305,8 @@ namespace MibeNix.Droid.Fragments
 
             if (sourceType == 0)
             {
-                isValid = decimal.Parse(txtTransAmount.Text, CultureInfo.GetCultureInfo("en-US")) <= CurrentUser.BalanceInfo[0].Balance;
+                var account = CurrentUser.BalanceInfo.FirstOrDefault(b => b.AccountNumber == accountNumber) ?? CurrentUser.BalanceInfo[0];
+                isValid = d <= account.Balance;
                 if (!isValid)
                 {
                     string message = GetString(Resource.String.frgTransferWrongAmount);
