@@ -109,7 +109,7 @@ namespace MibeNix.Droid.Fragments
             SetPinNavigation();
 
             timer = new Timer();
-            timer.Interval = seconds;
+            timer.Interval = 1000;
             timer.Elapsed += OnTimedEvent;
             timer.Start();
 
@@ -329,8 +329,9 @@ namespace MibeNix.Droid.Fragments
                         if (response.IsDone)
                         {
                             // The stored NFC payload is cleared only once the server confirms the
-                            // cancel.
-                            UserSettings.WriteClientData(UserSettingsMapping.QrForNfc, "", Activity);
+                            // cancel and no newer code has replaced the cancelled one.
+                            if (CurrentTransId == tmpCurrentTransId)
+                                UserSettings.WriteClientData(UserSettingsMapping.QrForNfc, "", Activity);
                         }
                         else
                         {
@@ -508,14 +509,21 @@ namespace MibeNix.Droid.Fragments
                         Activity.RunOnUiThread(() => { UnChackStateEvent.Invoke(response.Message); });
                     }
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    // A failed request resumes polling like a failed status check, and its
+                    // handlers come off as after a reply.
+                    Activity?.RunOnUiThread(() => { UnChackStateEvent.Invoke(e.Message); });
                 }
             });
             // The status response is handled through events on the UI thread, after the background
             // request posts it.
-            ChackStateEvent += (response) =>
+            ChackStateDelegate onState = null;
+            UnChackStateDelegate onUnState = null;
+            onState = (response) =>
             {
+                ChackStateEvent -= onState;
+                UnChackStateEvent -= onUnState;
                 // Several handlers can fire for one response, so this flag makes sure the
                 // confirmation screen is opened only once.
                 if (IsConfirmationInProcc)
@@ -567,11 +575,15 @@ namespace MibeNix.Droid.Fragments
                     timerState?.Start();
                 }
             };
-            UnChackStateEvent += (s) =>
+            ChackStateEvent += onState;
+            onUnState = (s) =>
             {
+                ChackStateEvent -= onState;
+                UnChackStateEvent -= onUnState;
                 // On an error reply, polling simply resumes.
                 timerState?.Start();
             };
+            UnChackStateEvent += onUnState;
         }
 
         public void UnSuccessQR(string s)
