@@ -353,82 +353,89 @@ namespace MibeNix.Droid.Fragments
             {
                 Task.Run(async () =>
                 {
-                    var clientId = CurrentUser.User.ClientId;
-                    await UserSettings.RefreshAuthenticationToken(autWrapper, ProgramMainActivity.Instance, "");
-                    string authenticationToken = UserSettings.GetAuthenticationToken(ProgramMainActivity.Instance);
-
-                    GetNeurotecSettings getNeurotecSettings = new GetNeurotecSettings()
+                    try
                     {
-                        ClientId = CurrentUser.User.ClientId,
-                        AuthenticationToken = authenticationToken
-                    };
+                        var clientId = CurrentUser.User.ClientId;
+                        await UserSettings.RefreshAuthenticationToken(autWrapper, ProgramMainActivity.Instance, "");
+                        string authenticationToken = UserSettings.GetAuthenticationToken(ProgramMainActivity.Instance);
 
-                    NeurotecSettingsResponse response = await serviceWrapper.NeurotecGetSettings(getNeurotecSettings);
+                        GetNeurotecSettings getNeurotecSettings = new GetNeurotecSettings()
+                        {
+                            ClientId = CurrentUser.User.ClientId,
+                            AuthenticationToken = authenticationToken
+                        };
 
-                    // Server values go through Convert.ToSByte, so any threshold outside -128..127
-                    // throws OverflowException inside the task, and then the callback is never
-                    // invoked.
-                    if (!response.HasError)
-                    {
-                        NFaceVerificationClient nFV = NFV.getInstance();
-                        nFV.LivenessMode = NLivenessMode.Custom;
-                        nFV.LivenessThreshold = Convert.ToSByte(response.LivenessThreshold);
-                        nFV.QualityThreshold = Convert.ToSByte(response.QualityThreshold);
+                        NeurotecSettingsResponse response = await serviceWrapper.NeurotecGetSettings(getNeurotecSettings);
 
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.Saturation, Convert.ToSByte(response.Saturation));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.Sharpness, Convert.ToSByte(response.Sharpness));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.BackgroundUniformity, Convert.ToSByte(response.BackgroundUniformity));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.GrayscaleDensity, Convert.ToSByte(response.GrayscaleDensity));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.LookingAway, Convert.ToSByte(response.LookingAway));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.RedEye, Convert.ToSByte(response.RedEye));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.FaceDarkness, Convert.ToSByte(response.FaceDarkness));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.UnnaturalSkinTone, Convert.ToSByte(response.UnnaturalSkinTone));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.WashedOut, Convert.ToSByte(response.WashedOut));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.Pixelation, Convert.ToSByte(response.Pixelation));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.SkinReflection, Convert.ToSByte(response.SkinReflection));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.GlassesReflection, Convert.ToSByte(response.GlassesReflection));
+                        // Server values go through Convert.ToSByte, so any threshold outside -128..127
+                        // throws OverflowException inside the task, which is logged before the callback
+                        // is invoked.
+                        if (!response.HasError)
+                        {
+                            NFaceVerificationClient nFV = NFV.getInstance();
+                            nFV.LivenessMode = NLivenessMode.Custom;
+                            nFV.LivenessThreshold = Convert.ToSByte(response.LivenessThreshold);
+                            nFV.QualityThreshold = Convert.ToSByte(response.QualityThreshold);
 
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.Expression, Convert.ToSByte(response.Expression));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.DarkGlasses, Convert.ToSByte(response.DarkGlasses));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.Blink, Convert.ToSByte(response.Blink));
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.MouthOpen, Convert.ToSByte(response.MouthOpen));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.Saturation, Convert.ToSByte(response.Saturation));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.Sharpness, Convert.ToSByte(response.Sharpness));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.BackgroundUniformity, Convert.ToSByte(response.BackgroundUniformity));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.GrayscaleDensity, Convert.ToSByte(response.GrayscaleDensity));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.LookingAway, Convert.ToSByte(response.LookingAway));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.RedEye, Convert.ToSByte(response.RedEye));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.FaceDarkness, Convert.ToSByte(response.FaceDarkness));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.UnnaturalSkinTone, Convert.ToSByte(response.UnnaturalSkinTone));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.WashedOut, Convert.ToSByte(response.WashedOut));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.Pixelation, Convert.ToSByte(response.Pixelation));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.SkinReflection, Convert.ToSByte(response.SkinReflection));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.GlassesReflection, Convert.ToSByte(response.GlassesReflection));
 
-                        nFV.MatchingThreshold = Convert.ToSByte(response.MatchingThreshold);
-                        nFV.CheckIcaoCompliance = Convert.ToBoolean(response.CheckIcaoCompliance);
-                        nFV.UseManualExtraction = Convert.ToBoolean(response.UseManualExtraction);
-                        UpdateCamera(nFV);
-                        UpdateVideoFormat(nFV);
-                    }
-                    else
-                    {
-                        NFaceVerificationClient nFV = NFV.getInstance();
-                        nFV.LivenessMode = NLivenessMode.Custom;
-                        nFV.LivenessThreshold = 50;
-                        nFV.QualityThreshold = 50;
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.Expression, Convert.ToSByte(response.Expression));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.DarkGlasses, Convert.ToSByte(response.DarkGlasses));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.Blink, Convert.ToSByte(response.Blink));
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.MouthOpen, Convert.ToSByte(response.MouthOpen));
 
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.Saturation, 50); // 50
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.Sharpness, 50);  // 50
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.BackgroundUniformity, 0);  // 0
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.GrayscaleDensity, 50);  // 50
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.LookingAway, 50); // 50
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.RedEye, 50); // 50
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.FaceDarkness, 50); //50
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.UnnaturalSkinTone, 30); // 30
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.WashedOut, 50); // 50
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.Pixelation, 50); // 50
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.SkinReflection, 30); // 30
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.GlassesReflection, 50); // 50
+                            nFV.MatchingThreshold = Convert.ToSByte(response.MatchingThreshold);
+                            nFV.CheckIcaoCompliance = Convert.ToBoolean(response.CheckIcaoCompliance);
+                            nFV.UseManualExtraction = Convert.ToBoolean(response.UseManualExtraction);
+                            UpdateCamera(nFV);
+                            UpdateVideoFormat(nFV);
+                        }
+                        else
+                        {
+                            NFaceVerificationClient nFV = NFV.getInstance();
+                            nFV.LivenessMode = NLivenessMode.Custom;
+                            nFV.LivenessThreshold = 50;
+                            nFV.QualityThreshold = 50;
+
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.Saturation, 50); // 50
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.Sharpness, 50);  // 50
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.BackgroundUniformity, 0);  // 0
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.GrayscaleDensity, 50);  // 50
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.LookingAway, 50); // 50
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.RedEye, 50); // 50
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.FaceDarkness, 50); //50
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.UnnaturalSkinTone, 30); // 30
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.WashedOut, 50); // 50
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.Pixelation, 50); // 50
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.SkinReflection, 30); // 30
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.GlassesReflection, 50); // 50
                         
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.Expression, 5); // 5
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.DarkGlasses, 5); //5
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.Blink, 5);  // 5
-                        nFV.SetIcaoWarningThreshold(NIcaoWarnings.MouthOpen, 5);  // 5
-                        nFV.MatchingThreshold = 50;
-                        nFV.CheckIcaoCompliance = false;
-                        nFV.UseManualExtraction = false;
-                        UpdateCamera(nFV);
-                        UpdateVideoFormat(nFV);
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.Expression, 5); // 5
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.DarkGlasses, 5); //5
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.Blink, 5);  // 5
+                            nFV.SetIcaoWarningThreshold(NIcaoWarnings.MouthOpen, 5);  // 5
+                            nFV.MatchingThreshold = 50;
+                            nFV.CheckIcaoCompliance = false;
+                            nFV.UseManualExtraction = false;
+                            UpdateCamera(nFV);
+                            UpdateVideoFormat(nFV);
 
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Info("Error", ex.StackTrace);
                     }
                     callback();
                     return;
@@ -590,17 +597,17 @@ namespace MibeNix.Droid.Fragments
             catch (Com.Neurotec.Face.Verification.Server.Rest.ApiException ex)
             {
                 counter++;
-                ShowDialog("Verification Failed\nTryAgain");
+                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() => ShowDialog("Verification Failed\nTryAgain"));
             }
             catch (Java.Lang.Throwable ex)
             {
                 counter++;
-                ShowDialog("Verification Failed\nTryAgain");
+                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() => ShowDialog("Verification Failed\nTryAgain"));
             }
             catch (Exception ex)
             {
                 counter++;
-                ShowDialog("Verification Failed\nTryAgain");
+                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() => ShowDialog("Verification Failed\nTryAgain"));
             }
 
         }
