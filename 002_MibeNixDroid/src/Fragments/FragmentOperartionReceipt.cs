@@ -42,9 +42,9 @@ namespace MibeNix.Droid.Fragments
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            // RequestFeature must be called before the window's content is set, which is why this
+            // The no-title style must be set before the dialog is created, which is why this
             // happens in OnCreate.
-            Dialog.Window.RequestFeature(Android.Views.WindowFeatures.NoTitle);
+            SetStyle(Android.Support.V4.App.DialogFragment.StyleNoTitle, 0);
             SetHasOptionsMenu(false);
         }
 
