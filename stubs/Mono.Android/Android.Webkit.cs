@@ -25,6 +25,7 @@ namespace Android.Webkit {
 		public int Progress { get; private set; }
 
 		public void SetWebViewClient (WebViewClient client) => WebViewClient = client;
+		public void SetWebChromeClient (WebChromeClient client) => WebChromeClient = client;
 
 		public void SetLayerType (LayerType layerType, Paint paint) { }
 

@@ -55,6 +55,7 @@ namespace MibeNix.Droid.Fragments
                 SetLocale();
                 var webView = view?.FindViewById<WebView>(Resource.Id.mywebview);
                 var client = new CustomChromeWebViewClient();
+                webView?.SetWebChromeClient(client);
 
                 AccountName = Arguments?.GetString("accountName");
 
@@ -122,7 +123,20 @@ namespace MibeNix.Droid.Fragments
                         // success branch returns before it.
                         OnLoadingFinishedEvent();
                     }
-                    catch { }
+                    catch
+                    {
+                        Activity?.RunOnUiThread(() =>
+                        {
+                            ProgramMainActivity.Instance.HideLoading();
+                            alerter.ShowAlert(new ShowAlertModel()
+                            {
+                                Activity = Activity,
+                                IsShowOk = true,
+                                Message = GetString(Resource.String.ErrorText)
+                            }, true);
+                            ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgMain.Value, null, false, false);
+                        });
+                    }
                 });
 
                 // The handler is attached after Task.Run has started. The event starts with an
