@@ -159,10 +159,9 @@ namespace MibeNix.Droid.Fragments
                 DateTime? tempDate = null;
                 if (request.DateOf != null)
                 {
-                    // The date must be exactly "dd/MM/yyyy", for example "05/03/1990". The dotted
-                    // form the save path converts is not converted here, so "05.03.1990" throws,
-                    // the method returns false and Save stays disabled.
-                    tempDate = DateTime.ParseExact(request.DateOf, "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
+                    // The date must be "dd/MM/yyyy", for example "05/03/1990". The dotted form is
+                    // converted first, as on the save path.
+                    tempDate = DateTime.ParseExact(request.DateOf.Replace(".", "/"), "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 // Comparing DateTime? against the stored birth date also compares the time of day.
                 // A stored value that is not at midnight never matches, so the form always counts
@@ -294,7 +293,7 @@ namespace MibeNix.Droid.Fragments
                 DateTime? tempDate = null;
                 if (request.DateOf != null)
                 {
-                    tempDate = DateTime.ParseExact(request.DateOf, "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
+                    tempDate = DateTime.ParseExact(request.DateOf, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 // A null date compares as false here, so a missing birth date never fails this
