@@ -69,8 +69,8 @@ namespace MibeNix.Droid.Fragments
             View view = inflater.Inflate(Resource.Layout.fragment_personal_navigation, container, false);
             try
             {
-                // Not awaited: the list builds at once and the status arrives later. An exception
-                // inside CheckStat is not caught by the surrounding try block.
+                // Not awaited: the list builds at once and the status arrives later. CheckStat
+                // handles its own exceptions.
                 CheckStat();
                 
                 LoadData();
@@ -152,6 +152,7 @@ namespace MibeNix.Droid.Fragments
         {
             
              
+            try
             {
                 await Task.Run(async () => {
                     tempResponse = await CheckVerificationStatusDoc();
@@ -179,8 +180,11 @@ namespace MibeNix.Droid.Fragments
                         }
                 });
             }
+            catch
+            {
+            }
             // Runs after the background work has been awaited, so on the continuation context. If
-            // the request throws, this line is skipped and the spinner stays up.
+            // the request throws, the exception is swallowed and the spinner is still hidden.
             ProgramMainActivity.Instance.HideLoading();
         }
 
