@@ -167,11 +167,11 @@ namespace MibeNix.Droid.Fragments
                 isIdCard = false;
             }
 
-            if (Arguments.GetString("Gender") == "M")
+            if (Arguments != null && Arguments.GetString("Gender") == "M")
             {
                 Gender = "M";
             }
-            else if (Arguments.GetString("Gender") == "F")
+            else if (Arguments != null && Arguments.GetString("Gender") == "F")
             {
                 Gender = "F";
             }
