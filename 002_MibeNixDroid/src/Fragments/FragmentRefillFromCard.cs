@@ -61,7 +61,7 @@ namespace MibeNix.Droid.Fragments
                 {
                     bundle.PutBoolean("Skrill", Arguments.GetBoolean("Skrill"));
                     bundle.PutString("Currency", Arguments.GetString("Currency"));
-                    bundle.PutDouble("Amount", Arguments.GetDouble("Amount"));
+                    bundle.PutDouble("Amount", Arguments.GetDouble("Amount", Arguments.GetInt("Amount")));
                     // The only read here that tolerates a missing Arguments; the block above it
                     // already requires Arguments to be non-null.
                     bundle.PutBoolean("IsRefill", Arguments?.GetBoolean("IsRefill") ?? false);
@@ -190,8 +190,9 @@ namespace MibeNix.Droid.Fragments
                         if (CurrentUser.User != null)
                         {
                             // Stored in the field so that BindCard sends the same amount as this
-                            // binding request.
-                            this.refillAmnt = Arguments.GetInt("Amount");
+                            // binding request. The bank list passes an int; the bundle that
+                            // rebuilds this screen after the PIN holds a double.
+                            this.refillAmnt = Arguments.GetInt("Amount", (int)Arguments.GetDouble("Amount"));
 
                             await UserSettings.RefreshAuthenticationToken(autWrapper, Activity);
                             var auth = UserSettings.GetAuthenticationToken(Activity);
@@ -368,10 +369,14 @@ namespace MibeNix.Droid.Fragments
                 {
                     // Card path: the first navigation the client reports triggers confirmation of
                     // the refill, and BindCard runs on the UI thread.
+                    bool bindRequested = false;
                     wvc.IsNavigated += ((response) =>
                     {
-                        // Every navigation the client reports calls BindCard again, and each call
-                        // sends another WalletRefill request for the same order.
+                        // Only the first navigation the client reports calls BindCard, so one
+                        // WalletRefill request is sent for the order.
+                        if (bindRequested)
+                            return;
+                        bindRequested = true;
                         Activity.RunOnUiThread(BindCard);
                     });
                 }
