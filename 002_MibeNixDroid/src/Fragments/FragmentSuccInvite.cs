@@ -33,6 +33,9 @@ namespace MibeNix.Droid.Fragments
         public override void OnResume()
         {
             base.OnResume();
+            timer?.Stop();
+            timer?.Dispose();
+            count = 1;
             timer = new System.Timers.Timer();
             timer.Interval = 1000;
             timer.Elapsed += new ElapsedEventHandler(Timer_Elapsed);
