@@ -129,10 +129,13 @@ namespace MibeNix.Droid.Fragments
 
                 // The frame image and prompt for the first side are chosen here. A successful
                 // first ID-card capture replaces them with the second-side versions.
-                currentDrawble = _isIdCard ?
-                                                    global::Android.Support.V7.Content.Res.AppCompatResources.GetDrawable(ProgramMainActivity.Instance.BaseContext, Resource.Drawable.btn_card_front) :
-                                                    global::Android.Support.V7.Content.Res.AppCompatResources.GetDrawable(ProgramMainActivity.Instance.BaseContext, Resource.Drawable.btn_pager);
-                currentMessage = _isIdCard ? GetString(Resource.String.Camera_ID): GetString(Resource.String.Camera_Pass);
+                if (!isSecondImage)
+                {
+                    currentDrawble = _isIdCard ?
+                                                        global::Android.Support.V7.Content.Res.AppCompatResources.GetDrawable(ProgramMainActivity.Instance.BaseContext, Resource.Drawable.btn_card_front) :
+                                                        global::Android.Support.V7.Content.Res.AppCompatResources.GetDrawable(ProgramMainActivity.Instance.BaseContext, Resource.Drawable.btn_pager);
+                    currentMessage = _isIdCard ? GetString(Resource.String.Camera_ID): GetString(Resource.String.Camera_Pass);
+                }
 
 
             }
@@ -167,16 +170,15 @@ namespace MibeNix.Droid.Fragments
         {
             try
             {
-                // After a failed second-side upload, hasError is true and the next capture only
-                // restarts the preview instead of uploading. The flag is cleared again only by a
-                // successful upload.
+                // After a failed second-side upload, hasError is true and the next capture uploads
+                // again. The flag is cleared by a successful upload.
                 if (!isSecondImage)
                 {
                     ProcessData(data);
                 }
                 else if (hasError)
                 {
-                    RefreshCamera();
+                    ProcessData(data);
                 }
                 else
                 {
@@ -303,6 +305,12 @@ namespace MibeNix.Droid.Fragments
                                 RealeaseCamera();
 
                             }
+                            else
+                            {
+                                btnTakeImage.Clickable = true;
+                                bar.Visibility = ViewStates.Gone;
+                                RefreshCamera();
+                            }
                         });
 
                     });
@@ -335,11 +343,17 @@ namespace MibeNix.Droid.Fragments
                     // meaning comes from the server's contract.
                     request.Type = 2;
                     request.Image = ((((data))));
-                    response = await serviceWrapper.CompleteVerification(request, new AndroidClientHandler());
+                    try
+                    {
+                        response = await serviceWrapper.CompleteVerification(request, new AndroidClientHandler());
+                    }
+                    catch (Exception ex)
+                    {
+                    }
 
                     // The callback runs on the worker thread. The caller switches to the UI thread
                     // itself before touching views.
-                    if (response.HasError)
+                    if (response == null || response.HasError)
                     {
                         new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() =>
                         {
@@ -384,9 +398,24 @@ namespace MibeNix.Droid.Fragments
                     }
                 });
 
-                // If the request throws, the inner catch swallows it and response stays null. The
-                // resulting NullReferenceException is then caught by the outer catch, the capture
-                // button stays unclickable and the preview does not restart.
+                // If the request throws, the inner catch swallows it and response stays null. That
+                // is reported with the generic message and the user can capture again.
+                if (response == null)
+                {
+                    if (Activity != null)
+                    {
+                        ProgramMainActivity.Instance.RunOnUiThread(() =>
+                        {
+                            ShowDialog(GetString(Resource.String.PersonalNoAuthData));
+                            btnTakeImage.Clickable = true;
+                            bar.Visibility = ViewStates.Gone;
+                            RefreshCamera();
+                            isProcessingOn = false;
+                        });
+                    }
+                    return;
+                }
+
                 if (!response.HasError)
                 {
                     // The server decides whether the photo is an ID card or a passport. If that
@@ -400,6 +429,10 @@ namespace MibeNix.Droid.Fragments
                             {
                                 currentDialogMessage = this._isIdCard ? GetString(Resource.String.SelectPasseport) : GetString(Resource.String.SelectID);
                                 ShowExitDialog(currentDialogMessage);
+                                btnTakeImage.Clickable = true;
+                                bar.Visibility = ViewStates.Gone;
+                                RefreshCamera();
+                                isProcessingOn = false;
                             }
                         });
 
@@ -957,7 +990,11 @@ namespace MibeNix.Droid.Fragments
             try
             {
                 if (camera != null)
+                {
                     camera.StopPreview();
+                    camera.Release();
+                    camera = null;
+                }
             }
             catch (Java.Lang.Throwable ex)
             {
