@@ -59,8 +59,8 @@ namespace MibeNix.Droid.Fragments
             // Every teardown callback below sets this back to true, so whichever runs first
             // restores shaking.
             ProgramMainActivity.ShakeAllowed = false;
-            // Created with the activity context; the player is only stopped when the close button
-            // is tapped, not when the view is destroyed.
+            // Created with the activity context; the player is stopped and released when the
+            // close button is tapped or the view is destroyed.
             _player = MediaPlayer.Create(ProgramMainActivity.Instance, Resource.Raw.S_WinVoice1);
             _player.Start();
 
@@ -101,6 +101,12 @@ namespace MibeNix.Droid.Fragments
         public override void OnDestroyView()
         {
             ProgramMainActivity.ShakeAllowed = true;
+            if (_player != null)
+            {
+                try { _player.Stop(); } catch { }
+                _player.Release();
+                _player = null;
+            }
             base.OnDestroyView();
         }
 
@@ -150,8 +156,11 @@ namespace MibeNix.Droid.Fragments
             try
             {
                 if(_player != null)
+                {
                     _player.Stop();
-                // Cleared so a later tap does not stop an already stopped player.
+                    _player.Release();
+                }
+                // Cleared so a later tap or the view's destruction does not use a released player.
                 _player = null;
             }
             catch { }
