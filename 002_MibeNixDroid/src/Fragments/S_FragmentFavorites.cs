@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.App;
 using Android.Widget;
 using Android.OS;
@@ -157,20 +158,16 @@ namespace MibeNix.Droid.Fragments
                                                           };
 
                 //Инициализация вкладок: Избранные платежи и Избранные группы
-                groupsFrg = new S_FragmentFavoriteGroups();
-                paymentsFrg = new S_FragmentFavoritePayments();
+                groupsFrg = ChildFragmentManager.Fragments?.OfType<S_FragmentFavoriteGroups>().FirstOrDefault() ?? new S_FragmentFavoriteGroups();
+                paymentsFrg = ChildFragmentManager.Fragments?.OfType<S_FragmentFavoritePayments>().FirstOrDefault() ?? new S_FragmentFavoritePayments();
 
 
                 //Синхронизация при обновлении
-                groupsFrg.NeedSync += () =>
-                {
-                    paymentsFrg.OnRefresh();
-                };
+                groupsFrg.NeedSync -= OnGroupsNeedSync;
+                groupsFrg.NeedSync += OnGroupsNeedSync;
 
-                paymentsFrg.NeedSync += () =>
-                {
-                    groupsFrg.OnRefresh();
-                };
+                paymentsFrg.NeedSync -= OnPaymentsNeedSync;
+                paymentsFrg.NeedSync += OnPaymentsNeedSync;
 
                 // The adapter must be in place before SetupWithViewPager, since the tabs are built
                 // from the adapter's page count and titles; the order of AddFragment calls fixes
@@ -202,6 +199,16 @@ namespace MibeNix.Droid.Fragments
             GoogleAnalytics.Current.Tracker.SendView(GetType().Name);
 
             return view;
+        }
+
+        private void OnGroupsNeedSync()
+        {
+            paymentsFrg.OnRefresh();
+        }
+
+        private void OnPaymentsNeedSync()
+        {
+            groupsFrg.OnRefresh();
         }
 
         void ApplyFonts(View view)
