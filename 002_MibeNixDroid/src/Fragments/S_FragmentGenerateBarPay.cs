@@ -95,10 +95,11 @@ namespace MibeNix.Droid.Fragments
         /// </summary>
         private bool IsGoToConfirm;
         /// <summary>
-        /// Lets only the first state 2 or 3 poll result navigate, even when several handlers
-        /// receive the same response.
+        /// Lets only the first state 2 or 3 poll result navigate.
         /// </summary>
         private bool IsConfirmationInProcc;
+        private bool IsStateHandlersAdded;
+        private bool IsStopped;
         private NfcManager NfcManager;
 
         /// <summary>
@@ -131,6 +132,7 @@ namespace MibeNix.Droid.Fragments
         public override void OnStart()
         {
             base.OnStart();
+            IsStopped = false;
 
             // The clock restarts at full length on every start, before a new code is requested.
             lock (_scrollLockObject)
@@ -213,6 +215,7 @@ namespace MibeNix.Droid.Fragments
         public override void OnStop()
         {
             base.OnStop();
+            IsStopped = true;
             // Both timers are disposed and set to null, so late callbacks using ?. on them do
             // nothing.
             if (timer != null)
@@ -320,6 +323,8 @@ namespace MibeNix.Droid.Fragments
                             // This needs at most one default card. With none, IndexOf returns -1.
                             var defaultCard = c.SingleOrDefault(w => w.IsDefault);
                             int selectedPosition = c.IndexOf(defaultCard);
+                            if (selectedPosition >= 0)
+                                selectedItemId = selectedPosition;
                             lstCards.ScrollToPosition(selectedPosition);
                             // Scrolls by one pixel so the layout manager runs a scroll pass and
                             // applies its scaling right away.
@@ -527,11 +532,17 @@ namespace MibeNix.Droid.Fragments
                     }
                 }
                 catch (Exception e){
-                    //ignored
+                    // A failed request resumes polling like a failed status check.
+                    Activity?.RunOnUiThread(() => UnChackStateEvent.Invoke(e.Message));
                 }
             });
-            // A handler is added on every poll, so the same response can reach several handlers.
-            // IsConfirmationInProcc lets only the first one act.
+            // The handlers are added on the first poll only, so each response reaches one handler.
+            // IsConfirmationInProcc lets only the first claimed state act.
+            if (IsStateHandlersAdded)
+            {
+                return;
+            }
+            IsStateHandlersAdded = true;
             ChackStateEvent += (response) =>
             {
                 if (IsConfirmationInProcc)
@@ -691,6 +702,11 @@ namespace MibeNix.Droid.Fragments
                         ClientHashForReq = clHash;
                         Activity.RunOnUiThread(() =>
                         {
+                            if (IsStopped)
+                            {
+                                CancelQrBefore();
+                                return;
+                            }
                             // The same server hash is stored for NFC and drawn as a 300×300 QR
                             // code, so both channels carry one code.
                             UserSettings.WriteClientData(UserSettingsMapping.QrForNfc, response.ClientQRHash, Activity);
