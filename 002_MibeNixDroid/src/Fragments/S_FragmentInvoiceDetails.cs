@@ -398,8 +398,8 @@ namespace MibeNix.Droid.Fragments
 
         /// <summary>
         /// State 0 is the only state where any action is offered; any other state hides every
-        /// action button. It can run more than once for the same view, and every run adds Click
-        /// handlers again, so a later tap can fire more than one request.
+        /// action button. It can run more than once for the same view, and each run replaces its
+        /// Click handlers rather than adding more, so a tap fires one request.
         /// </summary>
         private void UpdateButtonsVisibility()
         {
@@ -418,6 +418,7 @@ namespace MibeNix.Droid.Fragments
                 }
 
                 buttonPay.Text = GetString(Resource.String.invoice_pay_text);
+                buttonPay.Click -= this.OnPay;
                 buttonPay.Click += this.OnPay;
 
                 // The sender check comes before the receiver check, so if both phones are the
@@ -431,6 +432,7 @@ namespace MibeNix.Droid.Fragments
                         buttonReject.Visibility = ViewStates.Invisible;
                         buttonCancel.SetBackgroundResource(Resource.Drawable.rounded_transperent_shape_red);
                         buttonCancel.Visibility = ViewStates.Visible;
+                        buttonCancel.Click -= this.OnCancel;
                         buttonCancel.Click += this.OnCancel;
                         buttonCancel.Text = GetString(Resource.String.invoice_cancel_text);
                     }
@@ -454,6 +456,7 @@ namespace MibeNix.Droid.Fragments
                         this.Layout_btns.Visibility = ViewStates.Visible;
                     }
                     buttonReject.Text = GetString(Resource.String.invoice_reject_text);
+                    buttonReject.Click -= this.OnReject;
                     buttonReject.Click += this.OnReject;
                 }
 
