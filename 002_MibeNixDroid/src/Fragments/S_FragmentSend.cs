@@ -90,6 +90,8 @@ namespace MibeNix.Droid.Fragments
         public override void OnResume()
         {
             base.OnResume();
+            timer?.Stop();
+            timer?.Dispose();
             timer = new System.Timers.Timer();
             timer.Interval = 1000;
             timer.Elapsed += new ElapsedEventHandler(Timer_Elapsed);
