@@ -57,6 +57,7 @@ namespace MibeNix.Droid.Fragments
                 if (_player != null)
                 {
                     _player.Stop();
+                    _player.Release();
                 }
                 _player = null;
             }
@@ -78,6 +79,18 @@ namespace MibeNix.Droid.Fragments
 
         public override void OnDestroyView()
         {
+            try
+            {
+                if (_player != null)
+                {
+                    _player.Release();
+                }
+            }
+            catch
+            {
+
+            }
+            _player = null;
             ProgramMainActivity.ShakeAllowed = true;
             base.OnDestroyView();
         }
