@@ -156,7 +156,7 @@ namespace MibeNix.Droid.Fragments
 							{
 
 								var Resultlist = new List<KeyValuePair<string, string>>(){
-								new KeyValuePair<string, string>(GetString(Resource.String.payment_translation),JsonConvert.DeserializeObject<VehicleUseType>(Arguments?.GetString("UseType")).translations.SingleOrDefault(t=>t.languageCode == (CurrentUser.User.Lang ?? "en")).value),
+								new KeyValuePair<string, string>(GetString(Resource.String.payment_translation),JsonConvert.DeserializeObject<VehicleUseType>(Arguments?.GetString("UseType") ?? "null")?.translations?.SingleOrDefault(t=>t.languageCode == (CurrentUser.User.Lang ?? "en"))?.value),
 								new KeyValuePair<string, string>(GetString(Resource.String.sparebank_translation),_bankText.Text),
 								new KeyValuePair<string, string>(GetString(Resource.String.account_translation),_txtPayImputFirst.Text)
 								};
@@ -233,7 +233,7 @@ namespace MibeNix.Droid.Fragments
 							{
 								// Runs on the UI thread because it touches views; the value is
 								// read from the translation matching the user's language, or "en".
-								var selBankText = BanksList[0].translations.SingleOrDefault(t => t.languageCode == (CurrentUser.User.Lang ?? "en")).value;
+								var selBankText = BanksList[0].translations?.SingleOrDefault(t => t.languageCode == (CurrentUser.User.Lang ?? "en"))?.value;
 								_bankText.Text = selBankText;
 								_selectedBank = BanksList[0];
 							});
