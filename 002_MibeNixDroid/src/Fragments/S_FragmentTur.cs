@@ -85,7 +85,8 @@ namespace MibeNix.Droid.Fragments
             this.timerState = new System.Timers.Timer();
             this.timerState.Interval = 1000;
             // AutoReset is left at its default, but the handler stops the timer first. The next
-            // tick is armed only after a check comes back with state 0, so checks never overlap.
+            // tick is armed only after a check comes back with state 0 or fails with an exception,
+            // so checks never overlap.
             this.timerState.Elapsed += this.OnTimedEventForState;
         }
 
@@ -116,8 +117,9 @@ namespace MibeNix.Droid.Fragments
 
         /// <summary>
         /// Polls the server once for the payment state of HistoryId. State 0 means still waiting,
-        /// so the next tick is armed. State 1 means paid, so the screen moves on. Any other state,
-        /// an error response or an exception ends the polling silently.
+        /// so the next tick is armed. State 1 means paid, so the screen moves on. Any other state
+        /// or an error response ends the polling silently. After an exception, the next tick is
+        /// armed again while the fragment is attached.
         /// </summary>
         public void CheckState()
         {
@@ -174,7 +176,12 @@ namespace MibeNix.Droid.Fragments
                     }
                 }
                 catch (Exception ex)
-                { }
+                {
+                    if (this.Activity != null)
+                    {
+                        timerState?.Start();
+                    }
+                }
             });
         }
 
