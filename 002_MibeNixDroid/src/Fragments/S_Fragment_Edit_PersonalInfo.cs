@@ -423,7 +423,7 @@ namespace MibeNix.Droid.Fragments
                 DateTime? checkData = null;
                 if (request.DateOf != null)
                 {
-                    checkData = DateTime.ParseExact(request.DateOf, "dd/MM/yyyy", CultureInfo.CurrentCulture);
+                    checkData = DateTime.ParseExact(request.DateOf, "dd/MM/yyyy", CultureInfo.InvariantCulture);
                 }
 
                 // A null date compares as false here, so a missing birth date passes. Only a date
