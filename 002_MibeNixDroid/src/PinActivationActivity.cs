@@ -651,7 +651,7 @@ namespace MibeNix.Droid
             {
                 try
                 {
-                    if (!e.InnerException.InnerException.Message.Contains("OutOfMemoryError"))
+                    if (!(e.InnerException?.InnerException?.Message?.Contains("OutOfMemoryError") ?? false))
                     {
                         Intent registerSecondAct = new Intent(this, typeof(SplashScreen));
                         registerSecondAct.AddFlags(ActivityFlags.ClearTop);
@@ -670,6 +670,7 @@ namespace MibeNix.Droid
             try
             {
                 IsFromSuccessPin = false;
+                IsActivityLoaded = false;
                 txtResultPin.Text = "";
                 snakeProgressBar.SetSnakeValue(0, true);
                 DisableButtons(false);
@@ -871,6 +872,7 @@ namespace MibeNix.Droid
         {
             txtResultPin = FindViewById<TextView>(Resource.Id.txtResultPin);
             int length = txtResultPin.Text.Length;
+            timer.Elapsed -= new ElapsedEventHandler(OnTimerEvent);
             timer.Elapsed += new ElapsedEventHandler(OnTimerEvent);
             timer.Interval = 200;
             switch (length)
@@ -1223,6 +1225,7 @@ namespace MibeNix.Droid
                 IsanimationFinish = false;
             }
             DisableButtons(true);
+            timer.Elapsed -= new ElapsedEventHandler(OnTimerEvent);
             timer.Elapsed += new ElapsedEventHandler(OnTimerEvent);
             timer.Interval = 500;
             timer.Start();
