@@ -376,8 +376,8 @@ namespace MibeNix.Droid
                         if (!history.HasError && history.TrxnsNew != null && history.TrxnsNew.Count > 0)
                         {
                             // The type is compared after ToLower, so "OUT", "Out" and "out" all
-                            // pass. A null Type throws, and the outer catch then only hides the
-                            // spinner.
+                            // pass. A null Type throws, and the outer catch then clears the
+                            // views and reports the error.
                             _historyItems = history.TrxnsNew.Where(t => t.Type.ToLower() == "out").ToList();
                             mainActivity.RunOnUiThread(() =>
                             {
@@ -533,13 +533,32 @@ namespace MibeNix.Droid
                 }
                 catch (Exception)
                 {
-                    // Any failure in the request or range calculation ends here, and only the
-                    // spinner is hidden.
+                    // Any failure in the request or range calculation ends here. The spinner is
+                    // hidden, the previous period's data is cleared and an error is shown.
                     var mainActivity2 = ProgramMainActivity.Instance;
                     mainActivity2.RunOnUiThread(() =>
                     {
-                        if (_progress_load != null)
-                            _progress_load.Visibility = ViewStates.Gone;
+                        try
+                        {
+                            if (_progress_load != null)
+                                _progress_load.Visibility = ViewStates.Gone;
+                            _historyItemSliceMapping.Clear();
+                            if (_plotView != null)
+                                _plotView.Model = new PlotModel();
+                            _totalSum = 0;
+                            if (_header_title != null)
+                                _header_title.Text = mainActivity2.GetString(Resource.String.str_stat_spent) + " (" + _totalSum.ToString("0.#") + " AMD)";
+                            service_list?.SetAdapter(null);
+                            alerter.ShowAlert(new ShowAlertModel
+                            {
+                                Activity = mainActivity2,
+                                Message = mainActivity2.GetString(Resource.String.ERR_PLEASE_TRY_AGAIN),
+                                IsShowOk = true
+                            }, true);
+                        }
+                        catch (Exception)
+                        {
+                        }
                     });
 
                 }
