@@ -51,6 +51,7 @@ namespace MibeNix.Droid.Service
 
             // Runs on a thread-pool thread. System.Threading.Timer does not wait for the previous
             // tick, so a call slower than 4 s overlaps the next one.
+            _timer?.Dispose();
             _timer = new System.Threading.Timer((o) =>
             {
                 try
@@ -66,7 +67,7 @@ namespace MibeNix.Droid.Service
                     if (balance != null && balance.Count > 0)
                     {
                         Intent intentUpdateBalance = new Intent(BalanceUpdateAction);
-                        if (!LastBalance.Equals(""))
+                        if (!string.IsNullOrEmpty(LastBalance))
                         {
                             // Stored as "account:balance", e.g. "12345:100.50" gives
                             // parts[0]="12345" and parts[1]="100.50". Both sides are formatted
@@ -98,6 +99,10 @@ namespace MibeNix.Droid.Service
                                 // accounts is not reported as a balance change.
                                 UserSettings.WriteClientData(UserSettingsMapping.LastBalance, string.Format("{0}:{1}", balance[0].AccountNumber, balance[0].Balance), null, this.BaseContext);
                             }
+                        }
+                        else
+                        {
+                            UserSettings.WriteClientData(UserSettingsMapping.LastBalance, string.Format("{0}:{1}", balance[0].AccountNumber, balance[0].Balance), null, this.BaseContext);
                         }
                     }
                 }
@@ -165,6 +170,8 @@ namespace MibeNix.Droid.Service
 
         public override void OnDestroy()
         {
+            _timer?.Dispose();
+            _timer = null;
             base.OnDestroy();
         }
 
