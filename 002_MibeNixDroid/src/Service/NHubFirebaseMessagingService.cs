@@ -56,9 +56,8 @@ namespace MibeNix.Droid.Service
                 return;
             }
 
-            // The indexer on Data throws if "message" is absent; that exception is not caught in
-            // this method.
-            string messageText = message.Data["message"];
+            // A missing "message" key yields null, and such a message is skipped below.
+            string messageText = message.Data.ContainsKey("message") ? message.Data["message"] : null;
             // Deeplink is optional and defaults to an empty string; it is passed on but not read
             // by SendNotification.
             string deeplink = message.Data.ContainsKey("deeplink") ? message.Data["deeplink"] : "";
@@ -139,7 +138,7 @@ namespace MibeNix.Droid.Service
                             intent.PutExtra("NotificationBody", notificationModel.Body);
                             c.SendOrderedBroadcast(intent, null);
                         }
-                        else if (correctMessage && notificationModel.Type == NotificationTypeEnum.SignOrder && notificationModel.DeviceId.Equals(CurrentUser.User.ServerDeviceId) == false)
+                        else if (correctMessage && notificationModel.Type == NotificationTypeEnum.SignOrder && notificationModel.DeviceId.Equals(CurrentUser.User?.ServerDeviceId ?? settings.ServerDeviceId) == false)
                         {
                             if (notificationModel.ActionType == "CreateInvoice")
                             {
