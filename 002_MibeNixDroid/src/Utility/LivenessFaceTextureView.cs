@@ -103,6 +103,7 @@ namespace MibeNix.Droid.Utility
                                     // fill the canvas, e.g. 640x480 onto a 1080x1920 view.
                                     canvas.DrawBitmap(image, null, drawRect, null);
                                     UnlockCanvasAndPost(canvas);
+                                    canvas = null;
                                     // Drawing happens off the UI thread, so the layout request is
                                     // handed back to the main thread.
                                     Post(() =>
@@ -114,13 +115,22 @@ namespace MibeNix.Droid.Utility
                                     });
                                 }
                             }
-                            catch (Java.Lang.IllegalArgumentException)
+                            catch (Java.Lang.IllegalArgumentException e)
                             {
                                 /* ignore bad state of surface */
+                                Log.Warn(TAG, e.ToString());
                             }
-                            catch (Exception)
+                            catch (Exception e)
                             {
                                 /* ignore bad state of surface */
+                                Log.Warn(TAG, e.ToString());
+                            }
+                            finally
+                            {
+                                if (canvas != null)
+                                {
+                                    try { UnlockCanvasAndPost(canvas); } catch (Exception) { /* surface already gone */ }
+                                }
                             }
                         }
                         else
