@@ -31,9 +31,9 @@ namespace Java.Interop {
 			var type = global::Java.Interop.TypeManager.LookupTypeMapping (mappings, javaType);
 			if (type == null)
 				return null;
-			// Entries use '/' for nested types, as in "StateProgressBar/StateNumber", which is the
-			// form Type.GetType needs for a nested class.
-			return global::System.Type.GetType (type);
+			// Entries use '/' for nested types, as in "StateProgressBar/StateNumber"; Type.GetType
+			// needs '+' for a nested class, so the separator is swapped before the call.
+			return global::System.Type.GetType (type.Replace ('/', '+'));
 		}
 		
 		static global::System.Type lookup_com_evvarel_stateprogressbar_package (string klass)
