@@ -43,5 +43,19 @@ namespace MibeNix.Tests.Models
             Assert.True(balance.HasError);
             Assert.Equal("invalid_model", balance.Message);
         }
+
+        [Fact]
+        public async Task A_payment_refused_with_a_plain_text_body_is_an_error_answer()
+        {
+            var wrapper = new ServiceWrapper();
+            var gateway = new FixedReplyHandler(HttpStatusCode.BadGateway, "Bad Gateway");
+
+            var card = await wrapper.PayWithCard(new PayWithCardRequest { Amount = "1200", CardId = "card-1", ClientId = "7", DeviceId = "dev", SenderPhone = "+37400000001" }, gateway);
+            Assert.True(card.HasError);
+            Assert.Equal("Bad Gateway", card.Message);
+            var provider = await wrapper.ProviderPay(new PaymentTransactionRequest { ProviderId = "21", ClientId = "7", DeviceId = "dev", Amount = "1000" }, gateway);
+            Assert.True(provider.HasError);
+            Assert.Equal("Bad Gateway", provider.Message);
+        }
     }
 }
