@@ -248,7 +248,7 @@ namespace MibeNix.Droid.Fragments.Adapters
         {
             IsBusy = true;
             // Task.Run is not awaited, so this catch only covers starting the task. Exceptions
-            // inside the task are never observed, and IsBusy would then stay true.
+            // inside the task are reported by a continuation, which also clears IsBusy.
             try
             {
                 Task.Run(async () =>
@@ -373,7 +373,11 @@ namespace MibeNix.Droid.Fragments.Adapters
                     CanLoadMoreItems = true;
                     CurrentPageValue = HistoryList.Count;
                     IsBusy = false;
-                });
+                }).ContinueWith(t =>
+                {
+                    IsBusy = false;
+                    Activity.RunOnUiThread(() => UnSuccessHistoryEvent(t.Exception.GetBaseException().Message));
+                }, TaskContinuationOptions.OnlyOnFaulted);
             }
             catch (Exception)
             {
