@@ -465,8 +465,9 @@ namespace MibeNix.Droid.Fragments
 
 
                 buttonPay.Text = GetString(Resource.String.payment);
-                // Click handlers are added with +=, so each DitailEvent that calls this method
-                // subscribes again, and one tap can then fire several dialogs.
+                // Each handler is removed before it is added, so a DitailEvent that calls this
+                // method again does not subscribe it twice, and one tap fires one dialog.
+                buttonPay.Click -= OnPay;
                 buttonPay.Click += OnPay;
                 // The creator can only cancel and the receiver can only reject. Any other user
                 // gets neither handler.
@@ -479,11 +480,13 @@ namespace MibeNix.Droid.Fragments
                     buttonPay.LayoutParameters = new LinearLayout.LayoutParams(0, -1, 0);
                     buttonReject.LayoutParameters = new LinearLayout.LayoutParams(-1, (int)buttonReject.Height);
                     buttonReject.Text = GetString(Resource.String.cancell);
+                    buttonReject.Click -= OnCancel;
                     buttonReject.Click += OnCancel;
                 }
                 else if (CurrentUser.User != null && CurrentUser.User.Phone.Equals(InvoiceItem.ReceiverPhone))
                 {
                     buttonReject.Text = GetString(Resource.String.reject);
+                    buttonReject.Click -= OnReject;
                     buttonReject.Click += OnReject;
                 }
             }
