@@ -149,6 +149,35 @@ namespace MibeNix.Tests.App
         }
 
         [Fact]
+        public async Task A_coupon_amount_with_a_decimal_comma_is_sent_on_a_russian_device()
+        {
+            var user = await BackendFixture.Register();
+            var receiver = await BackendFixture.Register("Receiver");
+            await BackendFixture.Fund(user, 5000);
+            var culture = CultureInfo.CurrentCulture;
+            using (var host = new AndroidHost.Host(data))
+            {
+                SignIn(host, user);
+                foreach (var command in new[] { "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder", "type towallet_phone " + receiver.Phone, "tap btnGift", "type txtTransAmount 1500,5" })
+                {
+                    Assert.False(host.Run(command).StartsWith("error:"), command);
+                    host.Run("wait");
+                }
+                try
+                {
+                    CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("ru-RU");
+                    host.Run("tap btnSend");
+                    host.Run("wait");
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = culture;
+                }
+            }
+            Assert.Equal(3499.5m, (await BackendFixture.Balance(user)).Balance);
+        }
+
+        [Fact]
         public async Task An_invoice_is_paid_from_its_details()
         {
             var payer = await BackendFixture.Register();
