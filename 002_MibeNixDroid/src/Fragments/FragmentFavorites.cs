@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -189,21 +190,17 @@ namespace MibeNix.Droid.Fragments
                     Activity.OnBackPressed();
                 };
 
-                groupsFrg = new FragmentFavoriteGroups();
-                paymentsFrg = new FragmentFavoritePayments();
+                groupsFrg = ChildFragmentManager.Fragments?.OfType<FragmentFavoriteGroups>().FirstOrDefault() ?? new FragmentFavoriteGroups();
+                paymentsFrg = ChildFragmentManager.Fragments?.OfType<FragmentFavoritePayments>().FirstOrDefault() ?? new FragmentFavoritePayments();
 
                 // Each tab refreshes the other when it reports a change, so both lists stay in
                 // step. The handlers are wired before the adapter is built so that no change goes
                 // unheard.
-                groupsFrg.NeedSync += () =>
-               {
-                   paymentsFrg.OnRefresh();
-               };
+                groupsFrg.NeedSync -= OnGroupsNeedSync;
+                groupsFrg.NeedSync += OnGroupsNeedSync;
 
-                paymentsFrg.NeedSync += () =>
-                {
-                    groupsFrg.OnRefresh();
-                };
+                paymentsFrg.NeedSync -= OnPaymentsNeedSync;
+                paymentsFrg.NeedSync += OnPaymentsNeedSync;
 
                 // The adapter has to be set before SetupWithViewPager, which builds the tabs from
                 // the adapter's page titles.
@@ -250,6 +247,16 @@ namespace MibeNix.Droid.Fragments
             GoogleAnalytics.Current.Tracker.SendView(GetType().Name);
 
             return view;
+        }
+
+        void OnGroupsNeedSync()
+        {
+            paymentsFrg.OnRefresh();
+        }
+
+        void OnPaymentsNeedSync()
+        {
+            groupsFrg.OnRefresh();
         }
 
         void ApplyFonts(View view)
