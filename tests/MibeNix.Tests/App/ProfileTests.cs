@@ -134,6 +134,11 @@ namespace MibeNix.Tests.App
                 var screen = host.Run("wait");
                 Shows(screen, "fragments: S_FragmentCamera\n");
                 Shows(screen, "dialog: \"This document is a passport. Go back and choose Passport?\"");
+
+                // Cancel stays on the camera, and the next photo is checked again.
+                host.Run("dialog Cancel");
+                host.Run("tap btnTakeImage");
+                Shows(host.Run("wait"), "dialog: \"This document is a passport. Go back and choose Passport?\"");
             }
 
             Assert.Equal(0, (await VerificationState(user)).Code);
