@@ -71,8 +71,7 @@ namespace MibeNix.Droid.Fragments
 
         public SwitchCompat Selector;
         /// <summary>
-        /// Length of one code's life in ticks of the countdown timer. It is also used as that
-        /// timer's interval in milliseconds.
+        /// Length of one code's life in ticks of the countdown timer, one a second.
         /// </summary>
         int seconds = 300;
         System.Timers.Timer timer;
@@ -146,9 +145,8 @@ namespace MibeNix.Droid.Fragments
             SetPinNavigation();
 
             timer = new System.Timers.Timer();
-            // With the interval equal to seconds (300), a tick comes every 300 ms. The 300 ticks
-            // of one code last about 90 s.
-            timer.Interval = seconds;
+            // A tick comes every second, so the 300 ticks of one code last five minutes.
+            timer.Interval = 1000;
             timer.Elapsed += OnTimedEvent;
             timer.Start();
 
@@ -633,8 +631,9 @@ namespace MibeNix.Droid.Fragments
                         if (response.IsDone)
                         {
                             // Clears the stored NFC payload so the cancelled code is no longer
-                            // offered over NFC.
-                            UserSettings.WriteClientData(UserSettingsMapping.QrForNfc, "", Activity);
+                            // offered over NFC, unless a newer code has replaced it meanwhile.
+                            if (CurrentTransId == tmpCurrentTransId)
+                                UserSettings.WriteClientData(UserSettingsMapping.QrForNfc, "", Activity);
                         }
                         else
                         {
