@@ -107,6 +107,7 @@ namespace MibeNix.Droid
         private TextView _no_data;
 
         private Period _selectedPeriod;
+        private int _loadVersion;
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
@@ -276,6 +277,8 @@ namespace MibeNix.Droid
         private void LoadData(Period period)
         {
             // Runs off the UI thread. Every view change below is marshalled through RunOnUiThread.
+            // Only the most recently started load sets the period, the items and the views.
+            int version = ++_loadVersion;
             Task.Run(async () =>
             {
                 try
@@ -298,7 +301,6 @@ namespace MibeNix.Droid
 
                     GetHistoryResponse history = null;
                     var currentDate = DateTime.Now;
-                    _selectedPeriod = period;
                     DateTime startDate;
                     DateTime endDate;
 
@@ -372,6 +374,9 @@ namespace MibeNix.Droid
                         request.LastId = "0";
 
                         history = await serviceWrapper.GetHistory(request, new AndroidClientHandler());
+                        if (version != _loadVersion)
+                            return;
+                        _selectedPeriod = period;
 
                         if (!history.HasError && history.TrxnsNew != null && history.TrxnsNew.Count > 0)
                         {
@@ -381,6 +386,8 @@ namespace MibeNix.Droid
                             _historyItems = history.TrxnsNew.Where(t => t.Type.ToLower() == "out").ToList();
                             mainActivity.RunOnUiThread(() =>
                             {
+                                if (version != _loadVersion)
+                                    return;
                                 _progress_load.Visibility = ViewStates.Gone;
 
                                 // Categories are grouped by the exact Info string and ordered by
@@ -440,6 +447,8 @@ namespace MibeNix.Droid
                                 // before the list is built.
                                 new Android.OS.Handler().PostDelayed(() =>
                                 {
+                                    if (version != _loadVersion)
+                                        return;
                                     _no_data.Visibility = ViewStates.Gone;
                                     adapterItems = new List<ChartsDataModel>();
                                     // Iterating Slices keeps the list in the same largest-first
@@ -481,6 +490,8 @@ namespace MibeNix.Droid
 
                             mainActivity.RunOnUiThread(() =>
                             {
+                                if (version != _loadVersion)
+                                    return;
                                 try
                                 {
                                     _progress_load.Visibility = ViewStates.Gone;
@@ -538,6 +549,8 @@ namespace MibeNix.Droid
                     var mainActivity2 = ProgramMainActivity.Instance;
                     mainActivity2.RunOnUiThread(() =>
                     {
+                        if (version != _loadVersion)
+                            return;
                         try
                         {
                             if (_progress_load != null)
