@@ -401,11 +401,20 @@ namespace MibeNix.Droid
                 }
                 catch (Exception)
                 {
-                    // Any failure only hides the spinner, so the previous chart stays on screen
-                    // and no message is shown.
-                    ProgramMainActivity.Instance.RunOnUiThread(() =>
+                    // Any failure hides the spinner, clears the previous period's chart, total and
+                    // legend, and says the records could not be loaded.
+                    var mainActivity = ProgramMainActivity.Instance;
+                    mainActivity.RunOnUiThread(() =>
                     {
+                        if (version != _loadVersion)
+                            return;
                         _progress_load.Visibility = ViewStates.Gone;
+                        _historyItemSliceMapping.Clear();
+                        _plotView.Model = new PlotModel();
+                        _totalSum = 0;
+                        _header_title.Text = mainActivity.GetString(Resource.String.spens_transactions) + " (" + _totalSum.ToString("0.#") + " AMD)";
+                        service_list.SetAdapter(null);
+                        alerter.ShowAlert(new UtilityModels.ShowAlertModel { Activity = mainActivity, Message = mainActivity.GetString(Resource.String.cant_get_history_records), IsShowOk = true }, true);
                     });
                 }
             });
