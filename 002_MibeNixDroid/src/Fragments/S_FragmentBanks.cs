@@ -181,51 +181,62 @@ namespace MibeNix.Droid.Fragments
         {
             try
             {
-                // The task is not awaited. Exceptions thrown inside it are not caught by the
-                // surrounding try; that catch only covers starting the task.
+                // The task is not awaited, so the surrounding try only covers starting it. A
+                // failure inside it hides the loading indicator and shows the reload button.
                 Task.Run(async () =>
                 {
-                    GetBanksListResponse response = await autWrapper.GetBanks(new Xamarin.Android.Net.AndroidClientHandler());
-
-                    if (!response.HasError)
+                    try
                     {
-                        // Replaces the whole list on each successful load, so a reload never
-                        // appends duplicates.
-                        BanksList = response.Banks;
-                        Activity.RunOnUiThread(() =>
+                        GetBanksListResponse response = await autWrapper.GetBanks(new Xamarin.Android.Net.AndroidClientHandler());
+
+                        if (!response.HasError)
                         {
-                            _btnReload.Visibility = ViewStates.Invisible;
-                            banksListAdapter = new S_BankListAdapter(Activity, Resource.Layout.listFilteredBankItem, BanksList);
-
-                            if (lstBanks != null)
+                            // Replaces the whole list on each successful load, so a reload never
+                            // appends duplicates.
+                            BanksList = response.Banks;
+                            Activity.RunOnUiThread(() =>
                             {
-                                lstBanks.Adapter = banksListAdapter;
-                                // Every successful load adds this handler again. After two loads,
-                                // one tap runs OnListItemClick twice.
-                                lstBanks.ItemClick += OnListItemClick;
-                            }
+                                _btnReload.Visibility = ViewStates.Invisible;
+                                banksListAdapter = new S_BankListAdapter(Activity, Resource.Layout.listFilteredBankItem, BanksList);
 
-                            // ShowLoading calls HideLoading on the main activity, so this hides
-                            // the progress indicator once the list is bound.
+                                if (lstBanks != null)
+                                {
+                                    lstBanks.Adapter = banksListAdapter;
+                                    // Every successful load adds this handler again. After two loads,
+                                    // one tap runs OnListItemClick twice.
+                                    lstBanks.ItemClick += OnListItemClick;
+                                }
+
+                                // ShowLoading calls HideLoading on the main activity, so this hides
+                                // the progress indicator once the list is bound.
+                                ShowLoading();
+                            });
+                        }
+                        else
+                        {
+                            // Unlike the success branch, this runs on the task's thread rather than
+                            // through RunOnUiThread.
                             ShowLoading();
-                        });
+                            Activity.RunOnUiThread(() =>
+                            {
+                                _btnReload.Visibility = ViewStates.Visible;
+                            });
+
+                            alerter.ShowAlert(new ShowAlertModel()
+                            {
+                                Activity = Activity,
+                                Message = GetString(Resource.String.can_not_complete_request),
+                                IsShowOk = true
+                            }, true);
+                        }
                     }
-                    else
+                    catch (Exception)
                     {
-                        // Unlike the success branch, this runs on the task's thread rather than
-                        // through RunOnUiThread.
                         ShowLoading();
-                        Activity.RunOnUiThread(() =>
+                        Activity?.RunOnUiThread(() =>
                         {
                             _btnReload.Visibility = ViewStates.Visible;
                         });
-
-                        alerter.ShowAlert(new ShowAlertModel()
-                        {
-                            Activity = Activity,
-                            Message = GetString(Resource.String.can_not_complete_request),
-                            IsShowOk = true
-                        }, true);
                     }
                 });
             }
