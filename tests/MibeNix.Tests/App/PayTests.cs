@@ -299,7 +299,9 @@ namespace MibeNix.Tests.App
                 Assert.Contains("transMessage TextView \"Successfully paid\"", screen);
                 Until(host, s => s.Contains("FragmentMain"));
             }
-            Assert.Equal(before - 1500m, (await BackendFixture.Balance(user)).Balance);
+            // The default card, the one shown, pays: it puts the 1500 into the wallet, which pays
+            // the merchant, so the wallet's balance stays.
+            Assert.Equal(before, (await BackendFixture.Balance(user)).Balance);
         }
     }
 }
