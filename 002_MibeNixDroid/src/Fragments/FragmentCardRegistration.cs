@@ -185,7 +185,16 @@ namespace MibeNix.Droid.Fragments
 
                 if (cl != null)
                 {
-                    cl.IsNavigated += response => { Activity.RunOnUiThread(BindCard); };
+                    // Only the first navigation back to the app binds the card, so one Binding
+                    // request is sent for the order.
+                    bool bindRequested = false;
+                    cl.IsNavigated += response =>
+                    {
+                        if (bindRequested)
+                            return;
+                        bindRequested = true;
+                        Activity.RunOnUiThread(BindCard);
+                    };
                 }
             }
             catch (Exception ex)
