@@ -3,7 +3,7 @@
 # and that no Resource*.Designer.cs piece declares.
 #
 # The app's resource-id class MibeNix.Droid.Resource is split over stale generated pieces
-# (Resource.Designer.cs with UpdateIdValues(), Resource.2.Designer.cs ... Resource.8.designer.cs).
+# (Resource.Designer.cs with UpdateIdValues(), Resource.Drawable.Designer.cs ... Resource.Xml.Designer.cs).
 # They keep their numeric values. This script:
 #   1. reads the constants and Styleable arrays the pieces declare;
 #   2. finds every Resource.<Class>.<name> that the .cs files in this folder use
