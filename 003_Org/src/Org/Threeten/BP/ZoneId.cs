@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Org.Threeten.BP {
 
 	/// <summary>
-	/// Binds the abstract Java time-zone id; ZoneOffset (001.cs) is the fixed-offset kind and
+	/// Binds the abstract Java time-zone id; ZoneOffset is the fixed-offset kind and
 	/// overrides Id and Rules.
 	/// </summary>
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.threeten.bp']/class[@name='ZoneId']"
