@@ -74,20 +74,20 @@ namespace MibeNix.Droid
 
                 var t = Task.Run(async () =>
                 {
-                    ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                    ProgramMainActivity.Instance.RunOnUiThread(() =>
                     {
                             circle1?.StartAnimation(slide_down1);
                         progress_backfon.Visibility = Android.Views.ViewStates.Visible;
                     });
                     await Task.Delay(200);
 
-                    ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                    ProgramMainActivity.Instance.RunOnUiThread(() =>
                     {
                             circle2?.StartAnimation(slide_down2);
                     });
                     await Task.Delay(200);
 
-                    ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                    ProgramMainActivity.Instance.RunOnUiThread(() =>
                     {
                             circle3?.StartAnimation(slide_down3);
                     });
@@ -101,7 +101,7 @@ namespace MibeNix.Droid
                 {
                     await Task.Delay(1000);
 
-                    ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                    ProgramMainActivity.Instance.RunOnUiThread(() =>
                     {
                         if (progress_backfon != null)
                         {

@@ -282,20 +282,20 @@ namespace MibeNix.Droid.Fragments
             if(progress_backfon!= null)
             Task.Run(async () =>
             {
-                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                ProgramMainActivity.Instance.RunOnUiThread(() =>
                 {
                     circle1?.StartAnimation(slide_down1);
                     progress_backfon.Visibility = ViewStates.Visible;
                 });
                 await Task.Delay(200);
 
-                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                ProgramMainActivity.Instance.RunOnUiThread(() =>
                 {
                     circle2?.StartAnimation(slide_down2);
 
                 });
                 await Task.Delay(200);
-                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                ProgramMainActivity.Instance.RunOnUiThread(() =>
                 {
                     circle3?.StartAnimation(slide_down3);
 
@@ -313,7 +313,7 @@ namespace MibeNix.Droid.Fragments
             Task.Run(async () =>
             {
                 await Task.Delay(1000);
-                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                ProgramMainActivity.Instance.RunOnUiThread(() =>
                 {
                     if (progress_backfon != null)
                     {

@@ -221,7 +221,7 @@ namespace MibeNix.Droid.Fragments
                                 }
                                 else
                                 {
-                                    ((Activity)Activity).RunOnUiThread(() => { TransferUnSuccessEvent(transfer1.Message); });
+                                    Activity.RunOnUiThread(() => { TransferUnSuccessEvent(transfer1.Message); });
                                     return;
                                 }
 
@@ -255,7 +255,7 @@ namespace MibeNix.Droid.Fragments
                         }
                         else
                         {
-                            ((Activity)Activity).RunOnUiThread(() => { TransferUnSuccessEvent(balance.Message); });
+                            Activity.RunOnUiThread(() => { TransferUnSuccessEvent(balance.Message); });
                         }
 
                     });

@@ -478,7 +478,7 @@ namespace MibeNix.Droid.Fragments
                     // Cancel across the row. Height is the laid-out height in pixels, so it is 0
                     // before layout.
                     buttonPay.LayoutParameters = new LinearLayout.LayoutParams(0, -1, 0);
-                    buttonReject.LayoutParameters = new LinearLayout.LayoutParams(-1, (int)buttonReject.Height);
+                    buttonReject.LayoutParameters = new LinearLayout.LayoutParams(-1, buttonReject.Height);
                     buttonReject.Text = GetString(Resource.String.cancell);
                     buttonReject.Click -= OnCancel;
                     buttonReject.Click += OnCancel;

@@ -221,7 +221,7 @@ namespace MibeNix.Droid.Fragments
 
             NFaceVerificationClient.EnableLogging = true;
 
-            NFaceVerificationClient.Context = (Context)Activity;
+            NFaceVerificationClient.Context = Activity;
 
             lvView = view?.FindViewById<LivenessView>(Resource.Id.livenessview);
             ((ProgramMainActivity)Activity).Window.AddFlags(WindowManagerFlags.KeepScreenOn);
@@ -574,7 +574,7 @@ namespace MibeNix.Droid.Fragments
                         counter++;
                         if (this.Activity != null)
                         {
-                            ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                            ProgramMainActivity.Instance.RunOnUiThread(() =>
                             {
                                 ShowDialog(GetString(Resource.String.try_again));
                             }
@@ -586,7 +586,7 @@ namespace MibeNix.Droid.Fragments
                         counter++;
                         if (this.Activity != null)
                         {
-                            ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                            ProgramMainActivity.Instance.RunOnUiThread(() =>
                             {
                                 ShowDialog(GetString(Resource.String.try_again));
                             });
@@ -597,17 +597,17 @@ namespace MibeNix.Droid.Fragments
             catch (Com.Neurotec.Face.Verification.Server.Rest.ApiException ex)
             {
                 counter++;
-                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() => ShowDialog("Verification Failed\nTryAgain"));
+                ProgramMainActivity.Instance.RunOnUiThread(() => ShowDialog("Verification Failed\nTryAgain"));
             }
             catch (Java.Lang.Throwable ex)
             {
                 counter++;
-                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() => ShowDialog("Verification Failed\nTryAgain"));
+                ProgramMainActivity.Instance.RunOnUiThread(() => ShowDialog("Verification Failed\nTryAgain"));
             }
             catch (Exception ex)
             {
                 counter++;
-                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() => ShowDialog("Verification Failed\nTryAgain"));
+                ProgramMainActivity.Instance.RunOnUiThread(() => ShowDialog("Verification Failed\nTryAgain"));
             }
 
         }
@@ -723,7 +723,7 @@ namespace MibeNix.Droid.Fragments
         }
         protected void HideProgress()
         {
-            ((Activity)Activity).RunOnUiThread(() =>
+            Activity.RunOnUiThread(() =>
                   {
                       if (dialog != null && dialog.IsShowing)
                       {

@@ -36,7 +36,7 @@ namespace MibeNix.Droid.Fragments
             View view = inflater.Inflate(Resource.Layout.layout_fragment_onlineorderagreement, container, false);
             var buttonContinue = view?.FindViewById<Button>(Resource.Id.btConnetAm);
             text = view?.FindViewById<TextView>(Resource.Id.mTxtViewMtavor);
-            text.Text = (string)GetText(Resource.String.cong);
+            text.Text = GetText(Resource.String.cong);
             text.TextSize = (float)25.0;
             // The listener and FragmentLoaded are set here so that system back presses reach
             // OnBackPressedOnFragment while this screen is shown.
@@ -45,14 +45,14 @@ namespace MibeNix.Droid.Fragments
             text2 = view?.FindViewById<TextView>(Resource.Id.txtVew);
             text2.Gravity = GravityFlags.Center;
             text2.TextSize = (float)15.0;
-            text2.Text = "\n" + (string)GetText(Resource.String.CardRenewOrderText);
+            text2.Text = "\n" + GetText(Resource.String.CardRenewOrderText);
             activit = (ProgramMainActivity)Activity;
             // Unlike back, this handler does not update FragmentLoaded before switching.
             buttonContinue.Click += (a, b) =>
             {
                 activit?.ChangeFragment(FragmentNamesConstant.FrgMain.Value, null, false, false);
             };
-            buttonContinue.Text = (string)GetText(Resource.String.goToindex);
+            buttonContinue.Text = GetText(Resource.String.goToindex);
             // LoadColor must follow the text and text2 lookups, since it colors both. A failure
             // inside it is swallowed, and any views not yet colored keep their layout colors.
             LoadColor(view);

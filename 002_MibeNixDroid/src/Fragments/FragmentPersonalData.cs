@@ -232,7 +232,7 @@ namespace MibeNix.Droid.Fragments
 
                         if (!response.HasError)
                         {
-                            ((Activity)Activity).RunOnUiThread(() => {
+                            Activity.RunOnUiThread(() => {
                                 // After a successful save the button is disabled and the data
                                 // reloaded. ShowLoading toggles the spinner on, and the adapter's
                                 // load events toggle it off again.
@@ -244,7 +244,7 @@ namespace MibeNix.Droid.Fragments
                         }
                         else
                         {
-                            ((Activity)Activity).RunOnUiThread(() =>
+                            Activity.RunOnUiThread(() =>
                             {
                                 alerter.ShowAlert(new ShowAlertModel() { Activity = Activity, Message = Context.GetString(Resource.String.main0186), IsShowOk = true }, true);
                             });
@@ -347,11 +347,11 @@ namespace MibeNix.Droid.Fragments
                 else
                 {
                     if (response.Status == -2)
-                        ((Activity)Activity).RunOnUiThread(() => {
+                        Activity.RunOnUiThread(() => {
                             alerter.ShowAlert(new ShowAlertModel() { Activity = Activity, Message = Context.GetString(Resource.String.main0072), IsShowOk = true }, true);
                         });
                     else
-                        ((Activity)Activity).RunOnUiThread(() => {
+                        Activity.RunOnUiThread(() => {
                             alerter.ShowAlert(new ShowAlertModel() { Activity = Activity, Message = Context.GetString(Resource.String.main0187), IsShowOk = true }, true);
                         });
                 }

@@ -166,7 +166,7 @@ namespace MibeNix.Droid.Fragments
                                 break;
                             case 2:
                                 availablestatus = 2;
-                                ((Activity)ProgramMainActivity.Instance).RunOnUiThread(() => {
+                                ProgramMainActivity.Instance.RunOnUiThread(() => {
                                     ProgramMainActivity.Instance.IsBusy = false;
                                     ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FrgPersData.Value, null, false,false);
                                 });

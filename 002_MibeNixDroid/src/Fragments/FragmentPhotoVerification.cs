@@ -57,20 +57,20 @@ namespace MibeNix.Droid.Fragments
             textview3.Gravity = GravityFlags.Center;
             backButton = view?.FindViewById<ImageButton>(Resource.Id.btnbackCardsView);
 
-            textviewCong.Text = (string)GetText(Resource.String.cong);
-            string type = isIdCard ? (string)GetText(Resource.String.aMessageIdCard) : (string)GetText(Resource.String.aMessagePassport);
-            textview2.Text = "\n" + type + "\n" + (string)GetText(Resource.String.textPhone);
-            textview3.Text = (string)GetText(Resource.String.ucanScan);
+            textviewCong.Text = GetText(Resource.String.cong);
+            string type = isIdCard ? GetText(Resource.String.aMessageIdCard) : GetText(Resource.String.aMessagePassport);
+            textview2.Text = "\n" + type + "\n" + GetText(Resource.String.textPhone);
+            textview3.Text = GetText(Resource.String.ucanScan);
 
             scanBtn.Click += (a, b) =>
             {
                 ProgramMainActivity.Instance.ChangeFragment(FragmentNamesConstant.FragmentLivness.Value, null, false, false);
             };
-            scanBtn.Text = (string)GetText(Resource.String.scan);
+            scanBtn.Text = GetText(Resource.String.scan);
 
             backButton.Click += (a, b) =>
             {
-                ShowExitOnVerification((string)GetText(Resource.String.aConfirmationMessage));
+                ShowExitOnVerification(GetText(Resource.String.aConfirmationMessage));
             };
 
             LoadColor(view);
@@ -109,8 +109,8 @@ namespace MibeNix.Droid.Fragments
                 Message = message,
                 IsShowOk = true,
                 IsShowCancel = true,
-                CancelButtonText = (string)GetText(Resource.String.cancel),
-                OkButtonText = (string)GetText(Resource.String.yes),
+                CancelButtonText = GetText(Resource.String.cancel),
+                OkButtonText = GetText(Resource.String.yes),
                 OkHandler = (s, m) =>
                 {
                     //do nothing till now
@@ -179,7 +179,7 @@ namespace MibeNix.Droid.Fragments
 
         public void OnBackPressedOnFragment()
         {
-            ShowExitOnVerification((string)GetText(Resource.String.aConfirmationMessage));
+            ShowExitOnVerification(GetText(Resource.String.aConfirmationMessage));
         }
     }
 }

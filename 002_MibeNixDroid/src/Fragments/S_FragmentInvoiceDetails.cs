@@ -673,7 +673,7 @@ namespace MibeNix.Droid.Fragments
                             ClientId = CurrentUser.User.ClientId,
                             AuthenticationToken = authenticationToken,
                             Id = trxnId,
-                            Language = (string)CurrentUser.User.Lang == "hy" ? 0 : CurrentUser.User.Lang == "ru" ? 2 : 1
+                            Language = CurrentUser.User.Lang == "hy" ? 0 : CurrentUser.User.Lang == "ru" ? 2 : 1
                         };
 
                         var result = await serviceWrapper.InvoiceInfo(itemRequest);

@@ -459,7 +459,7 @@ namespace MibeNix.Droid.Fragments
                                 {
                                     // The bitmap is decoded off the UI thread, and only the view
                                     // update is posted back.
-                                    var imageBitmap = BitmapFactory.DecodeByteArray(response.Image, 0, (int)response.Image.Length);
+                                    var imageBitmap = BitmapFactory.DecodeByteArray(response.Image, 0, response.Image.Length);
                                     this.Activity.RunOnUiThread(() =>
                                     {
                                         profileImage = response.Image;

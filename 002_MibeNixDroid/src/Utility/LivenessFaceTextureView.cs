@@ -44,7 +44,7 @@ namespace MibeNix.Droid.Utility
 
         private void InitComponents()
         {
-            this.SurfaceTextureListener = (TextureView.ISurfaceTextureListener)this;
+            this.SurfaceTextureListener = this;
             mImageWaitingLock = new ConditionVariable();
             // Two permits, each holder taking one, so the render loop and a start or stop call can
             // both hold the semaphore; it orders the flag change rather than excluding.
@@ -108,7 +108,7 @@ namespace MibeNix.Droid.Utility
                                     // handed back to the main thread.
                                     Post(() =>
                                     {
-                                        ((Android.App.Activity)ProgramMainActivity.Instance).RunOnUiThread(() =>
+                                        ProgramMainActivity.Instance.RunOnUiThread(() =>
                                         {
                                             RequestLayout();
                                         });

@@ -528,8 +528,7 @@ namespace MibeNix.Droid.Fragments.Adapters
         {
             // Converts dp to pixels using the activity's screen density, rounded to the nearest
             // pixel. For example, 10dp at density 2.75 gives 28px.
-            var a = (int)System.Math.Round(dpValue * ((this.activity != null ? this.activity : null)).Resources.DisplayMetrics.Density);
-            return a;
+            return (int)System.Math.Round(dpValue * this.activity.Resources.DisplayMetrics.Density);
         }
 
         private int ConvertPixelsToDp(int pixelValue)
