@@ -304,7 +304,7 @@ namespace MibeNix.Droid.Fragments
                     Id = InvoiceItem.ID,
                     SenderPhone = CurrentUser.User.Phone,
                     ReciverPhone = InvoiceItem.SenderPhone,
-                    Language = CurrentUser.User.Lang == "hy" ? 0 : CurrentUser.User.Lang == "ru" ? 2 : 1,
+                    Language = CurrentUser.User.Lang == "hy" ? LanguageEnum.hy : CurrentUser.User.Lang == "ru" ? LanguageEnum.ru : LanguageEnum.en,
                     Comment = "Payment",
                     ClientId = CurrentUser.User.ClientId,
                     DeviceId = CurrentUser.User.ServerDeviceId
@@ -626,7 +626,7 @@ namespace MibeNix.Droid.Fragments
                             ClientId = CurrentUser.User.ClientId,
                             AuthenticationToken = authenticationToken,
                             Id = trxnId,
-                            Language = CurrentUser.User.Lang == "hy" ? 0 : CurrentUser.User.Lang == "ru" ? 2 : 1,
+                            Language = CurrentUser.User.Lang == "hy" ? LanguageEnum.hy : CurrentUser.User.Lang == "ru" ? LanguageEnum.ru : LanguageEnum.en,
                         };
                         var response = await serviceWrapper.InvoiceInfo(req);
                         if (!response.HasError)

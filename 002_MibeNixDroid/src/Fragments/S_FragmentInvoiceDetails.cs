@@ -673,7 +673,7 @@ namespace MibeNix.Droid.Fragments
                             ClientId = CurrentUser.User.ClientId,
                             AuthenticationToken = authenticationToken,
                             Id = trxnId,
-                            Language = CurrentUser.User.Lang == "hy" ? 0 : CurrentUser.User.Lang == "ru" ? 2 : 1
+                            Language = CurrentUser.User.Lang == "hy" ? LanguageEnum.hy : CurrentUser.User.Lang == "ru" ? LanguageEnum.ru : LanguageEnum.en
                         };
 
                         var result = await serviceWrapper.InvoiceInfo(itemRequest);

@@ -57,7 +57,7 @@ namespace MibeNix.Droid.Fragments
                     Id = invoiceId,
                     SenderPhone = CurrentUser.User.Phone,
                     ReciverPhone = creatorPhone,
-                    Language = CurrentUser.User.Lang == "hy" ? 0 : CurrentUser.User.Lang == "ru" ? 2 : 1,
+                    Language = CurrentUser.User.Lang == "hy" ? Adapters.LanguageEnum.hy : CurrentUser.User.Lang == "ru" ? Adapters.LanguageEnum.ru : Adapters.LanguageEnum.en,
                     Comment = "Payment",
                     ClientId = CurrentUser.User.ClientId,
                     DeviceId = CurrentUser.User.ServerDeviceId

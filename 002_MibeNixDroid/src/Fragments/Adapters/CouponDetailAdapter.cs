@@ -89,7 +89,7 @@ namespace MibeNix.Droid.Fragments.Adapters
                         Id = id,
                         Phone = CurrentUser.User.Phone,
                         ClientId = CurrentUser.User.ClientId,
-                        Language = CurrentUser.User.Lang == "hy" ? 0 : CurrentUser.User.Lang == "ru" ? 2 : 1
+                        Language = CurrentUser.User.Lang == "hy" ? LanguageEnum.hy : CurrentUser.User.Lang == "ru" ? LanguageEnum.ru : LanguageEnum.en
                     };
 
                     // Even for a coupon, this call is still needed, because the coupon rows take

@@ -175,7 +175,7 @@ namespace MibeNix.Droid.Fragments.Adapters
                         ClientId = Utility.CurrentUser.User.ClientId,
                         AuthenticationToken = Token,
                         Id = id,
-                        Language = Utility.CurrentUser.User.Lang == "hy" ? 0 : Utility.CurrentUser.User.Lang == "ru" ? 2 : 1 
+                        Language = Utility.CurrentUser.User.Lang == "hy" ? LanguageEnum.hy : Utility.CurrentUser.User.Lang == "ru" ? LanguageEnum.ru : LanguageEnum.en 
                     };
 
                     var result = await serviceWrapper.InvoiceInfo(invoiceItemRequest);

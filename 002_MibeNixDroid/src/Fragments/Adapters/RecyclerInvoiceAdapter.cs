@@ -98,7 +98,7 @@ namespace MibeNix.Droid.Fragments.Adapters
                         ClientId = CurrentUser.User.ClientId,
                         AuthenticationToken = UserSettings.GetAuthenticationToken(Activity),
                         Id = id,
-                        Language = CurrentUser.User.Lang == "hy" ? 0 : CurrentUser.User.Lang == "ru" ? 2 : 1
+                        Language = CurrentUser.User.Lang == "hy" ? LanguageEnum.hy : CurrentUser.User.Lang == "ru" ? LanguageEnum.ru : LanguageEnum.en
                     };
                     var result = await serviceWrapper.InvoiceInfo(request, new AndroidClientHandler());
                     Activity.RunOnUiThread(() =>
