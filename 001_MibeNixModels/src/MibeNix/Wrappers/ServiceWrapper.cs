@@ -301,7 +301,7 @@ namespace MibeNix.Wrappers
 
                 // Dates are formatted with en-US culture so the query string does not depend on
                 // the device's locale.
-                var sds = new System.Globalization.CultureInfo("en-US");
+                var culture = new System.Globalization.CultureInfo("en-US");
                 
                 // Null dates and other null arguments format as empty values, so every parameter
                 // is always present in the query, e.g. "dateFrom=&dateTo=". Values are not
@@ -312,8 +312,8 @@ namespace MibeNix.Wrappers
                         string.Format(
                             "{0}{1}?account={2}&firstId={3}&lastId={4}&type={5}&clientid={6}&lang={7}&dateFrom={8}&dateTo={9}&transactType={10}&providersList={11}&inputs={12}&providerId={13}",
                             Host, PrefixManager.GetHistory, request.Account, request.FirstId, request.LastId, request.Type,
-                            request.ClientId, request.Language, request.DateFrom != null ? request.DateFrom.Value.ToString(sds) : null,
-                            request.DateTo != null ? request.DateTo.Value.ToString(sds) : null, request.transactionType,
+                            request.ClientId, request.Language, request.DateFrom != null ? request.DateFrom.Value.ToString(culture) : null,
+                            request.DateTo != null ? request.DateTo.Value.ToString(culture) : null, request.transactionType,
                             string.IsNullOrWhiteSpace(request.providersList) ? "0" : request.providersList, request.Inputs, request.ProviderId));
 
                 response.EnsureSuccessStatusCode();
