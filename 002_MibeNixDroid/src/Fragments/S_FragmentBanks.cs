@@ -367,14 +367,14 @@ namespace MibeNix.Droid.Fragments
                             {
                                 try
                                 {
-                                    string tes = alerter.GetInputText();
+                                    string input = alerter.GetInputText();
                                     Bundle bundle = new Bundle();
                                     int dd;
                                     // Only whole numbers in int range go on. For example "500"
                                     // passes, while "500.5", "" or a value above 2147483647 shows
                                     // the toast instead. Zero and negative numbers are not
                                     // rejected here.
-                                    if (int.TryParse(tes, out dd))
+                                    if (int.TryParse(input, out dd))
                                     {
                                         // The input is read a second time rather than reusing dd.
                                         // Both reads come from the same dialog.
