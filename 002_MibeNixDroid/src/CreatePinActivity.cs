@@ -283,15 +283,15 @@ namespace MibeNix.Droid
 
                                 await UserSettings.RefreshAuthenticationToken(autWrapper, this, Intent.GetStringExtra("Mobile"));
 
-                                string au = UserSettings.GetAuthenticationToken(this);
+                                string authenticationToken = UserSettings.GetAuthenticationToken(this);
 
-                                var md5 = txtResultPin.Text + CurrentUser.User.Phone;
+                                var pinAndPhone = txtResultPin.Text + CurrentUser.User.Phone;
                                 ChangePinRequest changePin = new ChangePinRequest()
                                 {
                                     ClientId = CurrentUser.User.ClientId,
-                                    AuthenticationToken = au,
-                                    NewPassword = DroidHelpers.Md5Hash(md5),
-                                    ConfirmPassword = DroidHelpers.Md5Hash(md5)
+                                    AuthenticationToken = authenticationToken,
+                                    NewPassword = DroidHelpers.Md5Hash(pinAndPhone),
+                                    ConfirmPassword = DroidHelpers.Md5Hash(pinAndPhone)
                                 };
                                 ChangePinResponse changePinResponse = await serviceWrapper.ChangePin(changePin, new Xamarin.Android.Net.AndroidClientHandler());
 
