@@ -1081,9 +1081,9 @@ namespace MibeNix.Droid
                             CheckPinResponse checkPinResponse = new CheckPinResponse();
                             if (autResult)
                             {
-                                var tokken = UserSettings.GetAuthenticationToken(this);
+                                var authenticationToken = UserSettings.GetAuthenticationToken(this);
                                 CheckPinRequest checkPinRequest = new CheckPinRequest()
-                                { ClientId = CurrentUser.User.ClientId, DeviceId = CurrentUser.User.ServerDeviceId, Pin = tmpPin, AuthenticationToken = tokken };
+                                { ClientId = CurrentUser.User.ClientId, DeviceId = CurrentUser.User.ServerDeviceId, Pin = tmpPin, AuthenticationToken = authenticationToken };
                                 checkPinResponse =
                                     await serviceWrapper.CheckPin(checkPinRequest, new AndroidClientHandler());
                             }
