@@ -32,8 +32,8 @@ namespace MibeNix.Droid
     [Activity(Label = "", Theme = "@style/Theme.DesignDemo", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class FacebookEnterNumberActivity : AppCompatActivity
     {
-        EditText mse;
-        TextInputLayout til;
+        EditText phoneEditText;
+        TextInputLayout phoneInputLayout;
         string stringForText = "";
         string pwd = "";
         bool numbool = false;
@@ -54,7 +54,7 @@ namespace MibeNix.Droid
         public void HideKeyboard()
         {
             InputMethodManager inputManager = (InputMethodManager)GetSystemService(Activity.InputMethodService);
-            inputManager.HideSoftInputFromWindow(mse.WindowToken, 0);
+            inputManager.HideSoftInputFromWindow(phoneEditText.WindowToken, 0);
         }
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -71,9 +71,9 @@ namespace MibeNix.Droid
                 toolbar_header.Text = GetString(Resource.String.RegisterTitle);
 
 
-            mse = FindViewById<EditText>(Resource.Id.SecondNameEditText);
-            if (mse != null)
-                mse.SetSelection(4);
+            phoneEditText = FindViewById<EditText>(Resource.Id.SecondNameEditText);
+            if (phoneEditText != null)
+                phoneEditText.SetSelection(4);
 
             btnNextSec = FindViewById<Button>(Resource.Id.buttonNextSecond);
             btnNextSec.SetBackgroundResource(Resource.Drawable.button_active);
@@ -93,19 +93,19 @@ namespace MibeNix.Droid
                 if (IsRegPushed)
                     return;
                 IsRegPushed = true;
-                if (Validation() && mse != null)
-                    Login(mse.Text, Convert.ToInt64(clientId));
+                if (Validation() && phoneEditText != null)
+                    Login(phoneEditText.Text, Convert.ToInt64(clientId));
                 else
                     IsRegPushed = false;
             };
 
-            mse.TextChanged += OnTextChangeNumber;
-            mse.SetCompoundDrawablesWithIntrinsicBounds(MibeNix.Droid.Utility.AreaCodeMappings.Codes["+374"], 0, 0, 0);
+            phoneEditText.TextChanged += OnTextChangeNumber;
+            phoneEditText.SetCompoundDrawablesWithIntrinsicBounds(MibeNix.Droid.Utility.AreaCodeMappings.Codes["+374"], 0, 0, 0);
 
-            mse.SetSelection(mse.Text.Length);
+            phoneEditText.SetSelection(phoneEditText.Text.Length);
 
-            til = FindViewById<TextInputLayout>(Resource.Id.TextInputLayoutSecondEdt);
-            til.ErrorEnabled = true;
+            phoneInputLayout = FindViewById<TextInputLayout>(Resource.Id.TextInputLayoutSecondEdt);
+            phoneInputLayout.ErrorEnabled = true;
 
             ApplyFonts();
 
@@ -160,25 +160,25 @@ namespace MibeNix.Droid
 
             try
             {
-                var bool0 = false;
-                var bool1 = false;
+                var isStoredUser = false;
+                var isKnownNumber = false;
                 if (!string.IsNullOrEmpty(clientId))
                 {
                     using (var manager = new MibeNix.Droid.Utility.DBManager.DbManager(this))
                     {
-                        var result0 = manager.GetUserSettingsByID(clientId);
-                        if (result0 != null && !string.IsNullOrEmpty(result0.ClientId))
+                        var storedUser = manager.GetUserSettingsByID(clientId);
+                        if (storedUser != null && !string.IsNullOrEmpty(storedUser.ClientId))
                         {
-                            CurrentUser.User = result0;
-                            bool0 = true;
+                            CurrentUser.User = storedUser;
+                            isStoredUser = true;
                         }
                     }
                 }
 
                 if (FacebookLoginActivity.Numbers.Where(x => x.ID == Convert.ToInt64(clientId)).ToList().Count > 0)
-                    bool1 = true;
+                    isKnownNumber = true;
 
-                result = !(bool1 && bool0);
+                result = !(isKnownNumber && isStoredUser);
             }
             catch { }
             return result;
@@ -199,8 +199,8 @@ namespace MibeNix.Droid
                             FirstName = Intent.GetStringExtra("FirstName"),
                             LastName = Intent.GetStringExtra("LastName"),
                             Email = Intent.GetStringExtra("Email"),
-                            Phone = mse.Text,
-                            PasswordHash = DroidHelpers.Md5Hash(pwd + mse.Text),
+                            Phone = phoneEditText.Text,
+                            PasswordHash = DroidHelpers.Md5Hash(pwd + phoneEditText.Text),
                             DeviceId = deviceId,
                             DeviceName = DeviceHelpers.DeviceManager.GetDeviceName(),
                             DeviceType = DeviceHelpers.DeviceManager.GetDeviceType(),
@@ -246,13 +246,13 @@ namespace MibeNix.Droid
                                 string referrerGID = UserSettings.ReadClientData(UserSettingsMapping.ReferrerGID, this);
                                 if (!string.IsNullOrEmpty(referrerGID))
                                 {
-                                    var result1 = await autWrapper.SetReferral(new SetReferralRequest()
+                                    var referralResult = await autWrapper.SetReferral(new SetReferralRequest()
                                     {
                                         ReferrerGID = referrerGID,
                                         ReferralID = CurrentUser.User.ClientId
                                     });
 
-                                    if (!result1.HasError)
+                                    if (!referralResult.HasError)
                                     {
                                         UserSettings.WriteClientData(UserSettingsMapping.ReferrerGID, "", this);
                                     }
@@ -402,7 +402,7 @@ namespace MibeNix.Droid
                     Int64? id = null;
                     if (!string.IsNullOrEmpty(clientId))
                         id = Convert.ToInt64(clientId);
-                    string content = mse.Text;
+                    string content = phoneEditText.Text;
 
                     string deviceId = DeviceHelpers.DeviceManager.GetDeviceId(this);
 
@@ -437,10 +437,10 @@ namespace MibeNix.Droid
                                 CurrentUser.UpdateUserModelByClient(this, mainPageInit.Client);
                                 UserSettings.WriteClientData(UserSettingsMapping.LastLogin, mainPageInit.Client.Phone, this);
 
-                                var result5 = dbManager.GetUserSettingsByID(mainPageInit.Client.ID.ToString());
+                                var userSettings = dbManager.GetUserSettingsByID(mainPageInit.Client.ID.ToString());
 
-                                result5.UserLoginState = 1;
-                                dbManager.UpdateUserSettings(result5);
+                                userSettings.UserLoginState = 1;
+                                dbManager.UpdateUserSettings(userSettings);
                                 RunOnUiThread(() =>
                                 {
                                 });
@@ -502,8 +502,8 @@ namespace MibeNix.Droid
             intent2.PutExtra("FirstName", fre);
             intent2.PutExtra("LastName", lre);
             intent2.PutExtra("Email", ere);
-            intent2.PutExtra("Mobile", mse.Text);
-            intent2.PutExtra("Password", DroidHelpers.Md5Hash(pwd + mse.Text));
+            intent2.PutExtra("Mobile", phoneEditText.Text);
+            intent2.PutExtra("Password", DroidHelpers.Md5Hash(pwd + phoneEditText.Text));
             intent2.PutExtra("IsRegister", isRegister);
             intent2.PutExtra("FacebookId", facebookId);
             intent2.PutExtra("clientId", clientId);
@@ -519,17 +519,17 @@ namespace MibeNix.Droid
                     try
                     {
                         InputMethodManager inputManager = (InputMethodManager)GetSystemService(Activity.InputMethodService);
-                        inputManager.HideSoftInputFromWindow(mse.WindowToken, 0);
+                        inputManager.HideSoftInputFromWindow(phoneEditText.WindowToken, 0);
                     }
                     catch { }
-                    mse.Visibility = ViewStates.Invisible;
+                    phoneEditText.Visibility = ViewStates.Invisible;
                     progress_load.Visibility = ViewStates.Visible;
                     btnNextSec.Enabled = false;
                     IsRegPushed = true;
                 }
                 else
                 {
-                    mse.Visibility = ViewStates.Visible;
+                    phoneEditText.Visibility = ViewStates.Visible;
                     progress_load.Visibility = ViewStates.Invisible;
                     btnNextSec.Enabled = true;
                     IsRegPushed = false;
@@ -544,65 +544,65 @@ namespace MibeNix.Droid
             try
             {
                 stringForText = "";
-                if (mse == null)
+                if (phoneEditText == null)
                 {
                     stringForText += GetString(Resource.String.PhoneNumberEmptyMsg);
                     numbool = false;
                 }
-                else if (mse.Text.Length == 0)
+                else if (phoneEditText.Text.Length == 0)
                 {
-                    mse.Text = mse.Text.Length == 0 ? "+" : "";
+                    phoneEditText.Text = phoneEditText.Text.Length == 0 ? "+" : "";
                     numbool = false;
                 }
-                else if (mse.Text.Length != 0)
+                else if (phoneEditText.Text.Length != 0)
                 {
-                    if (mse.Text.Contains("+3740"))
-                        mse.Text = mse.Text.Trim('0');
-                    if (mse.Text.Length <= 4)
+                    if (phoneEditText.Text.Contains("+3740"))
+                        phoneEditText.Text = phoneEditText.Text.Trim('0');
+                    if (phoneEditText.Text.Length <= 4)
                     {
-                        if (!MibeNix.Droid.Utility.AreaCodeMappings.Codes.Where(pv => pv.Key.StartsWith(mse.Text)).Select(pv => pv.Value).Any())
-                            mse.Text = mse.Text.Substring(0, mse.Text.Length - 1);
+                        if (!MibeNix.Droid.Utility.AreaCodeMappings.Codes.Where(pv => pv.Key.StartsWith(phoneEditText.Text)).Select(pv => pv.Value).Any())
+                            phoneEditText.Text = phoneEditText.Text.Substring(0, phoneEditText.Text.Length - 1);
 
                         if (!stringForText.Contains(GetString(Resource.String.errorNumberStart)))
                             stringForText += GetString(Resource.String.errorNumberStart);
 
                         stringForText += "\n";
-                        mse.SetCompoundDrawablesWithIntrinsicBounds(0, 0, 0, 0);
-                        mse.SetSelection(mse.Text.Length);
+                        phoneEditText.SetCompoundDrawablesWithIntrinsicBounds(0, 0, 0, 0);
+                        phoneEditText.SetSelection(phoneEditText.Text.Length);
 
                         numbool = false;
                     }
                     else
                     {
-                        if (!MibeNix.Droid.Utility.AreaCodeMappings.Codes.ContainsKey(mse.Text.Substring(0, 4)))
+                        if (!MibeNix.Droid.Utility.AreaCodeMappings.Codes.ContainsKey(phoneEditText.Text.Substring(0, 4)))
                         {
-                            mse.Text = mse.Text.Substring(0, mse.Text.Length - 1);
-                            mse.SetSelection(mse.Text.Length);
+                            phoneEditText.Text = phoneEditText.Text.Substring(0, phoneEditText.Text.Length - 1);
+                            phoneEditText.SetSelection(phoneEditText.Text.Length);
                             numbool = false;
                             stringForText += GetString(Resource.String.errorNumberParam);
                             stringForText += "\n";
                         }
                         else
                         {
-                            mse.SetCompoundDrawablesWithIntrinsicBounds(MibeNix.Droid.Utility.AreaCodeMappings.Codes[mse.Text.Substring(0, 4)], 0, 0, 0);
-                            mse.SetSelection(mse.Text.Length);
+                            phoneEditText.SetCompoundDrawablesWithIntrinsicBounds(MibeNix.Droid.Utility.AreaCodeMappings.Codes[phoneEditText.Text.Substring(0, 4)], 0, 0, 0);
+                            phoneEditText.SetSelection(phoneEditText.Text.Length);
                             numbool = true;
                             stringForText = null;
                         }
-                        if (mse.Text.Length < 12 || mse.Text.Length > 12)
+                        if (phoneEditText.Text.Length < 12 || phoneEditText.Text.Length > 12)
                         {
                             numbool = false;
                             stringForText += GetString(Resource.String.errorNumberLenght);
                             stringForText += "\n";
                         }
-                        if (mse.Text.Length == 12 && !MibeNix.Utility.Helpers.CheckNumber(mse.Text))
+                        if (phoneEditText.Text.Length == 12 && !MibeNix.Utility.Helpers.CheckNumber(phoneEditText.Text))
                         {
                             numbool = false;
                             stringForText += GetString(Resource.String.errorNumberParam);
                             stringForText += "\n";
                         }
                     }
-                    til.Error = stringForText;
+                    phoneInputLayout.Error = stringForText;
                 }
             }
             catch { }
