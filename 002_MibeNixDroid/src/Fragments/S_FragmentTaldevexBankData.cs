@@ -69,7 +69,7 @@ namespace MibeNix.Droid.Fragments
 					_txtPayImputFirst.InputType = Android.Text.InputTypes.ClassPhone;
 					_txtPayImputFirst.KeyListener = DigitsKeyListener.GetInstance("0123456789-");
 				}
-				Button _tgbt = view.FindViewById<Button>(Resource.Id.taldevexBankAccount_btn);
+				Button accountButton = view.FindViewById<Button>(Resource.Id.taldevexBankAccount_btn);
 				Button _nextbtn = view.FindViewById<Button>(Resource.Id.proceedBottomBar_nextBtn);
 				_bankText = view.FindViewById<TextView>(Resource.Id.spareBank_txt);
 
@@ -79,9 +79,9 @@ namespace MibeNix.Droid.Fragments
 				// Loads banks in the background; the first bank is preselected once the list
 				// arrives.
 				LoadBanks();
-				if (_tgbt != null)
+				if (accountButton != null)
 				{
-					_tgbt.Click += (object sender, EventArgs args) =>
+					accountButton.Click += (object sender, EventArgs args) =>
 					{
 						try
 						{
@@ -93,13 +93,13 @@ namespace MibeNix.Droid.Fragments
 								var itemsWrappeds = new List<HistoryFilterProviderModelViewModel>();
 								itemsWrappeds.AddRange(BanksList.Select(w =>
 								{
-									var vwwrapped = new HistoryFilterProviderModelViewModel()
+									var viewModel = new HistoryFilterProviderModelViewModel()
 									{
 										IsSelected = false,
 										ProviderId = w.id,
 										ProviderName = w.translations[0].value
 									};
-									return vwwrapped;
+									return viewModel;
 								}));
 								var _adapt = new S_HistoryFilterProviderAdapter(activity, false);
 								_adapt.LoadItems(itemsWrappeds);
@@ -132,7 +132,7 @@ namespace MibeNix.Droid.Fragments
 											});
 										}
 									},
-									CencelHandler = (sss, mmm) =>
+									CencelHandler = (dialog, clickArgs) =>
 									{
 										alerter.HideKeyboardView();
 									}
