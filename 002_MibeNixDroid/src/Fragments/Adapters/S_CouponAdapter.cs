@@ -100,7 +100,7 @@ namespace MibeNix.Droid.Fragments.Adapters
             var row = Activity.LayoutInflater.Inflate(Resource.Layout.listitem_coupon, parent, false);
 
             var cname = row.FindViewById<TextView>(Resource.Id.name);
-            var cpm = row.FindViewById<TextView>(Resource.Id.paymentComment);
+            var paymentComment = row.FindViewById<TextView>(Resource.Id.paymentComment);
 
             var cid = row.FindViewById<TextView>(Resource.Id.id);
             var camount = row.FindViewById<TextView>(Resource.Id.amount);
@@ -139,14 +139,14 @@ namespace MibeNix.Droid.Fragments.Adapters
             tabLine.SetColorFilter(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.dotted_line_color)));
             imgButt.SetColorFilter(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.simple_text_color)));
             cid.SetTextColor(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.simple_text_secondary_color)));
-            cpm.SetTextColor(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.simple_text_secondary_color)));
+            paymentComment.SetTextColor(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.simple_text_secondary_color)));
             cdatetime.SetTextColor(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.simple_text_secondary_color)));
 
             // On the sent list the row shows the receiver and the redeem code. On the received
             // list it shows the sender and the coupon Id.
             cname.Text = isSentType ? HistoryList[position].ReceiverPhone : HistoryList[position].SenderPhone;
             cid.Text = HistoryList[position].SenderComment;
-            cpm.Text = isSentType ? HistoryList[position].RedeemCode : HistoryList[position].Id.ToString();
+            paymentComment.Text = isSentType ? HistoryList[position].RedeemCode : HistoryList[position].Id.ToString();
             camount.Text = HistoryList[position].Amount.ToString();
 
             try
@@ -390,7 +390,7 @@ namespace MibeNix.Droid.Fragments.Adapters
         {
             var tabLine = view?.FindViewById<ImageView>(Resource.Id.tabline);
             var name = view.FindViewById<TextView>(Resource.Id.name);
-            var cpm = view.FindViewById<TextView>(Resource.Id.paymentComment);
+            var paymentComment = view.FindViewById<TextView>(Resource.Id.paymentComment);
 
             var cid = view.FindViewById<TextView>(Resource.Id.id);
             var camount = view.FindViewById<TextView>(Resource.Id.amount);
@@ -403,7 +403,7 @@ namespace MibeNix.Droid.Fragments.Adapters
             cid?.SetTextColor(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.list_item_text_color_light)));
             cdatetime?.SetTextColor(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.list_item_text_color_light)));
 
-            cpm?.SetTextColor(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.list_item_text_color_light)));
+            paymentComment?.SetTextColor(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.list_item_text_color_light)));
 
             camount?.SetTextColor(new Color(ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.list_item_text_color_light)));
 
