@@ -59,8 +59,8 @@ namespace MibeNix.Droid.Fragments.Adapters
             }
 
             var t1 = row?.FindViewById<TextView>(Resource.Id.specialized_fav_name);
-            var im1 = row?.FindViewById<ImageView>(Resource.Id.specialized_fav_icon);
-            var im2 = row?.FindViewById<ImageView>(Resource.Id.specialized_fav_setup);
+            var favIcon = row?.FindViewById<ImageView>(Resource.Id.specialized_fav_icon);
+            var setupIcon = row?.FindViewById<ImageView>(Resource.Id.specialized_fav_setup);
 
             var tableRow  = row?.FindViewById<TableRow>(Resource.Id.topUpList);
 
@@ -76,8 +76,8 @@ namespace MibeNix.Droid.Fragments.Adapters
 
 
 
-            if(im2 != null)
-                im2.Visibility = Type == GroupType.Payment ? ViewStates.Visible : ViewStates.Gone;
+            if(setupIcon != null)
+                setupIcon.Visibility = Type == GroupType.Payment ? ViewStates.Visible : ViewStates.Gone;
 
             if(tableRow != null)
                 tableRow.Visibility = Type == GroupType.Payment ? ViewStates.Visible : ViewStates.Gone;
@@ -115,33 +115,33 @@ namespace MibeNix.Droid.Fragments.Adapters
             if (!string.IsNullOrEmpty(item.IconLink))
             {
                 var manager = imageManager.LoadImageFromFile(item.IconName, ProgramMainActivity.Instance);
-                if (im1 != null)
-                    im1.SetImageDrawable(manager);
+                if (favIcon != null)
+                    favIcon.SetImageDrawable(manager);
             }
             else if (item.Id == -1)
             {
-                if (im1 != null)
-                    im1.SetImageResource(Resource.Drawable.payment_note);
+                if (favIcon != null)
+                    favIcon.SetImageResource(Resource.Drawable.payment_note);
             }
             else if (item.Id == -2)
             {
-                if (im1 != null)
-                    im1.SetImageResource(Resource.Drawable.coupon_enable);
+                if (favIcon != null)
+                    favIcon.SetImageResource(Resource.Drawable.coupon_enable);
             }
             else if (item.Id == -3)
             {
-                if (im1 != null)
-                    im1.SetImageResource(Resource.Drawable.restaurants_icon);
+                if (favIcon != null)
+                    favIcon.SetImageResource(Resource.Drawable.restaurants_icon);
             }
             else if (item.Id == -4)
             {
-                if (im1 != null)
-                    im1.SetImageResource(Resource.Drawable.smartak_icon);
+                if (favIcon != null)
+                    favIcon.SetImageResource(Resource.Drawable.smartak_icon);
             }
             else if (item.Id == -5)
             {
-                if (im1 != null)
-                    im1.SetImageResource(Resource.Drawable.super_card_icon);
+                if (favIcon != null)
+                    favIcon.SetImageResource(Resource.Drawable.super_card_icon);
             }
 
           
