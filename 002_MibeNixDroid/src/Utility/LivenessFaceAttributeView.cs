@@ -26,7 +26,7 @@ namespace MibeNix.Droid.Utility
     {
         public LivenessView parentClientView;
         private static String TAG = "NFaceAttributesView";
-        private Thread p;
+        private Thread renderThread;
 
         private Boolean mAttributesTextureViewAvailable;
         /// <summary>
@@ -169,22 +169,22 @@ namespace MibeNix.Droid.Utility
                 mAttributesTextureViewAvailable = true;
                 mTextureViewAvailabilityLock.Release();
 
-                if (p == null)
+                if (renderThread == null)
                 {
-                    p = new Thread(new ThreadStart(Render));
-                    p.Start();
+                    renderThread = new Thread(new ThreadStart(Render));
+                    renderThread.Start();
                 }
                 else
                 {
                     try
                     {
-                        p.Start();
+                        renderThread.Start();
 
                     }
                     catch (ThreadStateException e)
                     {
-                        p = new Thread(new ThreadStart(Render));
-                        p.Start();
+                        renderThread = new Thread(new ThreadStart(Render));
+                        renderThread.Start();
                     }
                 }
 
