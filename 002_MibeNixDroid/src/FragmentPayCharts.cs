@@ -251,7 +251,7 @@ namespace MibeNix.Droid
                         Account = CurrentUser.BalanceInfo[0].AccountNumber,
                         Type = "OUT",
                         ClientId = CurrentUser.User.ClientId,
-                        Language = CurrentUser.User.Lang == "hy" ? 0 : CurrentUser.User.Lang == "ru" ? 2 : 1,
+                        Language = CurrentUser.User.Lang == "hy" ? LanguageEnum.hy : CurrentUser.User.Lang == "ru" ? LanguageEnum.ru : LanguageEnum.en,
                         DateFrom = dateFrom,
                         DateTo = dateTo,
                         transactionType = AppData.historyFilter?.TransactionType ?? 0,

@@ -199,7 +199,7 @@ namespace MibeNix.Droid
         {
 
             // This list is in the same order as the Period enum, so an item's position equals its
-            // (int)Period value. ScrollToPosition((int)period) depends on that.
+            // (int)Period value. ScrollToPosition(period) depends on that.
             var actions = new List<Period>{
                 Period.PreviousYear,
                 Period.Past12Months,
@@ -217,7 +217,7 @@ namespace MibeNix.Droid
                 // Spacing is given in dp and converted to pixels. At density 2.0, 8 dp becomes 16
                 // px and 3 dp becomes 6 px.
                 _actionsListView.AddItemDecoration(new Fragments.Redesign.ItemDecorators.ItemsDistanceDecoration((int)(dense * 8), (int)(dense * 3)));
-                _actionsListView.ScrollToPosition((int)period);
+                _actionsListView.ScrollToPosition(period);
                 adapter.ItemClick += Adapter_ItemClick;
                 _actionsListView.SetAdapter(adapter);
             }
@@ -361,7 +361,7 @@ namespace MibeNix.Droid
                             Account = CurrentUser.BalanceInfo[0].AccountNumber,
                             Type = "OUT",
                             ClientId = CurrentUser.User.ClientId,
-                            Language = CurrentUser.User.Lang == "hy" ? 0 : CurrentUser.User.Lang == "ru" ? 2 : 1,
+                            Language = CurrentUser.User.Lang == "hy" ? LanguageEnum.hy : CurrentUser.User.Lang == "ru" ? LanguageEnum.ru : LanguageEnum.en,
                             DateFrom = startDate,
                             DateTo = endDate,
                             transactionType = AppData.historyFilter?.TransactionType ?? 0,
