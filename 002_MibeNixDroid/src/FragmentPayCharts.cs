@@ -148,7 +148,7 @@ namespace MibeNix.Droid
 
         public void LoadActions(int period)
         {
-            List<S_FragmentPayCharts.Period> datesfiltraitn = new List<S_FragmentPayCharts.Period>
+            List<S_FragmentPayCharts.Period> periods = new List<S_FragmentPayCharts.Period>
             {
                 S_FragmentPayCharts.Period.PreviousYear,
                 S_FragmentPayCharts.Period.Past12Months,
@@ -159,7 +159,7 @@ namespace MibeNix.Droid
                 S_FragmentPayCharts.Period.CurrentMonth
             };
             var density = Android.App.Application.Context.Resources.DisplayMetrics.Density;
-            ChartActionsAdapter adapter = new ChartActionsAdapter(ProgramMainActivity.Instance, datesfiltraitn, period);
+            ChartActionsAdapter adapter = new ChartActionsAdapter(ProgramMainActivity.Instance, periods, period);
             // A new decoration is added on each call, so calling this more than once adds to the
             // item spacing.
             _actionsListView.AddItemDecoration(new ItemsDistanceDecoration((int)(density * 8), (int)(density * 3)));

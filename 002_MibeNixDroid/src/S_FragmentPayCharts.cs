@@ -212,11 +212,11 @@ namespace MibeNix.Droid
             };
             try
             {
-                var dense = Android.App.Application.Context.Resources.DisplayMetrics.Density;
+                var density = Android.App.Application.Context.Resources.DisplayMetrics.Density;
                 MainScreenAdapters.S_ChartActionsAdapter adapter = new MainScreenAdapters.S_ChartActionsAdapter(ProgramMainActivity.Instance, actions, period);
                 // Spacing is given in dp and converted to pixels. At density 2.0, 8 dp becomes 16
                 // px and 3 dp becomes 6 px.
-                _actionsListView.AddItemDecoration(new Fragments.Redesign.ItemDecorators.ItemsDistanceDecoration((int)(dense * 8), (int)(dense * 3)));
+                _actionsListView.AddItemDecoration(new Fragments.Redesign.ItemDecorators.ItemsDistanceDecoration((int)(density * 8), (int)(density * 3)));
                 _actionsListView.ScrollToPosition(period);
                 adapter.ItemClick += Adapter_ItemClick;
                 _actionsListView.SetAdapter(adapter);
@@ -254,12 +254,12 @@ namespace MibeNix.Droid
                 var x_axis = view.FindViewById<RelativeLayout>(Resource.Id.x_axis_container);
                 if (x_axis != null)
                 {
-                    var mose = ContextCompat.GetDrawable(ProgramMainActivity.Instance, Resource.Drawable.rectangle_layout);
-                    var tipicolor = ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.cardview_color);
+                    var background = ContextCompat.GetDrawable(ProgramMainActivity.Instance, Resource.Drawable.rectangle_layout);
+                    var cardColor = ContextCompat.GetColor(ProgramMainActivity.Instance, AppColorMode.cardview_color);
                     // The drawable from ContextCompat is tinted directly before it is set as the
                     // background.
-                    mose.SetTint(tipicolor);
-                    x_axis.Background = mose;
+                    background.SetTint(cardColor);
+                    x_axis.Background = background;
                 }
 
                 var listlayout = view.FindViewById<RelativeLayout>(Resource.Id.services_list_layout);

@@ -112,13 +112,13 @@ namespace MibeNix.Droid.Fragments
                 // would already have thrown into the catch in that case.
                 bundle.PutBoolean("IsRefill", Arguments?.GetBoolean("IsRefill") ?? false);
                 ProgramMainActivity.BackStepBundle = bundle;
-                var nd = new MibeNix.Droid.Utility.NavigationData()
+                var navigationData = new MibeNix.Droid.Utility.NavigationData()
                 {
                     BundleForNavigation = bundle,
                     FragmentName = FrgProv,
                     IsActivity = false
                 };
-                PinNavigationManager.Instance.SetNavigation(nd);
+                PinNavigationManager.Instance.SetNavigation(navigationData);
             }
             catch (Exception)
             {
