@@ -62,6 +62,7 @@ namespace MibeNix.Droid.Fragments
         string txtLog;
 
         bool IsConfirmationInProcc = false;
+        bool IsStateHandlersAdded = false;
 
         NfcManager NfcManager;
 
@@ -511,21 +512,20 @@ namespace MibeNix.Droid.Fragments
                 }
                 catch (Exception e)
                 {
-                    // A failed request resumes polling like a failed status check, and its
-                    // handlers come off as after a reply.
+                    // A failed request resumes polling like a failed status check.
                     Activity?.RunOnUiThread(() => { UnChackStateEvent.Invoke(e.Message); });
                 }
             });
             // The status response is handled through events on the UI thread, after the background
-            // request posts it.
-            ChackStateDelegate onState = null;
-            UnChackStateDelegate onUnState = null;
-            onState = (response) =>
+            // request posts it. The handlers are added on the first poll only.
+            if (IsStateHandlersAdded)
             {
-                ChackStateEvent -= onState;
-                UnChackStateEvent -= onUnState;
-                // Several handlers can fire for one response, so this flag makes sure the
-                // confirmation screen is opened only once.
+                return;
+            }
+            IsStateHandlersAdded = true;
+            ChackStateEvent += (response) =>
+            {
+                // This flag makes sure the confirmation screen is opened only once.
                 if (IsConfirmationInProcc)
                 {
                     return;
@@ -575,15 +575,11 @@ namespace MibeNix.Droid.Fragments
                     timerState?.Start();
                 }
             };
-            ChackStateEvent += onState;
-            onUnState = (s) =>
+            UnChackStateEvent += (s) =>
             {
-                ChackStateEvent -= onState;
-                UnChackStateEvent -= onUnState;
                 // On an error reply, polling simply resumes.
                 timerState?.Start();
             };
-            UnChackStateEvent += onUnState;
         }
 
         public void UnSuccessQR(string s)
