@@ -154,15 +154,15 @@ namespace MibeNix.Droid
         }
 
         /// <summary>
-        /// On an installed app, a providers-only or merchants-only update is skipped, because
-        /// neither branch calls LoadGroups. Groups, icons, or no counts at all reload groups.
+        /// On an installed app, every start reloads groups, which goes on to providers (and
+        /// merchants when they have updates): the run reaches All only through LoadGroups.
         /// </summary>
         void StartInstall()
         {
             if (!isNotInstalled)
             {
                 LoadVersion();
-                if (Groups > 0  || Icons > 0)
+                if (Groups > 0  || Icons > 0 || Providers > 0 || Merchants > 0)
                 {
                     LoadGroups();
                 }
@@ -378,19 +378,14 @@ namespace MibeNix.Droid
         }
 
         /// <summary>
-        /// Providers are deleted before the request is made. A failed request therefore leaves the
-        /// table empty.
+        /// Providers are replaced only when the request succeeds. A failed request keeps the old
+        /// rows and reports the step as failed.
         /// </summary>
         public void LoadProviders()
         {
             try
             {
                 Task.Run(async () => {
-
-                    using (DbManager dbManager = new DbManager(this, this))
-                    {
-                        dbManager.DeleteProviders();
-                    }
 
                     var Result = await autorizationServiceWrapper.GetWhiteLabelProviders(new GetWhiteLabelProvidersRequest {
                         AcquisitionSource = 0
@@ -400,6 +395,7 @@ namespace MibeNix.Droid
                     {
                         using (DbManager db = new DbManager(this, this))
                         {
+                            db.DeleteProviders();
                             foreach (var pr in Result)
                             {
                                 // Names are read by position: index 1 to the default name, 0 to
@@ -433,19 +429,20 @@ namespace MibeNix.Droid
                     }
 
                     // When merchants have updates, report LoadProviders so the handler goes on to
-                    // LoadMerchants. Otherwise this step completes the run.
+                    // LoadMerchants. Otherwise this step completes the run. A failed request is
+                    // reported as a failure either way.
                     if(Merchants > 0)
                     {
                         RunOnUiThread(() =>
                         {
-                            InstallationComplate.Invoke(true, ActionCodes.LoadProviders);
+                            InstallationComplate.Invoke(!Result.HasError, ActionCodes.LoadProviders);
                         });
                     }
                     else
                     {
                         RunOnUiThread(() =>
                         {
-                            InstallationComplate.Invoke(true, ActionCodes.All);
+                            InstallationComplate.Invoke(!Result.HasError, ActionCodes.All);
                         });
                     }
 

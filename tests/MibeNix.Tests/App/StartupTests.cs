@@ -78,7 +78,34 @@ namespace MibeNix.Tests.App
                 host.Start();
                 Assert.StartsWith("activity: S_MainActivity\n", host.Run("wait"));
                 Assert.False(SplashScreen.ShowIntro);
+
+                // An update of the providers alone is loaded and the start goes on.
+                Assert.StartsWith("activity: S_MainActivity\n", StartInstallation(host));
+                // With the backend out of reach the step fails and the stored providers stay.
+                var address = Environment.GetEnvironmentVariable("MIBENIX_HOST");
+                Environment.SetEnvironmentVariable("MIBENIX_HOST", "http://127.0.0.1:1/");
+                try
+                {
+                    var screen = StartInstallation(host);
+                    Assert.StartsWith("activity: InstallationActivity\n", screen);
+                    Assert.Contains("dialog: \"Something went wrong. Please try again.\"", screen);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("MIBENIX_HOST", address);
+                }
             }
+            using (var db = Database(data))
+            {
+                Assert.NotEmpty(db.Table<ProvidersDbModel>().ToList());
+            }
+        }
+
+        private static string StartInstallation(AndroidHost.Host host)
+        {
+            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => host.Thread.StartActivity(
+                new Android.Content.Intent(host.Thread.Application, typeof(InstallationActivity)).PutExtra("IsNotInstalled", false).PutExtra("Providers", 1)));
+            return host.Run("wait");
         }
     }
 }
