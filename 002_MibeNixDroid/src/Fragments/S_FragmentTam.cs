@@ -108,7 +108,7 @@ namespace MibeNix.Droid.Fragments
                        return;
 
                    // First toggle hides the button; the branch that navigates away never toggles
-                   // back, and the error branch below does.
+                   // back, and the other branch below does.
                    ShowLoading();
 
 
@@ -131,7 +131,7 @@ namespace MibeNix.Droid.Fragments
 
                    {
                        // The four listed backend messages count as expected outcomes and get no
-                       // generic error; in those cases the loader is not toggled back here.
+                       // generic error; the loader is toggled back in every case.
                        if (responseCheckWallet == null ||
                        (!responseCheckWallet.Message.Equals(BackEndResponseEnum.ClientNotFound) &&
 
@@ -146,12 +146,10 @@ namespace MibeNix.Droid.Fragments
                        {
 
                            alerter.ShowAlert(new ShowAlertModel() { Activity = Activity ?? ProgramMainActivity.Instance, Message = GetString(Resource.String.errorOccured), IsShowOk = true });
-
-
-
-                           // Second toggle, restoring the transfer button after the error alert.
-                           ShowLoading();
                        }
+
+                       // Second toggle, restoring the transfer button.
+                       ShowLoading();
                    }
 
 
@@ -233,9 +231,10 @@ namespace MibeNix.Droid.Fragments
         {
             try
             {
-                // Resetting the selection means a stale wallet check result is not tied to a new
-                // tag choice by id.
+                // Resetting the selection and the wallet check result means a new tag must be
+                // chosen and checked before a transfer.
                 selectedBle = "";
+                responseCheckWallet = null;
                 StartScaningBle();
             }
             catch (Exception exceBLE)
@@ -345,11 +344,11 @@ namespace MibeNix.Droid.Fragments
         {
             // Clears the list when 30 seconds pass without a matching tag; a scan stopped early by
             // a match does not raise this event.
-            mAdapter.LoadData(new List<BleEntity>());
-            // The timeout event is not guaranteed to arrive on the UI thread, so the toast is
-            // posted to it.
-            Activity.RunOnUiThread(() =>
+            // The timeout event is not guaranteed to arrive on the UI thread, so the list and the
+            // toast are posted to it; a screen already left has no activity and shows nothing.
+            Activity?.RunOnUiThread(() =>
             {
+                mAdapter.LoadData(new List<BleEntity>());
                 Toast.MakeText(Activity, "Device: Not found!", ToastLength.Long).Show();
             });
         }

@@ -222,10 +222,18 @@ namespace MibeNix.Tests.App
                         Do(host, "tap menu_action_settingsbtn", "tap tab_transfers", "tap group_main_holder#2", "tap airdram_send", "back", "tap airdram_send");
                         Plugin.BLE.CrossBluetoothLE.Current.Adapter.ScanTimeout = 100;
                         Assert.Contains("toast: \"Device: Not found!\"", Do(host, "tap imgBtnStartSearch"));
+                        // A tag of no client's: its check fails, and Send shows again after a tap.
+                        Plugin.BLE.Radio.InRange.Add("E~W999999");
+                        Do(host, "tap imgBtnStartSearch", "tap ble_item", "type txtTransAmount 10");
+                        Assert.Contains("transferBtn Button \"Send\"", Do(host, "tap transferBtn"));
+                        Plugin.BLE.Radio.InRange.Clear();
                         Plugin.BLE.Radio.InRange.Add(Android.Bluetooth.BluetoothAdapter.DefaultAdapter.BluetoothLeAdvertiser.Advertising);
                         var screen = Do(host, "tap imgBtnStartSearch");
                         Assert.Contains("TextView \"" + ble.Name + "\"", screen);
                         Assert.Contains("txtTransAmount EditText \"2000\"", Do(host, "tap ble_item"));
+                        // A new search drops the tag checked: Send waits for a tag to be chosen again.
+                        Assert.Contains("dialog: \"An error occurred.\"", Do(host, "tap imgBtnStartSearch", "tap transferBtn"));
+                        Do(host, "dialog OK", "tap ble_item");
                         Assert.Contains("towallet_amount EditText \"2000\"", Do(host, "tap transferBtn"));
                         Do(host, "tap towallet_send");
                         Until(host, s => s.Contains("S_FragmentSend"));
