@@ -89,9 +89,9 @@ namespace MibeNix.Models
 
             foreach (var part in parts)
             {
-                var values = part.Split(':');
-                // A value that itself contains ':' splits into more than two pieces and flags the
-                // parse as failed.
+                // Split at the first ':' only, so a value may itself contain ':' (a web link, a
+                // time). A part without ':' flags the parse as failed.
+                var values = part.Split(new[] { ':' }, 2);
                 if (values.Length != 2)
                 {
                     parsedSuccessfully = false;

@@ -196,7 +196,7 @@ namespace MibeNix.Tests.App
                 SignIn(host, user);
                 // A message of another client's is dropped.
                 Push("ID:2;Type:UpdateBalance;Body:b;Title:Not yours;Device:dev;ClientId:1;TrxnId:;TrxnType:;ActionType:Transfer");
-                Push("ID:3;Type:WebPage;Body:Read the news;Title:News;Device:dev;ClientId:" + user.ClientId + ";TrxnId:;TrxnType:;Link:wallet.payments.example/news/3");
+                Push("ID:3;Type:WebPage;Body:Read the news;Title:News;Device:dev;ClientId:" + user.ClientId + ";TrxnId:;TrxnType:;Link:https://wallet.payments.example/news/3");
                 host.Run("wait");
                 var notification = host.Thread.Notifications.Select(n => n.Value).Single(n => n.ContentTitle == "MibeNix");
                 Assert.Equal("News", notification.ContentText);
@@ -205,10 +205,10 @@ namespace MibeNix.Tests.App
                 var screen = MainScreenTests.EnterAtPin(host, user.Pin, false);
                 Assert.Contains("fragments: FragmentLinkedNotification\n", screen);
                 var page = host.Thread.Top.FindViewById<WebView>(MibeNix.Droid.Resource.Id.webView);
-                Assert.Equal("wallet.payments.example/news/3", page.Url);
+                Assert.Equal("https://wallet.payments.example/news/3", page.Url);
                 Assert.IsType<MibeNix.Droid.Fragments.Utils.CustomWebViewClientNotifications>(page.WebViewClient);
                 // Its PIN return, for the next time the app asks for the PIN, keeps the link.
-                Assert.Equal("wallet.payments.example/news/3", PinNavigationManager.Instance.GetNavigation().BundleForNavigation.GetString("linkNotification"));
+                Assert.Equal("https://wallet.payments.example/news/3", PinNavigationManager.Instance.GetNavigation().BundleForNavigation.GetString("linkNotification"));
             }
         }
     }
