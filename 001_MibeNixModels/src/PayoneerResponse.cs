@@ -22,15 +22,15 @@ namespace MibeNix.Models
         public string Message { get; set; }
 
         /// <summary>
-        /// "login_link" fills RegistrationLink.
+        /// "registration_link" fills RegistrationLink.
         /// </summary>
-        [JsonProperty("login_link")]
+        [JsonProperty("registration_link")]
         public string RegistrationLink { get; set; }
 
         /// <summary>
-        /// "registration_link" fills LoginLink.
+        /// "login_link" fills LoginLink.
         /// </summary>
-        [JsonProperty("registration_link")]
+        [JsonProperty("login_link")]
         public string LoginLink { get; set; }
 
         /// <summary>

@@ -57,5 +57,13 @@ namespace MibeNix.Tests.Models
             Assert.True(provider.HasError);
             Assert.Equal("Bad Gateway", provider.Message);
         }
+
+        [Fact]
+        public void A_payee_reply_with_both_links_keeps_each_under_its_name()
+        {
+            var reply = Newtonsoft.Json.JsonConvert.DeserializeObject<PayoneerResponse>("{\"login_link\":\"https://payee.example/login\",\"registration_link\":\"https://payee.example/register\"}");
+            Assert.Equal("https://payee.example/login", reply.LoginLink);
+            Assert.Equal("https://payee.example/register", reply.RegistrationLink);
+        }
     }
 }
