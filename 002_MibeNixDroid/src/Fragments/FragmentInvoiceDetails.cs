@@ -178,10 +178,9 @@ namespace MibeNix.Droid.Fragments
                 }
 
 
-                // This is the cached balance list itself, and AddRange appends cards to it. Each
-                // payment attempt adds the cards again, so a default card can appear in the list
-                // more than once.
-                List<GetBalanceResponse> sources = CurrentUser.BalanceInfo;
+                // A copy of the cached balance list, so the cards appended below stay out of the
+                // cache and each payment attempt starts from the balance accounts alone.
+                List<GetBalanceResponse> sources = CurrentUser.BalanceInfo?.ToList();
 
                 #region Get Cards
                 await UserSettings.RefreshAuthenticationToken(autWrapper, Activity, "");
