@@ -670,6 +670,11 @@ namespace MibeNix.Droid.Fragments
                     {
                     }
                 });
+                // This screen is already left, so a failed upload is told on the main activity.
+                if (response == null || response.HasError)
+                {
+                    ProgramMainActivity.Instance?.RunOnUiThread(() => alerter.ShowAlert(new ShowAlertModel() { Activity = ProgramMainActivity.Instance, Message = ProgramMainActivity.Instance.GetString(Resource.String.NotAuthorized), IsShowOk = true }, true));
+                }
             }
             catch (Exception ex)
             {
