@@ -236,10 +236,10 @@ namespace MibeNix.Droid.Fragments
                 KeyValuePair<string, string> surnameList = ((IEnumerable<KeyValuePair<string, string>>)this.limitAdapter.Items)
                 .FirstOrDefault((KeyValuePair<string, string> t) => t.Key == Activity.GetString(Resource.String.Surname));
 
-                // The Address field is filled from the row keyed by the DailyCashoutLimits label,
-                // and the Telephone row below feeds PhoneTwo.
+                // The Address field is filled from the address row, and the Telephone row below
+                // feeds PhoneTwo.
                 KeyValuePair<string, string> addressList = ((IEnumerable<KeyValuePair<string, string>>)this.limitAdapter.Items)
-                .FirstOrDefault((KeyValuePair<string, string> t) => t.Key == Activity.GetString(Resource.String.DailyCashoutLimits));
+                .FirstOrDefault((KeyValuePair<string, string> t) => t.Key == Activity.GetString(Resource.String.address));
 
                 KeyValuePair<string, string> emailList = ((IEnumerable<KeyValuePair<string, string>>)this.limitAdapter.Items)
                 .FirstOrDefault((KeyValuePair<string, string> t) => t.Key == Activity.GetString(Resource.String.Email));
