@@ -18,12 +18,13 @@ namespace MibeNix.Models
         public string Message { get; set; }
 
         /// <summary>
-        /// Sets only the client and device ids. code is not stored, so Status stays 0.
+        /// Sets the client and device ids, and code as Status.
         /// </summary>
         public RegistrationResponse(string clientId, string deviceId, int code)
         {
             ClientId = clientId;
             DeviceId = deviceId;
+            Status = code;
         }
 
         /// <summary>
