@@ -162,14 +162,7 @@ namespace MibeNix.Droid
             if (!isNotInstalled)
             {
                 LoadVersion();
-                if (Groups > 0  || Icons > 0 || Providers > 0 || Merchants > 0)
-                {
-                    LoadGroups();
-                }
-                else if(Providers <= 0 && Merchants <= 0)
-                {
-                    LoadGroups();
-                }
+                LoadGroups();
             }
             else
             {                

@@ -49,7 +49,7 @@ namespace MibeNix.Tests.App
             return screen;
         }
 
-        private static string OnUiThread(AndroidHost.Host host, Action action)
+        internal static string OnUiThread(AndroidHost.Host host, Action action)
         {
             new Handler(Looper.MainLooper).Post(action);
             return host.Run("wait");

@@ -103,9 +103,8 @@ namespace MibeNix.Tests.App
 
         private static string StartInstallation(AndroidHost.Host host)
         {
-            new Android.OS.Handler(Android.OS.Looper.MainLooper).Post(() => host.Thread.StartActivity(
+            return InsurancePushTests.OnUiThread(host, () => host.Thread.StartActivity(
                 new Android.Content.Intent(host.Thread.Application, typeof(InstallationActivity)).PutExtra("IsNotInstalled", false).PutExtra("Providers", 1)));
-            return host.Run("wait");
         }
     }
 }
